@@ -1,0 +1,365 @@
+using DevComponents.DotNetBar.Controls;
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Management;
+using System.Windows.Forms;
+using GALDAVEL;
+
+public partial class ExamForm : Form
+{
+    /// <summary>
+    /// Doubles each single quote so the value stays inside a '...' SQL literal, e.g. it's becomes
+    /// it''s. A null input returns null, which string concatenation treats as empty.
+    /// </summary>
+    private static string QuoteSqlValue(string value)
+    {
+        return value == null ? null : value.Replace("'", "''");
+    }
+
+    /// <summary>
+    /// Builds an exam from the saved template chosen in comboBoxEx1. It inserts one 考试试题 row per
+    /// drawn question, then one 考试信息 row, all keyed by the same PassValue.考试名称.
+    /// </summary>
+    private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+    {
+        DataSqlLite ds = new DataSqlLite();
+
+        // If no template has this name, dt1 has no rows and Rows[0] below throws. BackgroundWorker
+        // passes that exception to RunWorkerCompleted in e.Error.
+        string sql1 = "select * from " + PassValue.用户名 + "_考试模板 WHERE 模板名称='" + QuoteSqlValue(this.comboBoxEx1.Text) + "'";
+        DataTable dt1 = ds.GetDataTable(sql1);
+
+        // The timestamp prefix lets the same template be used for several exams. hh is the 12-hour
+        // clock with no AM/PM marker, so it does not tell morning from afternoon at the same
+        // hh:mm.
+        PassValue.考试名称 = "（" + DateTime.Now.ToString("yyyy-MM-dd,hh:mm") + "）" + this.comboBoxEx1.Text;
+        PassValue.总分 = dt1.Rows[0]["总分"].ToString();
+        PassValue.时长 = dt1.Rows[0]["时长"].ToString();
+        PassValue.单选数量 = dt1.Rows[0]["单选数量"].ToString();
+        PassValue.单选分值 = dt1.Rows[0]["单选分值"].ToString();
+        PassValue.多选数量 = dt1.Rows[0]["多选数量"].ToString();
+        PassValue.多选分值 = dt1.Rows[0]["多选分值"].ToString();
+        PassValue.判断数量 = dt1.Rows[0]["判断数量"].ToString();
+        PassValue.判断分值 = dt1.Rows[0]["判断分值"].ToString();
+        PassValue.填空数量 = dt1.Rows[0]["填空数量"].ToString();
+        PassValue.填空分值 = dt1.Rows[0]["填空分值"].ToString();
+        PassValue.简答数量 = dt1.Rows[0]["简答数量"].ToString();
+        PassValue.简答分值 = dt1.Rows[0]["简答分值"].ToString();
+        PassValue.问答数量 = dt1.Rows[0]["问答数量"].ToString();
+        PassValue.问答分值 = dt1.Rows[0]["问答分值"].ToString();
+        PassValue.论述数量 = dt1.Rows[0]["论述数量"].ToString();
+        PassValue.论述分值 = dt1.Rows[0]["论述分值"].ToString();
+        PassValue.计算数量 = dt1.Rows[0]["计算数量"].ToString();
+        PassValue.计算分值 = dt1.Rows[0]["计算分值"].ToString();
+        PassValue.分析数量 = dt1.Rows[0]["分析数量"].ToString();
+        PassValue.分析分值 = dt1.Rows[0]["分析分值"].ToString();
+        
+        // Every count field must parse as an integer; empty or non-numeric text throws
+        // FormatException. With 20 single-choice, 10 multiple-choice, 10 true/false and the rest
+        // 0, the total is 40.
+        int k = Convert.ToInt32(PassValue.单选数量) + Convert.ToInt32(PassValue.多选数量) + Convert.ToInt32(PassValue.判断数量) + Convert.ToInt32(PassValue.填空数量) + Convert.ToInt32(PassValue.简答数量) + Convert.ToInt32(PassValue.问答数量) + Convert.ToInt32(PassValue.论述数量) + Convert.ToInt32(PassValue.计算数量) + Convert.ToInt32(PassValue.分析数量);
+        PassValue.题目数量 = k.ToString();
+
+        DataSqlLite_tiku ds1 = new DataSqlLite_tiku();
+        // The whole bank is read once and then split by type. The column order in dz is 类型, 序号,
+        // 答案, and every insert below reads it in that order: column 0 goes to 题目类型, 1 to 题目序号, 2
+        // to 正确答案.
+        DataTable dt2 = ds1.GetDataTable("SELECT 序号,类型,答案 FROM 题目");
+        string[,] dz = new string[dt2.Rows.Count, 3];
+        for (int i1 = 0; i1 < dt2.Rows.Count; i1++)
+        {
+            dz[i1, 0] = dt2.Rows[i1]["类型"].ToString();
+            dz[i1, 1] = dt2.Rows[i1]["序号"].ToString();
+            dz[i1, 2] = dt2.Rows[i1]["答案"].ToString();
+        }
+
+        // Type codes "1" to "9" pair with the nine count fields in the order used below: arr_1
+        // with 单选, arr_2 with 多选, through arr_9 with 分析.
+        arr_1 = new string[BankSingleChoiceCount, 3];
+        SeparationSubjectType(dz, arr_1, "1");
+        arr_2 = new string[BankMultipleChoiceCount, 3];
+        SeparationSubjectType(dz, arr_2, "2");
+        arr_3 = new string[BankTrueFalseCount, 3];
+        SeparationSubjectType(dz, arr_3, "3");
+        arr_4 = new string[BankFillBlankCount, 3];
+        SeparationSubjectType(dz, arr_4, "4");
+        arr_5 = new string[BankShortAnswerCount, 3];
+        SeparationSubjectType(dz, arr_5, "5");
+        arr_6 = new string[BankQaCount, 3];
+        SeparationSubjectType(dz, arr_6, "6");
+        arr_7 = new string[BankEssayCount, 3];
+        SeparationSubjectType(dz, arr_7, "7");
+        arr_8 = new string[BankCalculationCount, 3];
+        SeparationSubjectType(dz, arr_8, "8");
+        arr_9 = new string[AnalysisBankCount, 3];
+        SeparationSubjectType(dz, arr_9, "9");
+
+        // The array is shuffled first and then its first N rows are taken, so the draw is random
+        // without repeats within one type. N must not exceed the array's row count, or arr_1[i, …]
+        // throws IndexOutOfRangeException. The string test against "0" only skips the shuffle; a
+        // count of 0 in another form still inserts nothing.
+        if (PassValue.单选数量 != "0")
+        {
+            RandomSort(arr_1);
+            for (int i = 0; i < Convert.ToInt32(PassValue.单选数量); i++)
+            {
+                // Each question is written with its own UpdateData call as it is drawn.
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('"+ QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_1[i, 0]) + "','"+ QuoteSqlValue(arr_1[i, 1]) + "','" + QuoteSqlValue(arr_1[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (PassValue.多选数量 != "0")
+        {
+            RandomSort(arr_2);
+            for (int i = 0; i < Convert.ToInt32(PassValue.多选数量); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_2[i, 0]) + "','" + QuoteSqlValue(arr_2[i, 1]) + "','" + QuoteSqlValue(arr_2[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (PassValue.判断数量 != "0")
+        {
+            RandomSort(arr_3);
+            for (int i = 0; i < Convert.ToInt32(PassValue.判断数量); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_3[i, 0]) + "','" + QuoteSqlValue(arr_3[i, 1]) + "','" + QuoteSqlValue(arr_3[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (PassValue.填空数量 != "0")
+        {
+            RandomSort(arr_4);
+            for (int i = 0; i < Convert.ToInt32(PassValue.填空数量); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_4[i, 0]) + "','" + QuoteSqlValue(arr_4[i, 1]) + "','" + QuoteSqlValue(arr_4[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (PassValue.简答数量 != "0")
+        {
+            RandomSort(arr_5);
+            for (int i = 0; i < Convert.ToInt32(PassValue.简答数量); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_5[i, 0]) + "','" + QuoteSqlValue(arr_5[i, 1]) + "','" + QuoteSqlValue(arr_5[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (PassValue.问答数量 != "0")
+        {
+            RandomSort(arr_6);
+            for (int i = 0; i < Convert.ToInt32(PassValue.问答数量); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_6[i, 0]) + "','" + QuoteSqlValue(arr_6[i, 1]) + "','" + QuoteSqlValue(arr_6[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (PassValue.论述数量 != "0")
+        {
+            RandomSort(arr_7);
+            for (int i = 0; i < Convert.ToInt32(PassValue.论述数量); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_7[i, 0]) + "','" + QuoteSqlValue(arr_7[i, 1]) + "','" + QuoteSqlValue(arr_7[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (PassValue.计算数量 != "0")
+        {
+            RandomSort(arr_8);
+            for (int i = 0; i < Convert.ToInt32(PassValue.计算数量); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_8[i, 0]) + "','" + QuoteSqlValue(arr_8[i, 1]) + "','" + QuoteSqlValue(arr_8[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (PassValue.分析数量 != "0")
+        {
+            RandomSort(arr_9);
+            for (int i = 0; i < Convert.ToInt32(PassValue.分析数量); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_9[i, 0]) + "','" + QuoteSqlValue(arr_9[i, 1]) + "','" + QuoteSqlValue(arr_9[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        
+        // The info row copies the template's counts and scores. Only the date part of the current
+        // time is stored here, while 考试名称 also carries the time.
+        string sql = "insert into " + PassValue.用户名 + "_考试信息 (考试名称,题库,考试日期,时长,总分,单选数量,单选分值,多选数量,多选分值,判断数量,判断分值,填空数量,填空分值,简答数量,简答分值,问答数量,问答分值,论述数量,论述分值,计算数量,计算分值,分析数量,分析分值)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(PassValue.题库) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + PassValue.时长 + "','" + PassValue.总分 + "','" + PassValue.单选数量 + "','" + PassValue.单选分值 + "','" + PassValue.多选数量 + "','" + PassValue.多选分值 + "','" + PassValue.判断数量 + "','" + PassValue.判断分值 + "','" + PassValue.填空数量 + "','" + PassValue.填空分值 + "','" + PassValue.简答数量 + "','" + PassValue.简答分值 + "','" + PassValue.问答数量 + "','" + PassValue.问答分值 + "','" + PassValue.论述数量 + "','" + PassValue.论述分值 + "','" + PassValue.计算数量 + "','" + PassValue.计算分值 + "','" + PassValue.分析数量 + "','" + PassValue.分析分值 + "') ";
+        DataSqlLite.UpdateData(sql, true);
+
+        // Hidden at the end of the work, so the loading layer stays up while the rows are being
+        // written.
+        this.pl_loading.Visible = false;
+        this.cmd.HideOpaqueLayer();
+    }
+
+    /// <summary>
+    /// Builds an exam from counts typed into the iti_ boxes instead of a template. Every box must
+    /// hold an integer, 0 to skip a type; an empty box passes the "0" test and then makes
+    /// Convert.ToInt32 throw.
+    /// </summary>
+    private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
+    {
+
+        DataSqlLite_tiku ds1 = new DataSqlLite_tiku();
+        DataTable dt2 = ds1.GetDataTable("SELECT 序号,类型,答案 FROM 题目");
+        string[,] dz = new string[dt2.Rows.Count, 3];
+        for (int i1 = 0; i1 < dt2.Rows.Count; i1++)
+        {
+            dz[i1, 0] = dt2.Rows[i1]["类型"].ToString();
+            dz[i1, 1] = dt2.Rows[i1]["序号"].ToString();
+            dz[i1, 2] = dt2.Rows[i1]["答案"].ToString();
+        }
+
+        arr_1 = new string[BankSingleChoiceCount, 3];
+        SeparationSubjectType(dz, arr_1, "1");
+        arr_2 = new string[BankMultipleChoiceCount, 3];
+        SeparationSubjectType(dz, arr_2, "2");
+        arr_3 = new string[BankTrueFalseCount, 3];
+        SeparationSubjectType(dz, arr_3, "3");
+        arr_4 = new string[BankFillBlankCount, 3];
+        SeparationSubjectType(dz, arr_4, "4");
+        arr_5 = new string[BankShortAnswerCount, 3];
+        SeparationSubjectType(dz, arr_5, "5");
+        arr_6 = new string[BankQaCount, 3];
+        SeparationSubjectType(dz, arr_6, "6");
+        arr_7 = new string[BankEssayCount, 3];
+        SeparationSubjectType(dz, arr_7, "7");
+        arr_8 = new string[BankCalculationCount, 3];
+        SeparationSubjectType(dz, arr_8, "8");
+        arr_9 = new string[AnalysisBankCount, 3];
+        SeparationSubjectType(dz, arr_9, "9");
+
+        // Same shuffle-then-take-first-N draw as the template path. Each count must not exceed the
+        // rows prepared for that type.
+        if (iti_dxsl.Text != "0")
+        {
+            RandomSort(arr_1);
+            for (int i = 0; i < Convert.ToInt32(iti_dxsl.Text); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_1[i, 0]) + "','" + QuoteSqlValue(arr_1[i, 1]) + "','" + QuoteSqlValue(arr_1[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (iti_ddxsl.Text != "0")
+        {
+            RandomSort(arr_2);
+            for (int i = 0; i < Convert.ToInt32(iti_ddxsl.Text); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_2[i, 0]) + "','" + QuoteSqlValue(arr_2[i, 1]) + "','" + QuoteSqlValue(arr_2[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (iti_pdsl.Text != "0")
+        {
+            RandomSort(arr_3);
+            for (int i = 0; i < Convert.ToInt32(iti_pdsl.Text); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_3[i, 0]) + "','" + QuoteSqlValue(arr_3[i, 1]) + "','" + QuoteSqlValue(arr_3[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (iti_tksl.Text != "0")
+        {
+            RandomSort(arr_4);
+            for (int i = 0; i < Convert.ToInt32(iti_tksl.Text); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_4[i, 0]) + "','" + QuoteSqlValue(arr_4[i, 1]) + "','" + QuoteSqlValue(arr_4[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (iti_jdsl.Text != "0")
+        {
+            RandomSort(arr_5);
+            for (int i = 0; i < Convert.ToInt32(iti_jdsl.Text); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_5[i, 0]) + "','" + QuoteSqlValue(arr_5[i, 1]) + "','" + QuoteSqlValue(arr_5[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (iti_wdsl.Text != "0")
+        {
+            RandomSort(arr_6);
+            for (int i = 0; i < Convert.ToInt32(iti_wdsl.Text); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_6[i, 0]) + "','" + QuoteSqlValue(arr_6[i, 1]) + "','" + QuoteSqlValue(arr_6[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (iti_lssl.Text != "0")
+        {
+            RandomSort(arr_7);
+            for (int i = 0; i < Convert.ToInt32(iti_lssl.Text); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_7[i, 0]) + "','" + QuoteSqlValue(arr_7[i, 1]) + "','" + QuoteSqlValue(arr_7[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (iti_jssl.Text != "0")
+        {
+            RandomSort(arr_8);
+            for (int i = 0; i < Convert.ToInt32(iti_jssl.Text); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_8[i, 0]) + "','" + QuoteSqlValue(arr_8[i, 1]) + "','" + QuoteSqlValue(arr_8[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        if (iti_fxsl.Text != "0")
+        {
+            RandomSort(arr_9);
+            for (int i = 0; i < Convert.ToInt32(iti_fxsl.Text); i++)
+            {
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_9[i, 0]) + "','" + QuoteSqlValue(arr_9[i, 1]) + "','" + QuoteSqlValue(arr_9[i, 2]) + "')";
+                DataSqlLite.UpdateData(updata, true);
+            }
+        }
+        
+        // The total is summed only after all inserts, so a parse failure here cannot happen once
+        // the loops above have run.
+        int k = Convert.ToInt32(iti_dxsl.Text) + Convert.ToInt32(iti_ddxsl.Text) + Convert.ToInt32(iti_pdsl.Text) + Convert.ToInt32(iti_tksl.Text) + Convert.ToInt32(iti_jdsl.Text) + Convert.ToInt32(iti_wdsl.Text) + Convert.ToInt32(iti_lssl.Text) + Convert.ToInt32(iti_jssl.Text) + Convert.ToInt32(iti_fxsl.Text);
+        PassValue.题目数量 = k.ToString();
+        PassValue.时长 = this.txt_time.Text.ToString();
+        PassValue.总分 = this.txt_zf.Text.ToString();
+
+        // The exam name, duration and total score come from the text boxes. The per-type counts
+        // and scores still come from PassValue, which this method does not set, so they hold
+        // whatever values PassValue already had.
+        string sql = "insert into " + PassValue.用户名 + "_考试信息 (考试名称,题库,考试日期,时长,总分,单选数量,单选分值,多选数量,多选分值,判断数量,判断分值,填空数量,填空分值,简答数量,简答分值,问答数量,问答分值,论述数量,论述分值,计算数量,计算分值,分析数量,分析分值)values('" + QuoteSqlValue(this.txt_name.Text) + "','" + QuoteSqlValue(PassValue.题库) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + QuoteSqlValue(this.txt_time.Text) + "','" + QuoteSqlValue(this.txt_zf.Text) + "','" + PassValue.单选数量 + "','" + PassValue.单选分值 + "','" + PassValue.多选数量 + "','" + PassValue.多选分值 + "','" + PassValue.判断数量 + "','" + PassValue.判断分值 + "','" + PassValue.填空数量 + "','" + PassValue.填空分值 + "','" + PassValue.简答数量 + "','" + PassValue.简答分值 + "','" + PassValue.问答数量 + "','" + PassValue.问答分值 + "','" + PassValue.论述数量 + "','" + PassValue.论述分值 + "','" + PassValue.计算数量 + "','" + PassValue.计算分值 + "','" + PassValue.分析数量 + "','" + PassValue.分析分值 + "') ";
+        DataSqlLite.UpdateData(sql, true);
+
+        this.pl_loading.Visible = false;
+        this.cmd.HideOpaqueLayer();
+        
+    }
+
+    /// <summary>
+    /// This runs whether DoWork finished or threw; e.Error is not read before the confirmation
+    /// window opens.
+    /// </summary>
+    private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    {
+        FrmQueren f = new FrmQueren();
+        f.Show();
+    }
+
+    /// <summary>
+    /// Same as the template path: the window opens whatever the outcome of backgroundWorker2.
+    /// </summary>
+    private void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    {
+        FrmQueren f = new FrmQueren();
+        f.Show();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        // Managed components are released only on an explicit Dispose, not when called from a
+        // finalizer.
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+}
