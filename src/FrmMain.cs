@@ -1,0 +1,68 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace GALDAVEL
+{
+    /// <summary>
+    /// 主窗体：菜单中每项打开一个界面，显示在窗体内
+    /// </summary>
+    public class FrmMain : Form
+    {
+        private MenuStrip menuStrip1;
+
+        private Panel panel1;
+
+        public FrmMain()
+        {
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// 当前显示的界面
+        /// </summary>
+        public Form 当前界面 { get; private set; }
+
+        /// <summary>
+        /// 把界面放进窗体（取代之前的界面）并显示
+        /// </summary>
+        public void 显示界面(Form frm)
+        {
+            if (this.当前界面 != null)
+            {
+                this.当前界面.Close();
+            }
+            frm.TopLevel = false;
+            frm.FormBorderStyle = FormBorderStyle.None;
+            frm.Dock = DockStyle.Fill;
+            this.panel1.Controls.Add(frm);
+            this.当前界面 = frm;
+            frm.Show();
+        }
+
+        private void 添加菜单(string text, Func<Form> create)
+        {
+            this.menuStrip1.Items.Add(new ToolStripMenuItem(text, null, (s, e) => this.显示界面(create())));
+        }
+
+        private void InitializeComponent()
+        {
+            this.menuStrip1 = new MenuStrip();
+            this.panel1 = new Panel();
+            base.SuspendLayout();
+            this.menuStrip1.Font = new Font("微软雅黑", 10.5f, FontStyle.Regular, GraphicsUnit.Point, 134);
+            this.menuStrip1.Name = "menuStrip1";
+            this.panel1.Dock = DockStyle.Fill;
+            this.panel1.Name = "panel1";
+            base.ClientSize = new Size(1200, 590);
+            base.Controls.Add(this.panel1);
+            base.Controls.Add(this.menuStrip1);
+            base.MainMenuStrip = this.menuStrip1;
+            base.Name = "FrmMain";
+            base.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "题库与考试";
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+    }
+}
