@@ -16,6 +16,7 @@ namespace GALDAVEL
         public FrmMain()
         {
             this.InitializeComponent();
+            this.添加菜单("题库管理", () => new FrmTiKuGL());
         }
 
         /// <summary>

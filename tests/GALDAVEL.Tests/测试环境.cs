@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace GALDAVEL.Tests
@@ -28,6 +33,89 @@ namespace GALDAVEL.Tests
         public static int 行数(string sql)
         {
             return new DataSqlLite().GetDataTable(sql).Rows.Count;
+        }
+    
+
+        private const BindingFlags 成员 = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>Calls a method of the screen by name, as its event would.</summary>
+        public static object 调用(object obj, string method, params object[] args)
+        {
+            try
+            {
+                return obj.GetType().GetMethod(method, 成员).Invoke(obj, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>Runs an event handler of the screen.</summary>
+        public static void 点击(object form, string handler)
+        {
+            调用(form, handler, null, EventArgs.Empty);
+        }
+
+        public static T 字段<T>(object obj, string name)
+        {
+            return (T)obj.GetType().GetField(name, 成员).GetValue(obj);
+        }
+
+        /// <summary>
+        /// Runs the action and answers every message box it shows with the given answer,
+        /// returning their texts in order.
+        /// </summary>
+        public static List<string> 消息(Action action, DialogResult answer = DialogResult.OK)
+        {
+            List<string> texts = new List<string>();
+            List<Form> seen = new List<Form>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.GetType().Name == "MessageBoxForm" && !seen.Contains(f))
+                    {
+                        seen.Add(f);
+                        texts.Add((string)f.GetType().GetField("msgbox_text", 成员).GetValue(f));
+                        f.BeginInvoke(new Action(() => f.DialogResult = answer));
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+            return texts;
+        }
+
+        /// <summary>The repository's root, from the test output folder.</summary>
+        public static string 仓库目录 = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
+
+        /// <summary>Starts the stand-in update server on a port and waits until it answers.</summary>
+        public static Process 启动服务器(int port)
+        {
+            Process server = Process.Start(new ProcessStartInfo("bash", Path.Combine(仓库目录, "stubs", "server", "serve.sh") + " " + port) { UseShellExecute = false });
+            for (int i = 0; i < 100; i++)
+            {
+                try
+                {
+                    new TcpClient("127.0.0.1", port).Close();
+                    break;
+                }
+                catch (SocketException)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+            }
+            PassValue.题库更新地址 = "http://127.0.0.1:" + port;
+            return server;
         }
     }
 }
