@@ -26,12 +26,25 @@ namespace GALDAVEL
         }
 
         /// <summary>
-        /// 查询，结果放入 DataTable
+        /// 把参数依次绑定到语句中的 ? 上
         /// </summary>
-        public static DataTable 查询(string file, string sql)
+        private static SQLiteCommand 命令(SQLiteConnection conn, string sql, object[] 参数)
+        {
+            SQLiteCommand cmd = new SQLiteCommand(sql, conn);
+            foreach (object value in 参数)
+            {
+                cmd.Parameters.Add(new SQLiteParameter { Value = value });
+            }
+            return cmd;
+        }
+
+        /// <summary>
+        /// 查询，结果放入 DataTable；参数依次对应语句中的 ?
+        /// </summary>
+        public static DataTable 查询(string file, string sql, params object[] 参数)
         {
             using (SQLiteConnection conn = 打开连接(file))
-            using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(sql, conn))
+            using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(命令(conn, sql, 参数)))
             {
                 DataTable dataTable = new DataTable();
                 adapter.Fill(dataTable);
@@ -39,20 +52,21 @@ namespace GALDAVEL
             }
         }
 
-        public DataTable GetDataTable(string sql)
+        public DataTable GetDataTable(string sql, params object[] 参数)
         {
-            return 查询(数据库文件, sql);
+            return 查询(数据库文件, sql, 参数);
         }
 
         /// <summary>
-        /// 执行增删改语句；useTransaction 为 true 时在事务中执行
+        /// 执行增删改语句；useTransaction 为 true 时在事务中执行；参数依次对应语句中的 ?
         /// </summary>
-        public static int UpdateData(string sql, bool useTransaction)
+        public static int UpdateData(string sql, bool useTransaction, params object[] 参数)
         {
             using (SQLiteConnection conn = 打开连接(数据库文件))
             using (SQLiteTransaction trans = useTransaction ? conn.BeginTransaction() : null)
-            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn, trans))
+            using (SQLiteCommand cmd = 命令(conn, sql, 参数))
             {
+                cmd.Transaction = trans;
                 int rows = cmd.ExecuteNonQuery();
                 if (trans != null)
                 {

@@ -14,9 +14,9 @@ namespace GALDAVEL
             return Path.Combine(Path.Combine(Application.StartupPath, "tiku"), PassValue.题库 + ".db");
         }
 
-        public DataTable GetDataTable(string sql)
+        public DataTable GetDataTable(string sql, params object[] 参数)
         {
-            return DataSqlLite.查询(数据库文件(), sql);
+            return DataSqlLite.查询(数据库文件(), sql, 参数);
         }
     }
 }

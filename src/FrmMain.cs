@@ -17,6 +17,7 @@ namespace GALDAVEL
         {
             this.InitializeComponent();
             this.添加菜单("题库管理", () => new FrmTiKuGL());
+            this.添加菜单("专项练习", () => new FrmZXLianXi());
         }
 
         /// <summary>
@@ -38,6 +39,8 @@ namespace GALDAVEL
             frm.Dock = DockStyle.Fill;
             this.panel1.Controls.Add(frm);
             this.当前界面 = frm;
+            // The screens scale with their font; the window grows to hold the scaled screen.
+            this.ClientSize = new Size(Math.Max(this.ClientSize.Width, frm.Width), Math.Max(this.ClientSize.Height, frm.Height + this.menuStrip1.Height));
             frm.Show();
         }
 

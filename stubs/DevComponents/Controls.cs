@@ -26,6 +26,15 @@ namespace DevComponents.DotNetBar
     public class LabelX : Label
     {
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+
+        public bool WordWrap { get; set; }
+
+        /// <summary>The horizontal alignment of the text.</summary>
+        public StringAlignment TextAlignment
+        {
+            get { return this.TextAlign == ContentAlignment.MiddleCenter ? StringAlignment.Center : this.TextAlign == ContentAlignment.MiddleRight ? StringAlignment.Far : StringAlignment.Near; }
+            set { this.TextAlign = value == StringAlignment.Center ? ContentAlignment.MiddleCenter : value == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft; }
+        }
     }
 }
 
@@ -45,6 +54,93 @@ namespace DevComponents.DotNetBar.Controls
         public ElementStyle StyleMouseDown { get; } = new ElementStyle();
 
         public ElementStyle StyleMouseOver { get; } = new ElementStyle();
+    }
+
+    public class CheckBoxX : CheckBox
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+
+        public Size CheckSignSize { get; set; }
+
+        public eDotNetBarStyle Style { get; set; }
+    }
+
+    public class TextBoxX : TextBox
+    {
+        public ElementStyle Border { get; } = new ElementStyle();
+
+        public bool PreventEnterBeep { get; set; }
+
+        public string WatermarkText { get; set; }
+    }
+
+    public class RichTextBoxEx : RichTextBox
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+    }
+
+    /// <summary>A combo box; owner drawn, it draws each item's text.</summary>
+    public class ComboBoxEx : ComboBox
+    {
+        public eDotNetBarStyle Style { get; set; }
+
+        /// <summary>
+        /// Mono's combo box throws while it looks for an item that starts with the new text
+        /// when an item's text is shorter than it; the text is set by then.
+        /// </summary>
+        public override string Text
+        {
+            get
+            {
+                return base.Text;
+            }
+            set
+            {
+                try
+                {
+                    base.Text = value;
+                }
+                catch (System.ArgumentOutOfRangeException)
+                {
+                }
+            }
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+            {
+                TextRenderer.DrawText(e.Graphics, this.GetItemText(this.Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            }
+            base.OnDrawItem(e);
+        }
+    }
+
+    /// <summary>A horizontal or vertical line drawn across the control.</summary>
+    public class Line : Control
+    {
+        public System.Drawing.Drawing2D.DashStyle DashStyle { get; set; }
+
+        public int Thickness { get; set; } = 1;
+
+        public bool VerticalLine { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            using (Pen pen = new Pen(this.ForeColor, this.Thickness) { DashStyle = this.DashStyle })
+            {
+                if (this.VerticalLine)
+                {
+                    e.Graphics.DrawLine(pen, this.Width / 2, 0, this.Width / 2, this.Height);
+                }
+                else
+                {
+                    e.Graphics.DrawLine(pen, 0, this.Height / 2, this.Width, this.Height / 2);
+                }
+            }
+            base.OnPaint(e);
+        }
     }
 
     public class ListViewEx : ListView
