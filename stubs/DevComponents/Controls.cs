@@ -18,6 +18,16 @@ namespace DevComponents.DotNetBar
 
     public class ButtonX : Button
     {
+        /// <summary>
+        /// Draws the button and its text centred; Mono leaves out text taller than its padded
+        /// inside, which the library's small buttons show.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            ControlPaint.DrawButton(e.Graphics, this.ClientRectangle, this.Enabled ? ButtonState.Normal : ButtonState.Inactive);
+            TextRenderer.DrawText(e.Graphics, this.Text, this.Font, this.ClientRectangle, this.Enabled ? this.ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoClipping);
+        }
+
         public eButtonColor ColorTable { get; set; }
 
         public eDotNetBarStyle Style { get; set; }
