@@ -8,15 +8,6 @@ namespace GALDAVEL
 {
     public partial class ExamForm : Form
     {
-        public static int BankSingleChoiceCount = 0;//单选数量
-        public static int BankMultipleChoiceCount = 0;//多选数量 
-        public static int BankTrueFalseCount = 0;//判断数量
-        public static int BankFillBlankCount = 0;//填空数量 
-        public static int BankShortAnswerCount = 0;//简答数量
-        public static int BankQaCount = 0;//问答数量
-        public static int BankEssayCount = 0;//论述数量
-        public static int BankCalculationCount = 0;//计算数量
-        public static int AnalysisBankCount = 0;//分析数量
 
         private static string EscapeSql(string value)
         {

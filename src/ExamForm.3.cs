@@ -8,30 +8,29 @@ using DevComponents.DotNetBar;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using GALDAVEL.业务逻辑层;
 namespace GALDAVEL
 {
 	public partial class ExamForm : Form
 	{
 		private IContainer components;
 
-		private string[,] singleChoiceBank;
+		private string[,] arr_1;
 
-		private string[,] multipleChoiceBank;
+		private string[,] arr_2;
 
-		private string[,] judgmentBank;
+		private string[,] arr_3;
 
-		private string[,] fillBlankBank;
+		private string[,] arr_4;
 
-		private string[,] shortAnswerBank;
+		private string[,] arr_5;
 
-		private string[,] essayBank;
+		private string[,] arr_6;
 
-		private string[,] discussionBank;
+		private string[,] arr_7;
 
-		private string[,] calculationBank;
+		private string[,] arr_8;
 
-		private string[,] analysisBank;
+		private string[,] arr_9;
 
 		private PanelEx panelEx0;
 

@@ -5,8 +5,9 @@ using System.Data;
 using System.Linq;
 using System.Management;
 using System.Windows.Forms;
-using GALDAVEL;
 
+namespace GALDAVEL
+{
 public partial class ExamForm : Form
 {
     /// <summary>
@@ -195,12 +196,14 @@ public partial class ExamForm : Form
     }
 
     /// <summary>
-    /// Builds an exam from counts typed into the iti_ boxes instead of a template. Every box must
+    /// Builds an exam from counts typed into the count inputs instead of a template. Every box must
     /// hold an integer, 0 to skip a type; an empty box passes the "0" test and then makes
     /// Convert.ToInt32 throw.
     /// </summary>
     private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
     {
+        // The question rows below and the info row both go under the name in txt_name.
+        PassValue.考试名称 = this.txt_name.Text;
 
         DataSqlLite_tiku ds1 = new DataSqlLite_tiku();
         DataTable dt2 = ds1.GetDataTable("SELECT 序号,类型,答案 FROM 题目");
@@ -233,82 +236,82 @@ public partial class ExamForm : Form
 
         // Same shuffle-then-take-first-N draw as the template path. Each count must not exceed the
         // rows prepared for that type.
-        if (iti_dxsl.Text != "0")
+        if (SingleChoiceCount.Text != "0")
         {
             RandomSort(arr_1);
-            for (int i = 0; i < Convert.ToInt32(iti_dxsl.Text); i++)
+            for (int i = 0; i < Convert.ToInt32(SingleChoiceCount.Text); i++)
             {
                 string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_1[i, 0]) + "','" + QuoteSqlValue(arr_1[i, 1]) + "','" + QuoteSqlValue(arr_1[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
-        if (iti_ddxsl.Text != "0")
+        if (MultipleChoiceCount.Text != "0")
         {
             RandomSort(arr_2);
-            for (int i = 0; i < Convert.ToInt32(iti_ddxsl.Text); i++)
+            for (int i = 0; i < Convert.ToInt32(MultipleChoiceCount.Text); i++)
             {
                 string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_2[i, 0]) + "','" + QuoteSqlValue(arr_2[i, 1]) + "','" + QuoteSqlValue(arr_2[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
-        if (iti_pdsl.Text != "0")
+        if (TrueFalseCount.Text != "0")
         {
             RandomSort(arr_3);
-            for (int i = 0; i < Convert.ToInt32(iti_pdsl.Text); i++)
+            for (int i = 0; i < Convert.ToInt32(TrueFalseCount.Text); i++)
             {
                 string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_3[i, 0]) + "','" + QuoteSqlValue(arr_3[i, 1]) + "','" + QuoteSqlValue(arr_3[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
-        if (iti_tksl.Text != "0")
+        if (FillBlankCount.Text != "0")
         {
             RandomSort(arr_4);
-            for (int i = 0; i < Convert.ToInt32(iti_tksl.Text); i++)
+            for (int i = 0; i < Convert.ToInt32(FillBlankCount.Text); i++)
             {
                 string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_4[i, 0]) + "','" + QuoteSqlValue(arr_4[i, 1]) + "','" + QuoteSqlValue(arr_4[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
-        if (iti_jdsl.Text != "0")
+        if (ShortAnswerCount.Text != "0")
         {
             RandomSort(arr_5);
-            for (int i = 0; i < Convert.ToInt32(iti_jdsl.Text); i++)
+            for (int i = 0; i < Convert.ToInt32(ShortAnswerCount.Text); i++)
             {
                 string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_5[i, 0]) + "','" + QuoteSqlValue(arr_5[i, 1]) + "','" + QuoteSqlValue(arr_5[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
-        if (iti_wdsl.Text != "0")
+        if (QaCount.Text != "0")
         {
             RandomSort(arr_6);
-            for (int i = 0; i < Convert.ToInt32(iti_wdsl.Text); i++)
+            for (int i = 0; i < Convert.ToInt32(QaCount.Text); i++)
             {
                 string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_6[i, 0]) + "','" + QuoteSqlValue(arr_6[i, 1]) + "','" + QuoteSqlValue(arr_6[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
-        if (iti_lssl.Text != "0")
+        if (EssayCount.Text != "0")
         {
             RandomSort(arr_7);
-            for (int i = 0; i < Convert.ToInt32(iti_lssl.Text); i++)
+            for (int i = 0; i < Convert.ToInt32(EssayCount.Text); i++)
             {
                 string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_7[i, 0]) + "','" + QuoteSqlValue(arr_7[i, 1]) + "','" + QuoteSqlValue(arr_7[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
-        if (iti_jssl.Text != "0")
+        if (CalculationCount.Text != "0")
         {
             RandomSort(arr_8);
-            for (int i = 0; i < Convert.ToInt32(iti_jssl.Text); i++)
+            for (int i = 0; i < Convert.ToInt32(CalculationCount.Text); i++)
             {
                 string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_8[i, 0]) + "','" + QuoteSqlValue(arr_8[i, 1]) + "','" + QuoteSqlValue(arr_8[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
-        if (iti_fxsl.Text != "0")
+        if (AnalysisCount.Text != "0")
         {
             RandomSort(arr_9);
-            for (int i = 0; i < Convert.ToInt32(iti_fxsl.Text); i++)
+            for (int i = 0; i < Convert.ToInt32(AnalysisCount.Text); i++)
             {
                 string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_9[i, 0]) + "','" + QuoteSqlValue(arr_9[i, 1]) + "','" + QuoteSqlValue(arr_9[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
@@ -317,7 +320,7 @@ public partial class ExamForm : Form
         
         // The total is summed only after all inserts, so a parse failure here cannot happen once
         // the loops above have run.
-        int k = Convert.ToInt32(iti_dxsl.Text) + Convert.ToInt32(iti_ddxsl.Text) + Convert.ToInt32(iti_pdsl.Text) + Convert.ToInt32(iti_tksl.Text) + Convert.ToInt32(iti_jdsl.Text) + Convert.ToInt32(iti_wdsl.Text) + Convert.ToInt32(iti_lssl.Text) + Convert.ToInt32(iti_jssl.Text) + Convert.ToInt32(iti_fxsl.Text);
+        int k = Convert.ToInt32(SingleChoiceCount.Text) + Convert.ToInt32(MultipleChoiceCount.Text) + Convert.ToInt32(TrueFalseCount.Text) + Convert.ToInt32(FillBlankCount.Text) + Convert.ToInt32(ShortAnswerCount.Text) + Convert.ToInt32(QaCount.Text) + Convert.ToInt32(EssayCount.Text) + Convert.ToInt32(CalculationCount.Text) + Convert.ToInt32(AnalysisCount.Text);
         PassValue.题目数量 = k.ToString();
         PassValue.时长 = this.txt_time.Text.ToString();
         PassValue.总分 = this.txt_zf.Text.ToString();
@@ -362,4 +365,5 @@ public partial class ExamForm : Form
         }
         base.Dispose(disposing);
     }
+}
 }

@@ -46,10 +46,89 @@ namespace DevComponents.DotNetBar
             set { this.TextAlign = value == StringAlignment.Center ? ContentAlignment.MiddleCenter : value == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft; }
         }
     }
+
+    public class ExpandedChangeEventArgs : System.EventArgs
+    {
+        public ExpandedChangeEventArgs(bool newExpandedValue)
+        {
+            this.NewExpandedValue = newExpandedValue;
+        }
+
+        public bool NewExpandedValue { get; }
+    }
+
+    public delegate void ExpandChangeEventHandler(object sender, ExpandedChangeEventArgs e);
+
+    /// <summary>
+    /// A panel with a title bar: clicking the title, or setting Expanded, shows or hides its
+    /// content (collapsed, only the title bar is left) and raises ExpandedChanged.
+    /// </summary>
+    public class ExpandablePanel : Panel
+    {
+        private readonly Label title = new Label();
+
+        private bool expanded = true;
+
+        private int expandedHeight;
+
+        public ExpandablePanel()
+        {
+            this.title.Dock = DockStyle.Top;
+            this.title.Height = 26;
+            this.title.TextAlign = ContentAlignment.MiddleLeft;
+            this.title.BackColor = SystemColors.ActiveCaption;
+            this.title.ForeColor = SystemColors.ActiveCaptionText;
+            this.title.Click += (s, e) => this.Expanded = !this.Expanded;
+            this.Controls.Add(this.title);
+        }
+
+        public event ExpandChangeEventHandler ExpandedChanged;
+
+        public string TitleText
+        {
+            get { return this.title.Text; }
+            set { this.title.Text = value; }
+        }
+
+        public bool Expanded
+        {
+            get
+            {
+                return this.expanded;
+            }
+            set
+            {
+                if (value == this.expanded)
+                {
+                    return;
+                }
+                this.expanded = value;
+                if (value)
+                {
+                    this.Height = this.expandedHeight;
+                }
+                else
+                {
+                    this.expandedHeight = this.Height;
+                    this.Height = this.title.Height;
+                }
+                this.ExpandedChanged?.Invoke(this, new ExpandedChangeEventArgs(value));
+            }
+        }
+    }
+
+    public class Slider : TrackBar
+    {
+    }
 }
 
 namespace DevComponents.DotNetBar.Controls
 {
+    /// <summary>A label; the library draws it with a reflection below.</summary>
+    public class ReflectionLabel : Label
+    {
+    }
+
     /// <summary>A panel that shows its Text as a caption above its controls.</summary>
     public class GroupPanel : GroupBox
     {

@@ -35,7 +35,8 @@ namespace DevComponents.Editors
 
         public IntegerInput()
         {
-            base.Text = "0";
+            // Setting Text to what it already reads ("0") would change nothing on screen.
+            this.AppendText("0");
         }
 
         public event EventHandler ValueChanged;

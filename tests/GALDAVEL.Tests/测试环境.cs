@@ -30,9 +30,9 @@ namespace GALDAVEL.Tests
             DataSqlLite.准备用户数据();
         }
 
-        public static int 行数(string sql)
+        public static int 行数(string sql, params object[] 参数)
         {
-            return new DataSqlLite().GetDataTable(sql).Rows.Count;
+            return new DataSqlLite().GetDataTable(sql, 参数).Rows.Count;
         }
     
 
@@ -93,6 +93,20 @@ namespace GALDAVEL.Tests
                 timer.Stop();
             }
             return texts;
+        }
+
+        /// <summary>
+        /// Pumps the message loop until a form of type T is open (a worker's completion opens
+        /// it), and returns it.
+        /// </summary>
+        public static T 等待窗体<T>() where T : Form
+        {
+            for (int i = 0; i < 400 && !Application.OpenForms.OfType<T>().Any(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return Application.OpenForms.OfType<T>().Single();
         }
 
         /// <summary>The repository's root, from the test output folder.</summary>
