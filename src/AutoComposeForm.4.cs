@@ -438,6 +438,8 @@ namespace GALDAVEL
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
+            // The question rows below and the summary row both go under the paper's name.
+            PassValue.考试名称 = txt_name.Text;
             DataSqlLite_tiku dsa = new DataSqlLite_tiku();
             // The whole question bank is loaded once. Each type is then split out in memory
             // instead of being queried separately.
@@ -496,8 +498,8 @@ namespace GALDAVEL
                 for (int i = 0; i < Convert.ToInt32(singleCountInput.Text); i++)
                 {
                     SqlStr = "insert into " + SqlName(PassValue.用户名 + "_考试试题") + "(考试名称,题目类型,题目序号,正确答案)values('" + SqlText(PassValue.考试名称) + "','" + SqlText(SingleChoiceRows[i, 0]) + "','" + SqlText(SingleChoiceRows[i, 1]) + "','" + SqlText(SingleChoiceRows[i, 2]) + "')";
-                    // Each chosen question is stored as a separate insert, tagged with the exam
-                    // name in PassValue.考试名称.
+                    // Each chosen question is stored as a separate insert, tagged with the paper's
+                    // name.
                     DataSqlLite.UpdateData(SqlStr, true);
                 }
             }

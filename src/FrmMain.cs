@@ -20,6 +20,7 @@ namespace GALDAVEL
             this.添加菜单("专项练习", () => new FrmZXLianXi());
             this.添加菜单("我的收藏", () => new FrmMyShouCang());
             this.添加菜单("考试", () => new ExamForm());
+            this.添加菜单("自动组卷", () => new AutoComposeForm());
         }
 
         /// <summary>

@@ -117,6 +117,80 @@ namespace DevComponents.DotNetBar
         }
     }
 
+    /// <summary>An item of an ItemPanel, shown as a label.</summary>
+    public class BaseItem : System.ComponentModel.Component
+    {
+        internal Label Label { get; } = new Label { AutoSize = true };
+
+        public string Name { get; set; }
+
+        public string Text
+        {
+            get { return this.Label.Text; }
+            set { this.Label.Text = value; }
+        }
+
+        public Font Font
+        {
+            get { return this.Label.Font; }
+            set { this.Label.Font = value; }
+        }
+
+        public Color BackColor
+        {
+            get { return this.Label.BackColor; }
+            set { this.Label.BackColor = value; }
+        }
+    }
+
+    public class LabelItem : BaseItem
+    {
+    }
+
+    /// <summary>A panel that lays out its items in a row or a column.</summary>
+    public class ItemPanel : FlowLayoutPanel
+    {
+        public ItemPanel()
+        {
+            this.Items = new ItemCollection(this);
+        }
+
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+
+        public bool ContainerControlProcessDialogKey { get; set; }
+
+        public bool DragDropSupport { get; set; }
+
+        public ItemCollection Items { get; }
+
+        public int ItemSpacing { get; set; }
+
+        public eOrientation LayoutOrientation
+        {
+            get { return this.FlowDirection == FlowDirection.TopDown ? eOrientation.Vertical : eOrientation.Horizontal; }
+            set { this.FlowDirection = value == eOrientation.Vertical ? FlowDirection.TopDown : FlowDirection.LeftToRight; }
+        }
+
+        public class ItemCollection
+        {
+            private readonly ItemPanel panel;
+
+            internal ItemCollection(ItemPanel panel)
+            {
+                this.panel = panel;
+            }
+
+            public void AddRange(BaseItem[] items)
+            {
+                foreach (BaseItem item in items)
+                {
+                    item.Label.Margin = new Padding(3, this.panel.ItemSpacing / 2, 3, this.panel.ItemSpacing / 2);
+                    this.panel.Controls.Add(item.Label);
+                }
+            }
+        }
+    }
+
     public class Slider : TrackBar
     {
     }

@@ -101,12 +101,18 @@ namespace GALDAVEL.Tests
         /// </summary>
         public static T 等待窗体<T>() where T : Form
         {
-            for (int i = 0; i < 400 && !Application.OpenForms.OfType<T>().Any(); i++)
+            等到(() => Application.OpenForms.OfType<T>().Any());
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        /// <summary>Pumps the message loop until the condition holds (20 s at most).</summary>
+        public static void 等到(Func<bool> condition)
+        {
+            for (int i = 0; i < 400 && !condition(); i++)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(50);
             }
-            return Application.OpenForms.OfType<T>().Single();
         }
 
         /// <summary>The repository's root, from the test output folder.</summary>

@@ -1,0 +1,130 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.Editors;
+using Xunit;
+
+namespace GALDAVEL.Tests
+{
+    public class AutoComposeFormTests : IDisposable
+    {
+        private AutoComposeForm form;
+
+        public AutoComposeFormTests()
+        {
+            测试环境.准备();
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+        }
+
+        private void 打开(string 注册版)
+        {
+            PassValue.注册版 = 注册版;
+            form = new AutoComposeForm();
+            form.Show();
+            测试环境.点击(form, "FrmZDZuJuan_Shown");
+        }
+
+        private void 输入(string name, string text)
+        {
+            测试环境.字段<IntegerInput>(form, name).Text = text;
+        }
+
+        /// <summary>4 single choice at 2, 2 multiple choice at 5, 3 fill-blank at 4: 30 points.</summary>
+        private void 填写试卷(string name)
+        {
+            测试环境.字段<TextBoxX>(form, "txt_name").Text = name;
+            输入("singleCountInput", "4");
+            输入("singleScoreInput", "2");
+            输入("multiCountInput", "2");
+            输入("multiScoreInput", "5");
+            输入("fillBlankCountInput", "3");
+            输入("fillBlankScoreInput", "4");
+        }
+
+        [Fact]
+        public void 未注册_保存和导出不可用()
+        {
+            打开("0");
+            Assert.False(测试环境.字段<ButtonX>(form, "btn_bc").Enabled);
+            Assert.False(测试环境.字段<ButtonX>(form, "btn_dc").Enabled);
+        }
+
+        [Fact]
+        public void 数量与分值_超出题库时提示并截断_小结与总分跟随()
+        {
+            打开("1");
+            Assert.Equal(new[] { "数量超出题库题目数量!" }, 测试环境.消息(() => 输入("multiCountInput", "5")));
+            Assert.Equal("3", 测试环境.字段<IntegerInput>(form, "multiCountInput").Text);
+            填写试卷("卷");
+            Assert.Equal("多选题：  2 题，每题 5 分，共 10 分", 测试环境.字段<LabelItem>(form, "labelItem2").Text);
+            Assert.Equal("30", 测试环境.字段<TextBoxX>(form, "txt_zf").Text);
+            测试环境.点击(form, "btn_zdsc_Click");
+            Assert.StartsWith("试题_" + DateTime.Now.ToString("yyyy-MM-dd"), 测试环境.字段<TextBoxX>(form, "txt_name").Text);
+        }
+
+        [Fact]
+        public void 保存_空名称_零分值_重名都停下()
+        {
+            打开("1");
+            Assert.Equal(new[] { "请填写试题名称!" }, 测试环境.消息(() => 测试环境.点击(form, "btn_bc_Click")));
+            测试环境.字段<TextBoxX>(form, "txt_name").Text = "卷甲";
+            输入("trueFalseCountInput", "2");
+            Assert.Equal(new[] { "请填写判断分值!" }, 测试环境.消息(() => 测试环境.点击(form, "btn_bc_Click")));
+            输入("trueFalseScoreInput", "3");
+            DataSqlLite.UpdateData("insert into tester_考试信息 (考试名称) values ('卷甲')", true);
+            Assert.Equal(new[] { "名称已被使用，请重新输入!" }, 测试环境.消息(() => 测试环境.点击(form, "btn_bc_Click")));
+            Assert.Equal(0, 测试环境.行数("select * from tester_考试试题"));
+        }
+
+        [Fact]
+        public void 保存_写考试信息_每种题型按数量随机抽题_都在试卷名下()
+        {
+            打开("1");
+            PassValue.考试名称 = "别的考试";
+            填写试卷("自动卷");
+            测试环境.点击(form, "btn_bc_Click");
+            测试环境.等到(() => 测试环境.行数("select * from tester_考试信息") > 0);
+            Assert.Equal(1, 测试环境.行数("select * from tester_考试信息 where 考试名称='自动卷' and 总分='30' and 单选数量='4' and 多选分值='5' and 填空数量='3'"));
+            foreach (var (type, count) in new[] { ("1", 4), ("2", 2), ("4", 3) })
+            {
+                Assert.Equal(count, 测试环境.行数("select distinct 题目序号 from tester_考试试题 where 考试名称='自动卷' and 题目类型=?", type));
+            }
+            Assert.Equal(9, 测试环境.行数("select * from tester_考试试题"));
+        }
+
+        [Theory]
+        [InlineData("不包含答案")]
+        [InlineData("包含答案（随题）")]
+        [InlineData("包含答案（另附）")]
+        public void 导出Word_三种版式(string layout)
+        {
+            打开("1");
+            填写试卷("导出卷");
+            测试环境.字段<ComboBoxEx>(form, "comboBoxEx1").Text = layout;
+            string path = Path.Combine(Path.GetTempPath(), "auto_export.doc");
+            File.Delete(path);
+            form.CreateWordFile(path);
+            string[] lines = File.ReadAllLines(path);
+            Assert.Equal("导出卷", lines[0].TrimStart('\uFEFF'));
+            Assert.Contains("导出卷", lines.Skip(1).Take(3));
+            string text = string.Join("\n", lines);
+            int one = text.IndexOf("一、 单选题"), two = text.IndexOf("二、 多选题"), three = text.IndexOf("三、 填空题");
+            Assert.True(one > 0 && two > one && three > two);
+            Assert.DoesNotContain("四、", text);
+            Assert.Equal(4 + 2 + 3, lines.Count(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^\d+\. \S") && !l.Contains("   ")) - (layout == "包含答案（另附）" ? 3 : 0));
+            Assert.Equal(2, lines.Count(l => l.StartsWith("  E. ")));
+            bool inline = text.Contains("【答案】"), appended = text.Contains("试题答案");
+            Assert.Equal(layout == "包含答案（随题）", inline);
+            Assert.Equal(layout == "包含答案（另附）", appended);
+        }
+    }
+}
