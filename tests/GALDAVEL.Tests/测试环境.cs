@@ -20,6 +20,10 @@ namespace GALDAVEL.Tests
             PassValue.用户名 = "tester";
             PassValue.题库 = "示例题库";
             PassValue.注册版 = "0";
+            foreach (FieldInfo field in typeof(PassValue).GetFields().Where(f => f.Name.EndsWith("数量") || f.Name.EndsWith("分值")))
+            {
+                field.SetValue(null, "0");
+            }
             string tiku = Path.Combine(Application.StartupPath, "tiku");
             Directory.CreateDirectory(tiku);
             foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tiku")))
