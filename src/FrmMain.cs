@@ -21,6 +21,7 @@ namespace GALDAVEL
             this.添加菜单("我的收藏", () => new FrmMyShouCang());
             this.添加菜单("考试", () => new ExamForm());
             this.添加菜单("自动组卷", () => new AutoComposeForm());
+            this.添加菜单("人工组卷", () => new FrmRGZuJuan());
         }
 
         /// <summary>

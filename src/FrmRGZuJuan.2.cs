@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using Word = Microsoft.Office.Interop.Word;
-using WMS.Base_Info;
 
 
 namespace GALDAVEL

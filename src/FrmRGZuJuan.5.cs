@@ -11,169 +11,6 @@ namespace GALDAVEL
 {
     public partial class FrmRGZuJuan : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// InitializeComponent must run before any control field is touched; all of them are null
-        /// until then.
-        /// </summary>
-        public FrmRGZuJuan()
-        {
-            InitializeComponent();
-        }
-        private void FrmrRGZuJuan_Shown(object sender, EventArgs e)
-        {
-
-        }
-
-        private void btn_zdsc_Click(object sender, EventArgs e)
-        {
-            
-        }
-
-        private void btn_bc_Click(object sender, EventArgs e)
-        {
-        }
-        private void btn_dc_Click(object sender, EventArgs e)
-        {
-        }
-        private void txt_dx_KeyPress(object sender, KeyPressEventArgs e)
-        {
-        }
-
-        private void txt_fx_KeyPress(object sender, KeyPressEventArgs e)
-        {
-        }
-
-        private void txt_js_KeyPress(object sender, KeyPressEventArgs e)
-        {
-        }
-
-        private void txt_ls_KeyPress(object sender, KeyPressEventArgs e)
-        {
-        }
-
-        private void txt_wd_KeyPress(object sender, KeyPressEventArgs e)
-        {
-        }
-        private void txt_jd_KeyPress(object sender, KeyPressEventArgs e)
-        {
-        }
-
-        private void txt_tk_KeyPress(object sender, KeyPressEventArgs e)
-        {
-        }
-
-        private void txt_pd_KeyPress(object sender, KeyPressEventArgs e)
-        {
-        }
-
-        private void txt_ddx_KeyPress(object sender, KeyPressEventArgs e)
-        {
-        }
-
-        private void txt_dx_TextChanged(object sender, EventArgs e)
-        {
-            
-        }
-
-        private void txt_fx_TextChanged(object sender, EventArgs e)
-        {
-            
-        }
-
-        private void txt_js_TextChanged(object sender, EventArgs e)
-        {
-            
-        }
-
-        private void txt_ls_TextChanged(object sender, EventArgs e)
-        {
-            
-        }
-
-        private void txt_wd_TextChanged(object sender, EventArgs e)
-        {
-            
-        }
-
-        private void txt_jd_TextChanged(object sender, EventArgs e)
-        {
-            
-        }
-
-        private void txt_tk_TextChanged(object sender, EventArgs e)
-        {
-            
-        }
-
-        private void txt_pd_TextChanged(object sender, EventArgs e)
-        {
-            
-        }
-
-        private void txt_ddx_TextChanged(object sender, EventArgs e)
-        {
-            
-        }
-
-        private void listViewEx1_ItemChecked(object sender, ItemCheckedEventArgs e)
-        {
-
-        }
-
-        private void listViewEx2_ItemChecked(object sender, ItemCheckedEventArgs e)
-        {
-
-        }
-
-        private void listViewEx3_ItemChecked(object sender, ItemCheckedEventArgs e)
-        {
-
-        }
-
-        private void listViewEx4_ItemChecked(object sender, ItemCheckedEventArgs e)
-        {
-
-        }
-
-        private void listViewEx5_ItemChecked(object sender, ItemCheckedEventArgs e)
-        {
-
-        }
-
-        private void listViewEx6_ItemChecked(object sender, ItemCheckedEventArgs e)
-        {
-
-        }
-
-        private void listViewEx7_ItemChecked(object sender, ItemCheckedEventArgs e)
-        {
-
-        }
-
-        private void listViewEx8_ItemChecked(object sender, ItemCheckedEventArgs e)
-        {
-
-        }
-
-        private void listViewEx9_ItemChecked(object sender, ItemCheckedEventArgs e)
-        {
-
-        }
-        /// <summary>
-        /// DoWork runs on a thread-pool thread, so controls may only be reached through Invoke or
-        /// the worker's completion and progress events.
-        /// </summary>
-        private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
-        {
-            
-        }
-        /// <summary>
-        /// This worker accepts ReportProgress and CancelAsync; backgroundWorker1 does not, and both
-        /// calls throw on it.
-        /// </summary>
-        private void backgroundWorker2_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
-        {
-        }
 
         /// <summary>
         /// Rich boxes start from this RTF. It declares code page 936, charset 134 for font 0 and
@@ -181,12 +18,6 @@ namespace GALDAVEL
         /// half-points, so 21 / 2 = 10.5 pt, the same size as the form font.
         /// </summary>
         private const string EmptyRtf = "{\\rtf1\\ansi\\ansicpg936\\deff0\\deflang1033\\deflangfe2052{\\fonttbl{\\f0\\fnil\\fcharset134 \\'ce\\'a2\\'c8\\'ed\\'d1\\'c5\\'ba\\'da;}}\r\n\\viewkind4\\uc1\\pard\\lang2052\\f0\\fs21\\par\r\n}\r\n";
-
-        /// <summary>
-        /// TabItems are created with this container, so they are owned by it rather than by the tab
-        /// control.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// The nine Tabs.Add calls set the displayed tab order 1–9. The Controls.Add order of the
@@ -1134,149 +965,23 @@ namespace GALDAVEL
             item.Name = name;
         }
 
-        private DevComponents.DotNetBar.PanelEx panelEx0;
         /// <summary>
         /// SplitterDistance 830 equals the tab control width. 830 + 4 (default splitter) + 366
         /// (group panel) = 1200, the client width.
         /// </summary>
-        private System.Windows.Forms.SplitContainer splitContainer0;
-        private DevComponents.DotNetBar.TabControl tabControl1;
-        private DevComponents.DotNetBar.TabControlPanel tabControlPanel1;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_dx;
-        private DevComponents.DotNetBar.LabelX labelX4;
-        private DevComponents.DotNetBar.Controls.RichTextBoxEx rtb_dx;
-        private DevComponents.DotNetBar.LabelX labelX9;
-        private DevComponents.DotNetBar.Controls.ListViewEx listViewEx1;
-        private System.Windows.Forms.ColumnHeader columnHeader1;
-        private System.Windows.Forms.ColumnHeader columnHeader2;
-        private System.Windows.Forms.ColumnHeader columnHeader19;
-        private System.Windows.Forms.ColumnHeader columnHeader20;
-        private System.Windows.Forms.ColumnHeader columnHeader21;
-        private System.Windows.Forms.ColumnHeader columnHeader22;
-        private DevComponents.DotNetBar.TabItem tabItem1;
-        private DevComponents.DotNetBar.TabControlPanel tabControlPanel9;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_fx;
-        private DevComponents.DotNetBar.LabelX labelX22;
-        private DevComponents.DotNetBar.Controls.RichTextBoxEx rtb_fx;
-        private DevComponents.DotNetBar.LabelX labelX23;
-        private DevComponents.DotNetBar.Controls.ListViewEx listViewEx9;
-        private System.Windows.Forms.ColumnHeader columnHeader17;
-        private System.Windows.Forms.ColumnHeader columnHeader18;
-        private DevComponents.DotNetBar.TabItem tabItem9;
-        private DevComponents.DotNetBar.TabControlPanel tabControlPanel8;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_js;
-        private DevComponents.DotNetBar.LabelX labelX20;
-        private DevComponents.DotNetBar.Controls.RichTextBoxEx rtb_js;
-        private DevComponents.DotNetBar.LabelX labelX21;
-        private DevComponents.DotNetBar.Controls.ListViewEx listViewEx8;
-        private System.Windows.Forms.ColumnHeader columnHeader15;
-        private System.Windows.Forms.ColumnHeader columnHeader16;
-        private DevComponents.DotNetBar.TabItem tabItem8;
-        private DevComponents.DotNetBar.TabControlPanel tabControlPanel7;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_ls;
-        private DevComponents.DotNetBar.LabelX labelX18;
-        private DevComponents.DotNetBar.Controls.RichTextBoxEx rtb_ls;
-        private DevComponents.DotNetBar.LabelX labelX19;
-        private DevComponents.DotNetBar.Controls.ListViewEx listViewEx7;
-        private System.Windows.Forms.ColumnHeader columnHeader13;
-        private System.Windows.Forms.ColumnHeader columnHeader14;
-        private DevComponents.DotNetBar.TabItem tabItem7;
-        private DevComponents.DotNetBar.TabControlPanel tabControlPanel6;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_wd;
-        private DevComponents.DotNetBar.LabelX labelX16;
-        private DevComponents.DotNetBar.Controls.RichTextBoxEx rtb_wd;
-        private DevComponents.DotNetBar.LabelX labelX17;
-        private DevComponents.DotNetBar.Controls.ListViewEx listViewEx6;
-        private System.Windows.Forms.ColumnHeader columnHeader11;
-        private System.Windows.Forms.ColumnHeader columnHeader12;
-        private DevComponents.DotNetBar.TabItem tabItem6;
-        private DevComponents.DotNetBar.TabControlPanel tabControlPanel5;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_jd;
-        private DevComponents.DotNetBar.LabelX labelX14;
-        private DevComponents.DotNetBar.Controls.RichTextBoxEx rtb_jd;
-        private DevComponents.DotNetBar.LabelX labelX15;
-        private DevComponents.DotNetBar.Controls.ListViewEx listViewEx5;
-        private System.Windows.Forms.ColumnHeader columnHeader9;
-        private System.Windows.Forms.ColumnHeader columnHeader10;
-        private DevComponents.DotNetBar.TabItem tabItem5;
-        private DevComponents.DotNetBar.TabControlPanel tabControlPanel4;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_tk;
-        private DevComponents.DotNetBar.LabelX labelX12;
-        private DevComponents.DotNetBar.Controls.RichTextBoxEx rtb_tk;
-        private DevComponents.DotNetBar.LabelX labelX13;
-        private DevComponents.DotNetBar.Controls.ListViewEx listViewEx4;
-        private System.Windows.Forms.ColumnHeader columnHeader7;
-        private System.Windows.Forms.ColumnHeader columnHeader8;
-        private DevComponents.DotNetBar.TabItem tabItem4;
-        private DevComponents.DotNetBar.TabControlPanel tabControlPanel3;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_pd;
-        private DevComponents.DotNetBar.LabelX labelX3;
-        private DevComponents.DotNetBar.Controls.RichTextBoxEx rtb_pd;
-        private DevComponents.DotNetBar.LabelX lbl_pd;
-        private DevComponents.DotNetBar.Controls.ListViewEx listViewEx3;
-        private System.Windows.Forms.ColumnHeader columnHeader5;
-        private System.Windows.Forms.ColumnHeader columnHeader6;
-        private DevComponents.DotNetBar.TabItem tabItem3;
-        private DevComponents.DotNetBar.TabControlPanel tabControlPanel2;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_ddx;
-        private DevComponents.DotNetBar.LabelX labelX10;
-        private DevComponents.DotNetBar.Controls.RichTextBoxEx rtb_ddx;
-        private DevComponents.DotNetBar.LabelX labelX11;
-        private DevComponents.DotNetBar.Controls.ListViewEx listViewEx2;
-        private System.Windows.Forms.ColumnHeader columnHeader3;
-        private System.Windows.Forms.ColumnHeader columnHeader4;
-        private System.Windows.Forms.ColumnHeader columnHeader23;
-        private System.Windows.Forms.ColumnHeader columnHeader24;
-        private System.Windows.Forms.ColumnHeader columnHeader25;
-        private System.Windows.Forms.ColumnHeader columnHeader26;
-        private System.Windows.Forms.ColumnHeader columnHeader27;
-        private System.Windows.Forms.ColumnHeader columnHeader28;
-        private DevComponents.DotNetBar.TabItem tabItem2;
-        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel4;
         /// <summary>
         /// The loading panel starts hidden and lies over the lower part of the group panel at y =
         /// 426.
         /// </summary>
-        private DevComponents.DotNetBar.PanelEx pl_loading;
-        private DevComponents.DotNetBar.LabelX labelX24;
-        private System.Windows.Forms.PictureBox pictureBox7;
         /// <summary>
         /// The initial text is the third item, so the answers-appended option shows until the user
         /// picks another. Items are, in order: no answers, answers inline, answers appended.
         /// </summary>
-        private DevComponents.DotNetBar.Controls.ComboBoxEx comboBoxEx1;
-        private DevComponents.Editors.ComboItem comboItem1;
-        private DevComponents.Editors.ComboItem comboItem2;
-        private DevComponents.Editors.ComboItem comboItem3;
-        private DevComponents.DotNetBar.ButtonX btn_zdsc;
-        private DevComponents.DotNetBar.LabelX labelX1;
         /// <summary>
         /// The total starts at "0" and is plain text, so it must be parsed before use.
         /// </summary>
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_zf;
-        private DevComponents.DotNetBar.LabelX labelX2;
-        private DevComponents.DotNetBar.ButtonX btn_dc;
-        private DevComponents.DotNetBar.ButtonX btn_bc;
-        private DevComponents.DotNetBar.LabelX labelX5;
-        private DevComponents.DotNetBar.ItemPanel itemPanel1;
-        private DevComponents.DotNetBar.LabelItem labelItem1;
-        private DevComponents.DotNetBar.LabelItem labelItem2;
-        private DevComponents.DotNetBar.LabelItem labelItem3;
-        private DevComponents.DotNetBar.LabelItem labelItem4;
-        private DevComponents.DotNetBar.LabelItem labelItem5;
-        private DevComponents.DotNetBar.LabelItem labelItem6;
-        private DevComponents.DotNetBar.LabelItem labelItem7;
-        private DevComponents.DotNetBar.LabelItem labelItem8;
-        private DevComponents.DotNetBar.LabelItem labelItem9;
-        private DevComponents.DotNetBar.LabelX labelX6;
         /// <summary>
         /// "120" is in minutes, per the unit label beside it.
         /// </summary>
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_time;
-        private DevComponents.DotNetBar.LabelX labelX7;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_name;
-        private DevComponents.DotNetBar.LabelX labelX8;
-        private System.ComponentModel.BackgroundWorker backgroundWorker1;
-        private System.ComponentModel.BackgroundWorker backgroundWorker2;
     }
 }

@@ -13,27 +13,26 @@ namespace GALDAVEL
 		private OpaqueCommand cmd = new OpaqueCommand();
 
 		/// <summary>
-		/// Ticked-question counts are kept as decimal strings, one per type. They stay null until
-		/// the first tick is counted, and Convert.ToInt32 reads a null string as 0, so the total
-		/// can be computed before every type has been ticked.
+		/// Ticked-question counts are kept as decimal strings, one per type. They start at "0", so
+		/// a type that is never ticked counts as no questions when the paper is saved.
 		/// </summary>
-		private string SingleChoiceCount;
+		private string SingleChoiceCount = "0";
 
-		private string MultipleChoiceCount;
+		private string MultipleChoiceCount = "0";
 
-		private string TrueFalseCount;
+		private string TrueFalseCount = "0";
 
-		private string FillBlankCount;
+		private string FillBlankCount = "0";
 
-		private string ShortAnswerCount;
+		private string ShortAnswerCount = "0";
 
-		private string QuestionAnswerCount;
+		private string QuestionAnswerCount = "0";
 
-		private string EssayCount;
+		private string EssayCount = "0";
 
-		private string CalculationCount;
+		private string CalculationCount = "0";
 
-		private string AnalysisCount;
+		private string AnalysisCount = "0";
 
 		private string PathName;
 
@@ -564,8 +563,7 @@ namespace GALDAVEL
 			string[] array = new string[7] { "单选题：  ", SingleChoiceCount, " 题，每题 ", null, null, null, null };
 			array[3] = ((Control)txt_dx).Text;
 			array[4] = " 分，共 ";
-			// SingleChoiceCount may still be null here if nothing has been ticked yet.
-			// Convert.ToInt32 reads it as 0, so the subtotal shows 0.
+			// With nothing ticked the count is "0", so the subtotal shows 0.
 			int count = Convert.ToInt32(SingleChoiceCount) * Convert.ToInt32(((Control)txt_dx).Text);
 			array[5] = count.ToString();
 			array[6] = " 分";

@@ -191,6 +191,124 @@ namespace DevComponents.DotNetBar
         }
     }
 
+    /// <summary>A tab of a TabControl: its button on the strip shows the attached panel.</summary>
+    public class TabItem : System.ComponentModel.Component
+    {
+        public TabItem(System.ComponentModel.IContainer container)
+        {
+            container?.Add(this);
+            this.Button.Click += (s, e) =>
+            {
+                this.Owner.SelectedTabIndex = this.Owner.Tabs.IndexOf(this);
+                this.Click?.Invoke(this, e);
+            };
+        }
+
+        public event System.EventHandler Click;
+
+        internal Button Button { get; } = new Button { AutoSize = true, FlatStyle = FlatStyle.Flat };
+
+        internal TabControl Owner { get; set; }
+
+        public Control AttachedControl { get; set; }
+
+        public string Name { get; set; }
+
+        public string Text
+        {
+            get { return this.Button.Text; }
+            set { this.Button.Text = value; }
+        }
+    }
+
+    public class TabControlPanel : Panel
+    {
+        public Color DisabledBackColor { get; set; }
+
+        public ElementStyle Style { get; } = new ElementStyle();
+
+        public TabItem TabItem { get; set; }
+    }
+
+    /// <summary>A strip of tabs above their panels; only the selected tab's panel is shown.</summary>
+    public class TabControl : Control, System.ComponentModel.ISupportInitialize
+    {
+        private readonly FlowLayoutPanel strip = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 32 };
+
+        private int selectedTabIndex;
+
+        public TabControl()
+        {
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            this.Tabs = new TabCollection(this);
+            this.Controls.Add(this.strip);
+        }
+
+        public TabCollection Tabs { get; }
+
+        public bool CanReorderTabs { get; set; }
+
+        public Font SelectedTabFont { get; set; }
+
+        public eTabStripStyle Style { get; set; }
+
+        public eTabLayoutType TabLayoutType { get; set; }
+
+        public int SelectedTabIndex
+        {
+            get
+            {
+                return this.selectedTabIndex;
+            }
+            set
+            {
+                this.selectedTabIndex = value;
+                for (int i = 0; i < this.Tabs.Count; i++)
+                {
+                    TabItem tab = this.Tabs[i];
+                    tab.Button.Font = i == value && this.SelectedTabFont != null ? this.SelectedTabFont : this.Font;
+                    if (tab.AttachedControl != null)
+                    {
+                        tab.AttachedControl.Visible = i == value;
+                    }
+                }
+            }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            this.SelectedTabIndex = this.selectedTabIndex;
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            // Docked first, the strip keeps the top; the panels fill the rest.
+            this.strip.SendToBack();
+        }
+
+        public class TabCollection : System.Collections.Generic.List<TabItem>
+        {
+            private readonly TabControl owner;
+
+            internal TabCollection(TabControl owner)
+            {
+                this.owner = owner;
+            }
+
+            public new void Add(TabItem item)
+            {
+                base.Add(item);
+                item.Owner = this.owner;
+                this.owner.strip.Controls.Add(item.Button);
+            }
+        }
+    }
+
     public class Slider : TrackBar
     {
     }
@@ -240,6 +358,26 @@ namespace DevComponents.DotNetBar.Controls
     public class RichTextBoxEx : RichTextBox
     {
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+
+        /// <summary>
+        /// Mono keeps the final paragraph mark of the RTF as a line break at the end of Text;
+        /// on Windows the text ends before it.
+        /// </summary>
+        public new string Rtf
+        {
+            get
+            {
+                return base.Rtf;
+            }
+            set
+            {
+                base.Rtf = value;
+                if (this.Text.EndsWith("\n"))
+                {
+                    this.Text = this.Text.Substring(0, this.Text.Length - 1);
+                }
+            }
+        }
     }
 
     /// <summary>A combo box; owner drawn, it draws each item's text.</summary>

@@ -8,7 +8,7 @@ namespace Microsoft.Office.Interop.Word
 {
     public enum WdViewType { wdNormalView, wdOutlineView }
 
-    public enum WdSeekView { wdSeekMainDocument, wdSeekPrimaryHeader }
+    public enum WdSeekView { wdSeekMainDocument, wdSeekPrimaryHeader, wdSeekCurrentPageHeader }
 
     public enum WdParagraphAlignment { wdAlignParagraphLeft, wdAlignParagraphCenter, wdAlignParagraphRight }
 
@@ -121,7 +121,7 @@ namespace Microsoft.Office.Interop.Word
 
         private StringBuilder Target
         {
-            get { return this.view.SeekView == WdSeekView.wdSeekPrimaryHeader ? this.Header : this.Body; }
+            get { return this.view.SeekView == WdSeekView.wdSeekMainDocument ? this.Body : this.Header; }
         }
 
         public void InsertAfter(string text)

@@ -92,7 +92,7 @@ namespace GALDAVEL.Tests
             PassValue.考试名称 = "别的考试";
             填写试卷("自动卷");
             测试环境.点击(form, "btn_bc_Click");
-            测试环境.等到(() => 测试环境.行数("select * from tester_考试信息") > 0);
+            测试环境.等到(() => !测试环境.字段<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker1").IsBusy);
             Assert.Equal(1, 测试环境.行数("select * from tester_考试信息 where 考试名称='自动卷' and 总分='30' and 单选数量='4' and 多选分值='5' and 填空数量='3'"));
             foreach (var (type, count) in new[] { ("1", 4), ("2", 2), ("4", 3) })
             {
