@@ -22,6 +22,7 @@ namespace GALDAVEL
             this.添加菜单("考试", () => new ExamForm());
             this.添加菜单("自动组卷", () => new AutoComposeForm());
             this.添加菜单("人工组卷", () => new FrmRGZuJuan());
+            this.添加菜单("试题导出", () => new FrmSTPort());
         }
 
         /// <summary>

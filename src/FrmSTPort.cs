@@ -131,18 +131,21 @@ namespace GALDAVEL
         //选中导出试题
         private void tabItem1_Click(object sender, EventArgs e)
         {
-            // The later assignment wins, so on the export tab both export buttons end up visible.
+            // The later assignment wins, so on the export tab both export buttons end up visible,
+            // and the import button is hidden.
             btn_dc_txt.Visible = false;
             btn_dc_word.Visible = true;
             btn_dc_txt.Visible = true;
+            btn_dr.Visible = false;
         }
         //选中导入试题
         private void tabItem2_Click(object sender, EventArgs e)
         {
-            // On the import tab, both export buttons end up hidden. btn_dr is not changed here.
+            // On the import tab, both export buttons end up hidden and the import button shows.
             btn_dc_txt.Visible = true;
             btn_dc_word.Visible = false;
             btn_dc_txt.Visible = false;
+            btn_dr.Visible = true;
         }
         //导出word
         private void btn_dc_word_Click(object sender, EventArgs e)
@@ -1115,9 +1118,10 @@ namespace GALDAVEL
                     MessageBox.Show("该试题所属题库与当前题库不符!");
                 }
                 pl_loading.Visible = true;
-                strRead.ReadLine();
-                strRead.ReadLine();
-                strRead.ReadLine();
+                // The exam is stored under the file's name, duration and total score.
+                txt_name.Text = strRead.ReadLine();
+                txt_time.Text = strRead.ReadLine();
+                txt_zf.Text = strRead.ReadLine();
                string text = null;
                text = strRead.ReadLine();
                string[] tmp = text.Split(new char[] { ',', '，' });

@@ -18,6 +18,8 @@ namespace DevComponents.DotNetBar
 
     public class ButtonX : Button
     {
+        public string Tooltip { get; set; }
+
         /// <summary>
         /// Draws the button and its text centred; Mono leaves out text taller than its padded
         /// inside, which the library's small buttons show.

@@ -14,7 +14,15 @@ namespace Microsoft.Office.Interop.Word
 
     public enum WdUnits { wdLine }
 
-    public interface Application
+    public interface _Application
+    {
+    }
+
+    public interface _Document
+    {
+    }
+
+    public interface Application : _Application
     {
         Documents Documents { get; }
 
@@ -61,7 +69,7 @@ namespace Microsoft.Office.Interop.Word
         }
     }
 
-    public class Document
+    public class Document : _Document
     {
         private readonly Selection selection;
 

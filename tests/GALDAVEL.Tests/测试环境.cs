@@ -68,15 +68,28 @@ namespace GALDAVEL.Tests
 
         /// <summary>
         /// Runs the action and answers every message box it shows with the given answer,
-        /// returning their texts in order.
+        /// returning their texts in order; a file dialog is given the file.
         /// </summary>
-        public static List<string> 消息(Action action, DialogResult answer = DialogResult.OK)
+        public static List<string> 消息(Action action, DialogResult answer = DialogResult.OK, FileDialog dialog = null, string file = null)
         {
             List<string> texts = new List<string>();
             List<Form> seen = new List<Form>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
+                // Mono's file dialog: the file name is typed and its open/save button pressed, or,
+                // with no file given, its cancel button.
+                Form dialogForm = dialog == null ? null : (Form)typeof(FileDialog).GetField("form", 成员).GetValue(dialog);
+                if (dialogForm != null && dialogForm.Visible && !seen.Contains(dialogForm))
+                {
+                    seen.Add(dialogForm);
+                    if (file != null)
+                    {
+                        ((Control)typeof(FileDialog).GetField("fileNameComboBox", 成员).GetValue(dialog)).Text = file;
+                    }
+                    Button button = (Button)typeof(FileDialog).GetField(file != null ? "openSaveButton" : "cancelButton", 成员).GetValue(dialog);
+                    dialogForm.BeginInvoke(new Action(button.PerformClick));
+                }
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (f.GetType().Name == "MessageBoxForm" && !seen.Contains(f))
