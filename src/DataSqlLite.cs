@@ -83,11 +83,12 @@ namespace GALDAVEL
         {
             string u = PassValue.用户名;
             string 题型 = "";
+            string 练习题型 = "";
             foreach (string t in new string[] { "单选", "多选", "判断", "填空", "简答", "问答", "论述", "计算", "分析" })
             {
                 题型 += "," + t + "数量 text," + t + "分值 text";
+                练习题型 += "," + t + "数量 text";
             }
-            string 练习题型 = "单选数量 text,多选数量 text,判断数量 text,填空数量 text,简答数量 text,问答数量 text,论述数量 text,计算数量 text,分析数量 text";
             string 相关表 = u + "_" + PassValue.题库 + "_题目相关";
             using (SQLiteConnection conn = 打开连接(数据库文件))
             using (SQLiteCommand cmd = conn.CreateCommand())
@@ -96,7 +97,7 @@ namespace GALDAVEL
                     "create table if not exists [" + u + "_考试模板] (模板名称 text,时长 text,总分 text" + 题型 + ");" +
                     "create table if not exists [" + u + "_考试信息] (考试名称 text,题库 text,考试日期 text,时长 text,总分 text" + 题型 + ");" +
                     "create table if not exists [" + u + "_考试试题] (考试名称 text,题目类型 text,题目序号 text,正确答案 text);" +
-                    "create table if not exists [" + u + "_练习信息] (练习名称 text,题库 text,练习日期 text,题目数量 text," + 练习题型 + ");" +
+                    "create table if not exists [" + u + "_练习信息] (练习名称 text,题库 text,练习日期 text,题目数量 text" + 练习题型 + ");" +
                     "create table if not exists [" + u + "_练习习题] (练习名称 text,题目类型 text,题目序号 text,正确答案 text);" +
                     "create table if not exists [" + 相关表 + "] (题目序号 text,题目类型 text,正确答案 text,是否未做 text,是否收藏 text);";
                 cmd.ExecuteNonQuery();

@@ -18,6 +18,10 @@ namespace DevComponents.DotNetBar
 
     public class ButtonX : Button
     {
+        public eButtonColor ColorTable { get; set; }
+
+        public eDotNetBarStyle Style { get; set; }
+
         public string Tooltip { get; set; }
 
         /// <summary>
@@ -29,10 +33,6 @@ namespace DevComponents.DotNetBar
             ControlPaint.DrawButton(e.Graphics, this.ClientRectangle, this.Enabled ? ButtonState.Normal : ButtonState.Inactive);
             TextRenderer.DrawText(e.Graphics, this.Text, this.Font, this.ClientRectangle, this.Enabled ? this.ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoClipping);
         }
-
-        public eButtonColor ColorTable { get; set; }
-
-        public eDotNetBarStyle Style { get; set; }
     }
 
     public class LabelX : Label

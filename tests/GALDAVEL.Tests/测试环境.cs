@@ -38,7 +38,6 @@ namespace GALDAVEL.Tests
         {
             return new DataSqlLite().GetDataTable(sql, 参数).Rows.Count;
         }
-    
 
         private const BindingFlags 成员 = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
