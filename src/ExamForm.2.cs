@@ -255,8 +255,8 @@ namespace GALDAVEL
                 MessageBox.Show("名称已被使用，请重新输入!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            // The counts and scores written here come from PassValue, not from the boxes checked
-            // above. Time and total score are stored as raw text from txt_time and txt_zf.
+            // The counts and scores written here come from the boxes checked above. Time and total
+            // score are stored as raw text from txt_time and txt_zf.
             string binaryStr2 = string.Concat(new string[]
 			{
 				"insert into ",
@@ -268,41 +268,41 @@ namespace GALDAVEL
 				"','",
 				EscapeSql(this.txt_zf.Text),
 				"','",
-				EscapeSql(PassValue.单选数量),
+				EscapeSql(this.SingleChoiceCount.Text),
 				"','",
-				EscapeSql(PassValue.单选分值),
+				EscapeSql(this.SingleChoiceScore.Text),
 				"','",
-				EscapeSql(PassValue.多选数量),
+				EscapeSql(this.MultipleChoiceCount.Text),
 				"','",
-				EscapeSql(PassValue.多选分值),
+				EscapeSql(this.MultipleChoiceScore.Text),
 				"','",
-				EscapeSql(PassValue.判断数量),
+				EscapeSql(this.TrueFalseCount.Text),
 				"','",
-				EscapeSql(PassValue.判断分值),
+				EscapeSql(this.TrueFalseScore.Text),
 				"','",
-				EscapeSql(PassValue.填空数量),
+				EscapeSql(this.FillBlankCount.Text),
 				"','",
-				EscapeSql(PassValue.填空分值),
+				EscapeSql(this.FillBlankScore.Text),
 				"','",
-				EscapeSql(PassValue.简答数量),
+				EscapeSql(this.ShortAnswerCount.Text),
 				"','",
-				EscapeSql(PassValue.简答分值),
+				EscapeSql(this.ShortAnswerScore.Text),
 				"','",
-				EscapeSql(PassValue.问答数量),
+				EscapeSql(this.QaCount.Text),
 				"','",
-				EscapeSql(PassValue.问答分值),
+				EscapeSql(this.QaScore.Text),
 				"','",
-				EscapeSql(PassValue.论述数量),
+				EscapeSql(this.EssayCount.Text),
 				"','",
-				EscapeSql(PassValue.论述分值),
+				EscapeSql(this.EssayScore.Text),
 				"','",
-				EscapeSql(PassValue.计算数量),
+				EscapeSql(this.CalculationCount.Text),
 				"','",
-				EscapeSql(PassValue.计算分值),
+				EscapeSql(this.CalculationScore.Text),
 				"','",
-				EscapeSql(PassValue.分析数量),
+				EscapeSql(this.AnalysisCount.Text),
 				"','",
-				EscapeSql(PassValue.分析分值),
+				EscapeSql(this.AnalysisScore.Text),
 				"') "
 			});
             DataSqlLite.UpdateData(binaryStr2, true);

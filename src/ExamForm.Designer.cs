@@ -94,7 +94,7 @@ namespace GALDAVEL
             EventHandler[] checkedChanged = { this.checkBoxX1_CheckedChanged, this.checkBoxX2_CheckedChanged, this.checkBoxX3_CheckedChanged, this.checkBoxX4_CheckedChanged, this.checkBoxX5_CheckedChanged, this.checkBoxX6_CheckedChanged, this.checkBoxX7_CheckedChanged, this.checkBoxX8_CheckedChanged, this.checkBoxX9_CheckedChanged };
             for (int i = 0; i < 9; i++)
             {
-                boxes[i] = 放置(new CheckBoxX(), this.expandablePanel2, 20 + i * 110, 80, 100, 26, 题型[i]);
+                boxes[i] = 放置(new CheckBoxX(), this.expandablePanel2, 20 + i * 110, 72, 100, 24, 题型[i]);
                 boxes[i].CheckedChanged += checkedChanged[i];
             }
             this.checkBoxX1 = boxes[0];

@@ -325,10 +325,9 @@ public partial class ExamForm : Form
         PassValue.时长 = this.txt_time.Text.ToString();
         PassValue.总分 = this.txt_zf.Text.ToString();
 
-        // The exam name, duration and total score come from the text boxes. The per-type counts
-        // and scores still come from PassValue, which this method does not set, so they hold
-        // whatever values PassValue already had.
-        string sql = "insert into " + PassValue.用户名 + "_考试信息 (考试名称,题库,考试日期,时长,总分,单选数量,单选分值,多选数量,多选分值,判断数量,判断分值,填空数量,填空分值,简答数量,简答分值,问答数量,问答分值,论述数量,论述分值,计算数量,计算分值,分析数量,分析分值)values('" + QuoteSqlValue(this.txt_name.Text) + "','" + QuoteSqlValue(PassValue.题库) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + QuoteSqlValue(this.txt_time.Text) + "','" + QuoteSqlValue(this.txt_zf.Text) + "','" + PassValue.单选数量 + "','" + PassValue.单选分值 + "','" + PassValue.多选数量 + "','" + PassValue.多选分值 + "','" + PassValue.判断数量 + "','" + PassValue.判断分值 + "','" + PassValue.填空数量 + "','" + PassValue.填空分值 + "','" + PassValue.简答数量 + "','" + PassValue.简答分值 + "','" + PassValue.问答数量 + "','" + PassValue.问答分值 + "','" + PassValue.论述数量 + "','" + PassValue.论述分值 + "','" + PassValue.计算数量 + "','" + PassValue.计算分值 + "','" + PassValue.分析数量 + "','" + PassValue.分析分值 + "') ";
+        // The exam name, duration, total score and the per-type counts and scores all come from
+        // the boxes, the same counts the draw above used.
+        string sql = "insert into " + PassValue.用户名 + "_考试信息 (考试名称,题库,考试日期,时长,总分,单选数量,单选分值,多选数量,多选分值,判断数量,判断分值,填空数量,填空分值,简答数量,简答分值,问答数量,问答分值,论述数量,论述分值,计算数量,计算分值,分析数量,分析分值)values('" + QuoteSqlValue(this.txt_name.Text) + "','" + QuoteSqlValue(PassValue.题库) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + QuoteSqlValue(this.txt_time.Text) + "','" + QuoteSqlValue(this.txt_zf.Text) + "','" + this.SingleChoiceCount.Text + "','" + this.SingleChoiceScore.Text + "','" + this.MultipleChoiceCount.Text + "','" + this.MultipleChoiceScore.Text + "','" + this.TrueFalseCount.Text + "','" + this.TrueFalseScore.Text + "','" + this.FillBlankCount.Text + "','" + this.FillBlankScore.Text + "','" + this.ShortAnswerCount.Text + "','" + this.ShortAnswerScore.Text + "','" + this.QaCount.Text + "','" + this.QaScore.Text + "','" + this.EssayCount.Text + "','" + this.EssayScore.Text + "','" + this.CalculationCount.Text + "','" + this.CalculationScore.Text + "','" + this.AnalysisCount.Text + "','" + this.AnalysisScore.Text + "') ";
         DataSqlLite.UpdateData(sql, true);
 
         this.pl_loading.Visible = false;

@@ -51,7 +51,21 @@ namespace GALDAVEL
 
         private void 添加菜单(string text, Func<Form> create)
         {
-            this.menuStrip1.Items.Add(new ToolStripMenuItem(text, null, (s, e) => this.显示界面(create())));
+            this.menuStrip1.Items.Add(new ToolStripMenuItem(text, null, (s, e) =>
+            {
+                清零各题型();
+                this.显示界面(create());
+            }));
+        }
+
+        /// <summary>
+        /// 各题型的数量与分值回到 "0"，新打开的界面从空白开始，不带上一个界面或考试的值
+        /// </summary>
+        private static void 清零各题型()
+        {
+            PassValue.单选数量 = PassValue.单选分值 = PassValue.多选数量 = PassValue.多选分值 = PassValue.判断数量 = PassValue.判断分值 = "0";
+            PassValue.填空数量 = PassValue.填空分值 = PassValue.简答数量 = PassValue.简答分值 = PassValue.问答数量 = PassValue.问答分值 = "0";
+            PassValue.论述数量 = PassValue.论述分值 = PassValue.计算数量 = PassValue.计算分值 = PassValue.分析数量 = PassValue.分析分值 = "0";
         }
 
         private void InitializeComponent()

@@ -12,6 +12,8 @@ namespace GALDAVEL.Tests
 {
     public class AutoComposeFormTests : IDisposable
     {
+        private FrmMain main;
+
         private AutoComposeForm form;
 
         public AutoComposeFormTests()
@@ -22,15 +24,21 @@ namespace GALDAVEL.Tests
 
         public void Dispose()
         {
-            form.Dispose();
+            main.Dispose();
         }
 
+        /// <summary>Opens the screen from the main window's menu, as the program does.</summary>
         private void 打开(string 注册版)
         {
             PassValue.注册版 = 注册版;
-            form = new AutoComposeForm();
-            form.Show();
-            测试环境.点击(form, "FrmZDZuJuan_Shown");
+            if (main == null)
+            {
+                main = new FrmMain();
+                main.Show();
+            }
+            main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "自动组卷").PerformClick();
+            form = (AutoComposeForm)main.当前界面;
+            Application.DoEvents();
         }
 
         private void 输入(string name, string text)
@@ -99,6 +107,16 @@ namespace GALDAVEL.Tests
                 Assert.Equal(count, 测试环境.行数("select distinct 题目序号 from tester_考试试题 where 考试名称='自动卷' and 题目类型=?", type));
             }
             Assert.Equal(9, 测试环境.行数("select * from tester_考试试题"));
+
+            // Opened again from the menu, the screen keeps none of the first paper's counts and scores.
+            打开("1");
+            测试环境.字段<TextBoxX>(form, "txt_name").Text = "第二卷";
+            输入("multiCountInput", "1");
+            Assert.Equal("多选题：  1 题，每题 0 分，共 0 分", 测试环境.字段<LabelItem>(form, "labelItem2").Text);
+            输入("multiScoreInput", "3");
+            测试环境.点击(form, "btn_bc_Click");
+            测试环境.等到(() => !测试环境.字段<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker1").IsBusy);
+            Assert.Equal(1, 测试环境.行数("select * from tester_考试信息 where 考试名称='第二卷' and 总分='3' and 单选数量='0' and 多选数量='1' and 多选分值='3' and 填空分值='0'"));
         }
 
         [Theory]
