@@ -50,6 +50,7 @@ namespace GALDAVEL
             // Uses the count from the last accepted tick, so changing the score alone re-prices
             // questions already ticked.
             labelItem5.Text = "简答题：  " + ShortAnswerCount + " 题，每题 " + txt_jd.Text + " 分，共 " + (Convert.ToInt32(ShortAnswerCount) * Convert.ToInt32(txt_jd.Text)) + " 分";
+            总分();
         }
 
         private void txt_jd_KeyPress(object sender, KeyPressEventArgs e)
@@ -104,6 +105,7 @@ namespace GALDAVEL
                 return;
             }
             labelItem6.Text = "问答题：  " + QuestionAnswerCount + " 题，每题 " + txt_wd.Text + " 分，共 " + (Convert.ToInt32(QuestionAnswerCount) * Convert.ToInt32(txt_wd.Text)) + " 分";
+            总分();
         }
 
         private void txt_wd_KeyPress(object sender, KeyPressEventArgs e)
@@ -156,6 +158,7 @@ namespace GALDAVEL
                 return;
             }
             labelItem7.Text = "论述题：  " + EssayCount + " 题，每题 " + txt_ls.Text + " 分，共 " + (Convert.ToInt32(EssayCount) * Convert.ToInt32(txt_ls.Text)) + " 分";
+            总分();
         }
 
         private void txt_ls_KeyPress(object sender, KeyPressEventArgs e)
@@ -208,6 +211,7 @@ namespace GALDAVEL
                 return;
             }
             labelItem8.Text = "计算题：  " + CalculationCount + " 题，每题 " + txt_js.Text + " 分，共 " + (Convert.ToInt32(CalculationCount) * Convert.ToInt32(txt_js.Text)) + " 分";
+            总分();
         }
 
         private void txt_js_KeyPress(object sender, KeyPressEventArgs e)
@@ -260,6 +264,7 @@ namespace GALDAVEL
                 return;
             }
             labelItem9.Text = "分析题：  " + AnalysisCount + " 题，每题 " + txt_fx.Text + " 分，共 " + (Convert.ToInt32(AnalysisCount) * Convert.ToInt32(txt_fx.Text)) + " 分";
+            总分();
         }
 
         private void txt_fx_KeyPress(object sender, KeyPressEventArgs e)

@@ -964,24 +964,5 @@ namespace GALDAVEL
             item.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             item.Name = name;
         }
-
-        /// <summary>
-        /// SplitterDistance 830 equals the tab control width. 830 + 4 (default splitter) + 366
-        /// (group panel) = 1200, the client width.
-        /// </summary>
-        /// <summary>
-        /// The loading panel starts hidden and lies over the lower part of the group panel at y =
-        /// 426.
-        /// </summary>
-        /// <summary>
-        /// The initial text is the third item, so the answers-appended option shows until the user
-        /// picks another. Items are, in order: no answers, answers inline, answers appended.
-        /// </summary>
-        /// <summary>
-        /// The total starts at "0" and is plain text, so it must be parsed before use.
-        /// </summary>
-        /// <summary>
-        /// "120" is in minutes, per the unit label beside it.
-        /// </summary>
     }
 }

@@ -626,6 +626,7 @@ namespace GALDAVEL
 			array[5] = count.ToString();
 			array[6] = " 分";
 			((BaseItem)obj).Text = string.Concat(array);
+			总分();
 		}
 
 		private void txt_ddx_KeyPress(object sender, KeyPressEventArgs e)
@@ -698,6 +699,7 @@ namespace GALDAVEL
 			array[5] = count.ToString();
 			array[6] = " 分";
 			((BaseItem)obj).Text = string.Concat(array);
+			总分();
 		}
 
 		private void txt_pd_KeyPress(object sender, KeyPressEventArgs e)
@@ -770,6 +772,7 @@ namespace GALDAVEL
 			array[5] = count.ToString();
 			array[6] = " 分";
 			((BaseItem)obj).Text = string.Concat(array);
+			总分();
 		}
 
 		private void txt_tk_KeyPress(object sender, KeyPressEventArgs e)

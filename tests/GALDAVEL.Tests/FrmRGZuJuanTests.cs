@@ -63,6 +63,9 @@ namespace GALDAVEL.Tests
             控件<ListViewEx>("listViewEx1").Items[1].Checked = false;
             Assert.Equal("1,3,", 控件<RichTextBoxEx>("rtb_dx").Text);
             Assert.Equal("14", 控件<TextBoxX>("txt_zf").Text);
+            控件<TextBoxX>("txt_pd").Text = "7";
+            Assert.Equal("判断题：  2 题，每题 7 分，共 14 分", 控件<LabelItem>("labelItem3").Text);
+            Assert.Equal("18", 控件<TextBoxX>("txt_zf").Text);
             KeyPressEventArgs letter = new KeyPressEventArgs('a'), digit = new KeyPressEventArgs('7');
             测试环境.调用(form, "txt_dx_KeyPress", null, letter);
             测试环境.调用(form, "txt_dx_KeyPress", null, digit);
