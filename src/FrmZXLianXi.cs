@@ -1191,6 +1191,24 @@ namespace GALDAVEL
         /// </summary>
         private void btn_lx_Click(object sender, EventArgs e)
         {
+            // The last set lowered the unanswered labels but not the inputs. An input left above its
+            // label is met as its own ValueChanged check meets it, and nothing is drawn or marked.
+            IntegerInput[] inputs = { iti_dxsl, iti_ddxsl, iti_pdsl, iti_tksl, iti_jdsl, iti_wdsl, iti_lssl, iti_jssl, iti_fxsl };
+            LabelX[] labels = { lbl_dx, lbl_ddx, lbl_pd, lbl_tk, lbl_jd, lbl_wd, lbl_ls, lbl_js, lbl_fx };
+            bool over = false;
+            for (int k = 0; k < inputs.Length; k++)
+            {
+                if (Convert.ToInt32(inputs[k].Text) > Convert.ToInt32(labels[k].Text))
+                {
+                    MessageBox.Show("数量超出题库题目数量!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    inputs[k].Text = labels[k].Text;
+                    over = true;
+                }
+            }
+            if (over)
+            {
+                return;
+            }
             string BT = "未做题练习_";
             PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,hh:mm:ss");
             // Taken from the total box. The summary row below reads txt_ztl.Text directly.
@@ -1234,7 +1252,7 @@ namespace GALDAVEL
             if (iti_dxsl.Text != "0")
             {
                 // Types left at "0" are skipped without shuffling. The input was checked against
-                // lbl_dx, which equals the length of arr_wz_1, so the loop indexes stay in range.
+                // lbl_dx above, which equals the length of arr_wz_1, so the loop indexes stay in range.
                 RandomSort(arr_wz_1);
                 for (int i = 0; i < Convert.ToInt32(this.iti_dxsl.Text); i++)
                 {
@@ -1388,7 +1406,7 @@ namespace GALDAVEL
             frm_lx.Show();
             // Recounts last so the labels drop by what was just taken. Example: with 40 unanswered
             // single-choice questions and 10 taken, lbl_dx shows 30 afterwards. The inputs keep
-            // their values.
+            // their values; the next press cuts any that is above its label.
             刷新未做题();
         }
 

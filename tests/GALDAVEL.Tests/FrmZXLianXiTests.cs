@@ -77,6 +77,16 @@ namespace GALDAVEL.Tests
             Assert.Equal("15", 测试环境.字段<LabelX>(form, "lbl_dx").Text);
             Assert.Equal("1", 测试环境.字段<LabelX>(form, "lbl_tk").Text);
             Assert.Single(Application.OpenForms.OfType<FrmLianXiUI>());
+
+            // Pressed again, 填空 2 is above the 1 left: the input is cut and nothing is written.
+            Assert.Equal(new[] { "数量超出题库题目数量!" }, 测试环境.消息(() => 测试环境.点击(form, "btn_lx_Click")));
+            Assert.Equal("1", 输入("iti_tksl").Text);
+            Assert.Equal(7, 测试环境.行数("select * from tester_练习习题"));
+            Assert.Equal(7, 测试环境.行数("select * from tester_示例题库_题目相关 where 是否未做='0'"));
+            Assert.Equal(1, 测试环境.行数("select * from tester_练习信息"));
+            测试环境.点击(form, "btn_lx_Click");
+            Assert.Equal(13, 测试环境.行数("select * from tester_练习习题"));
+            Assert.Equal("0", 测试环境.字段<LabelX>(form, "lbl_tk").Text);
         }
 
         [Fact]
