@@ -1118,10 +1118,11 @@ namespace GALDAVEL
                     MessageBox.Show("该试题所属题库与当前题库不符!");
                 }
                 pl_loading.Visible = true;
-                // The exam is stored under the file's name, duration and total score.
-                txt_name.Text = strRead.ReadLine();
-                txt_time.Text = strRead.ReadLine();
-                txt_zf.Text = strRead.ReadLine();
+                // The exam is stored under the file's name, duration and total score; the panel
+                // keeps showing the paper selected in the list.
+                string 名称 = strRead.ReadLine();
+                string 时长 = strRead.ReadLine();
+                string 总分 = strRead.ReadLine();
                string text = null;
                text = strRead.ReadLine();
                string[] tmp = text.Split(new char[] { ',', '，' });
@@ -1146,14 +1147,14 @@ namespace GALDAVEL
               
                 string strSQL = null;
                 // Existence is tested by exam name alone, across every bank in this user's table.
-                strSQL = "select * from " + PassValue.用户名 + "_考试信息  WHERE 考试名称='" + Sql(txt_name.Text) + "' ";
+                strSQL = "select * from " + PassValue.用户名 + "_考试信息  WHERE 考试名称='" + Sql(名称) + "' ";
                 dt = db.GetDataTable(strSQL);
 
                 // A new exam gets today's date as 考试日期 and the bank of the current session,
                 // whatever bank the file names.
                 if (dt.Rows.Count == 0)     //考试名称不存在，插入数据
                 {
-                    strSQL = "insert into " + PassValue.用户名 + "_考试信息 (考试名称,题库,考试日期,时长,总分,单选数量,单选分值,多选数量,多选分值,判断数量,判断分值,填空数量,填空分值,简答数量,简答分值,问答数量,问答分值,论述数量,论述分值,计算数量,计算分值,分析数量,分析分值)values('" + Sql(txt_name.Text) + "','" + Sql(PassValue.题库) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + Sql(txt_time.Text) + "','" + Sql(txt_zf.Text) + "','" + Sql(tmp[0]) + "','" + Sql(tmp[1]) + "','" + Sql(tmp[2]) + "','" + Sql(tmp[3]) + "','" + Sql(tmp[4]) + "','" + Sql(tmp[5]) + "','" + Sql(tmp[6]) + "','" + Sql(tmp[7]) + "','" + Sql(tmp[8]) + "','" + Sql(tmp[9]) + "','" + Sql(tmp[10]) + "','" + Sql(tmp[11]) + "','" + Sql(tmp[12]) + "','" + Sql(tmp[13]) + "','" + Sql(tmp[14]) + "','" + Sql(tmp[15]) + "','" + Sql(tmp[16]) + "','" + Sql(tmp[17]) + "') "; //增加试题
+                    strSQL = "insert into " + PassValue.用户名 + "_考试信息 (考试名称,题库,考试日期,时长,总分,单选数量,单选分值,多选数量,多选分值,判断数量,判断分值,填空数量,填空分值,简答数量,简答分值,问答数量,问答分值,论述数量,论述分值,计算数量,计算分值,分析数量,分析分值)values('" + Sql(名称) + "','" + Sql(PassValue.题库) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + Sql(时长) + "','" + Sql(总分) + "','" + Sql(tmp[0]) + "','" + Sql(tmp[1]) + "','" + Sql(tmp[2]) + "','" + Sql(tmp[3]) + "','" + Sql(tmp[4]) + "','" + Sql(tmp[5]) + "','" + Sql(tmp[6]) + "','" + Sql(tmp[7]) + "','" + Sql(tmp[8]) + "','" + Sql(tmp[9]) + "','" + Sql(tmp[10]) + "','" + Sql(tmp[11]) + "','" + Sql(tmp[12]) + "','" + Sql(tmp[13]) + "','" + Sql(tmp[14]) + "','" + Sql(tmp[15]) + "','" + Sql(tmp[16]) + "','" + Sql(tmp[17]) + "') "; //增加试题
                     DataSqlLite.UpdateData(strSQL, true);
                 }
                 else
@@ -1161,23 +1162,29 @@ namespace GALDAVEL
                     if (MessageBox.Show("试题库中可能已存在该试题，是否需要覆盖!", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
                     {
                    
-                        strSQL = "update " + PassValue.用户名 + "_考试信息 set 考试日期='" + DateTime.Now.ToString("yyyy-MM-dd") + "',时长='" + Sql(txt_time.Text) + "',总分='" + Sql(txt_zf.Text) + "',单选数量='" + Sql(tmp[0]) + "',单选分值='" + Sql(tmp[1]) + "',多选数量='" + Sql(tmp[2]) + "',多选分值='" + Sql(tmp[3]) + "',判断数量='" + Sql(tmp[4]) + "',判断分值='" + Sql(tmp[5]) + "',填空数量='" + Sql(tmp[6]) + "',填空分值='" + Sql(tmp[7]) + "',简答数量='" + Sql(tmp[8]) + "',简答分值='" + Sql(tmp[9]) + "',问答数量='" + Sql(tmp[10]) + "',问答分值='" + Sql(tmp[11]) + "',论述数量='" + Sql(tmp[12]) + "',论述分值='" + Sql(tmp[13]) + "',计算数量='" + Sql(tmp[14]) + "',计算分值='" + Sql(tmp[15]) + "',分析数量='" + Sql(tmp[16]) + "',分析分值='" + Sql(tmp[17]) + "' where 考试名称='" + Sql(txt_name.Text) + "' "; //增加试题
+                        strSQL = "update " + PassValue.用户名 + "_考试信息 set 考试日期='" + DateTime.Now.ToString("yyyy-MM-dd") + "',时长='" + Sql(时长) + "',总分='" + Sql(总分) + "',单选数量='" + Sql(tmp[0]) + "',单选分值='" + Sql(tmp[1]) + "',多选数量='" + Sql(tmp[2]) + "',多选分值='" + Sql(tmp[3]) + "',判断数量='" + Sql(tmp[4]) + "',判断分值='" + Sql(tmp[5]) + "',填空数量='" + Sql(tmp[6]) + "',填空分值='" + Sql(tmp[7]) + "',简答数量='" + Sql(tmp[8]) + "',简答分值='" + Sql(tmp[9]) + "',问答数量='" + Sql(tmp[10]) + "',问答分值='" + Sql(tmp[11]) + "',论述数量='" + Sql(tmp[12]) + "',论述分值='" + Sql(tmp[13]) + "',计算数量='" + Sql(tmp[14]) + "',计算分值='" + Sql(tmp[15]) + "',分析数量='" + Sql(tmp[16]) + "',分析分值='" + Sql(tmp[17]) + "' where 考试名称='" + Sql(名称) + "' "; //增加试题
                         DataSqlLite.UpdateData(strSQL, true);
                         // A template with the same name as the exam is brought in line with the
                         // new counts and points. None is created when no such template exists.
-                        strSQL = "select * from " + PassValue.用户名 + "_考试模板  WHERE 模板名称='" + Sql(txt_name.Text) + "' ";
+                        strSQL = "select * from " + PassValue.用户名 + "_考试模板  WHERE 模板名称='" + Sql(名称) + "' ";
                         dt = db.GetDataTable(strSQL);
                         if (dt.Rows.Count != 0)     //模板名称存在，更新数据
                         {
-                            strSQL = "update " + PassValue.用户名 + "_考试模板 set 时长='" + Sql(txt_time.Text) + "',总分='" + Sql(txt_zf.Text) + "',单选数量='" + Sql(tmp[0]) + "',单选分值='" + Sql(tmp[1]) + "',多选数量='" + Sql(tmp[2]) + "',多选分值='" + Sql(tmp[3]) + "',判断数量='" + Sql(tmp[4]) + "',判断分值='" + Sql(tmp[5]) + "',填空数量='" + Sql(tmp[6]) + "',填空分值='" + Sql(tmp[7]) + "',简答数量='" + Sql(tmp[8]) + "',简答分值='" + Sql(tmp[9]) + "',问答数量='" + Sql(tmp[10]) + "',问答分值='" + Sql(tmp[11]) + "',论述数量='" + Sql(tmp[12]) + "',论述分值='" + Sql(tmp[13]) + "',计算数量='" + Sql(tmp[14]) + "',计算分值='" + Sql(tmp[15]) + "',分析数量='" + Sql(tmp[16]) + "',分析分值='" + Sql(tmp[17]) + "' where 模板名称='" + Sql(txt_name.Text) + "' "; //增加试题
+                            strSQL = "update " + PassValue.用户名 + "_考试模板 set 时长='" + Sql(时长) + "',总分='" + Sql(总分) + "',单选数量='" + Sql(tmp[0]) + "',单选分值='" + Sql(tmp[1]) + "',多选数量='" + Sql(tmp[2]) + "',多选分值='" + Sql(tmp[3]) + "',判断数量='" + Sql(tmp[4]) + "',判断分值='" + Sql(tmp[5]) + "',填空数量='" + Sql(tmp[6]) + "',填空分值='" + Sql(tmp[7]) + "',简答数量='" + Sql(tmp[8]) + "',简答分值='" + Sql(tmp[9]) + "',问答数量='" + Sql(tmp[10]) + "',问答分值='" + Sql(tmp[11]) + "',论述数量='" + Sql(tmp[12]) + "',论述分值='" + Sql(tmp[13]) + "',计算数量='" + Sql(tmp[14]) + "',计算分值='" + Sql(tmp[15]) + "',分析数量='" + Sql(tmp[16]) + "',分析分值='" + Sql(tmp[17]) + "' where 模板名称='" + Sql(名称) + "' "; //增加试题
                             DataSqlLite.UpdateData(strSQL, true);
                         }
                         // The exam's old question rows are removed before the file's rows are
                         // inserted below. The overwritten exam then holds only the imported
                         // questions.
-                        strSQL = "delete from  " + PassValue.用户名 + "_考试试题 where 考试名称='" + Sql(txt_name.Text) + "'";
+                        strSQL = "delete from  " + PassValue.用户名 + "_考试试题 where 考试名称='" + Sql(名称) + "'";
                         DataSqlLite.UpdateData(strSQL, true);
                        
+                    }
+                    else
+                    {
+                        // Declined: the stored paper stays as it was.
+                        pl_loading.Visible = false;
+                        return;
                     }
                 }
                 text = strRead.ReadLine();
@@ -1186,7 +1193,7 @@ namespace GALDAVEL
                     // Only ASCII commas split here. An answer containing one is cut at that comma,
                     // since only tmps[2] is stored. A line with fewer than three fields throws.
                     string[] tmps = text.Split(new char[] { ',' });
-                    strSQL = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + Sql(txt_name.Text) + "','" + Sql(tmps[0]) + "','" + Sql(tmps[1]) + "','" + Sql(tmps[2]) + "')"; //增加考试试题
+                    strSQL = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + Sql(名称) + "','" + Sql(tmps[0]) + "','" + Sql(tmps[1]) + "','" + Sql(tmps[2]) + "')"; //增加考试试题
                     // Each row is inserted on its own, so when a later line throws, the rows
                     // inserted before it stay in the table.
                     DataSqlLite.UpdateData(strSQL, true);
