@@ -139,9 +139,9 @@ namespace GALDAVEL
                 {
                     try
                     {
-                        // ".doc" is always appended, so "paper" becomes "paper.doc" and
-                        // "paper.doc" becomes "paper.doc.doc".
-                        PathName = saveDialog.FileName + ".doc";
+                        // ".doc" is appended unless the name already ends with it, so "paper" and
+                        // "paper.doc" both become "paper.doc".
+                        PathName = saveDialog.FileName.EndsWith(".doc", StringComparison.OrdinalIgnoreCase) ? saveDialog.FileName : saveDialog.FileName + ".doc";
                         cmd.ShowOpaqueLayer(groupPanel1, 125, true);
                         pl_loading.Visible = true;
                         // RunWorkerAsync returns at once, so this catch only covers starting the
@@ -160,14 +160,23 @@ namespace GALDAVEL
 
         private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The loading panel and overlay are hidden, and success is reported, only after
-            // CreateWordFile returns without throwing.
+            // CreateWordFile reports a failure itself and rethrows it into e.Error.
             CreateWordFile(PathName);
+        }
 
+        /// <summary>
+        /// Runs on the UI thread when the export ends. The loading panel and overlay are hidden
+        /// either way; success is reported only when CreateWordFile returned without throwing.
+        /// </summary>
+        private void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
             pl_loading.Visible = false;
             cmd.HideOpaqueLayer();
-            MessageBox.Show("导出成功!", "提示", MessageBoxButtons.OK,
-                MessageBoxIcon.Asterisk);
+            if (e.Error == null)
+            {
+                MessageBox.Show("导出成功!", "提示", MessageBoxButtons.OK,
+                    MessageBoxIcon.Asterisk);
+            }
         }
 
         #endregion

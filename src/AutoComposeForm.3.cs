@@ -74,12 +74,14 @@ namespace GALDAVEL
             // runs per call.
             if (this.comboBoxEx1.Text == "不包含答案")
             {
+                // Declared before the try, so that the catch can quit the Word instance started here.
+                Microsoft.Office.Interop.Word.Application WordApp = null;
                 try
                 {
                     object missing = System.Reflection.Missing.Value;//缺省参数
                     object objSaveAsFile = PathName;
                     //创建Word文档
-                    Microsoft.Office.Interop.Word.Application WordApp = new Microsoft.Office.Interop.Word.ApplicationClass();  //启动Word程序
+                    WordApp = new Microsoft.Office.Interop.Word.ApplicationClass();  //启动Word程序
                     // Each export starts its own Word instance and adds one blank document to it.
                     // All text goes in through WordApp.Selection, so the order of the TypeText
                     // calls is the order of the text in the file.
@@ -308,9 +310,17 @@ namespace GALDAVEL
                 }
                 catch (Exception ex)
                 {
+                    // Word quits without saving, which also closes the unsaved document.
+                    if (WordApp != null)
+                    {
+                        object doNotSave = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges, none = System.Reflection.Missing.Value;
+                        WordApp.Quit(ref doNotSave, ref none, ref none);
+                    }
                     // Any failure from parsing, querying, indexing or Word is reported here with
                     // its message.
                     MessageBox.Show("导出失败!\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    // Rethrown, so that the export worker does not report success.
+                    throw;
                 }
             }
             #endregion
@@ -320,12 +330,14 @@ namespace GALDAVEL
             // It adds a 【答案】 line after each question.
             if (this.comboBoxEx1.Text == "包含答案（随题）")
             {
+                // Declared before the try, so that the catch can quit the Word instance started here.
+                Microsoft.Office.Interop.Word.Application WordApp = null;
                 try
                 {
                     object missing = System.Reflection.Missing.Value;//缺省参数
                     object objSaveAsFile = PathName;
                     //创建Word文档
-                    Microsoft.Office.Interop.Word.Application WordApp = new Microsoft.Office.Interop.Word.ApplicationClass();  //启动Word程序
+                    WordApp = new Microsoft.Office.Interop.Word.ApplicationClass();  //启动Word程序
                     Microsoft.Office.Interop.Word.Document WordDoc = WordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
 
                     WordApp.ActiveWindow.View.Type = Microsoft.Office.Interop.Word.WdViewType.wdOutlineView;//切换到大纲视图
@@ -525,7 +537,15 @@ namespace GALDAVEL
                 }
                 catch (Exception ex)
                 {
+                    // Word quits without saving, which also closes the unsaved document.
+                    if (WordApp != null)
+                    {
+                        object doNotSave = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges, none = System.Reflection.Missing.Value;
+                        WordApp.Quit(ref doNotSave, ref none, ref none);
+                    }
                     MessageBox.Show("导出失败!\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    // Rethrown, so that the export worker does not report success.
+                    throw;
                 }
             }
             #endregion
@@ -535,12 +555,14 @@ namespace GALDAVEL
             // adds an answer key at the end of the same document.
             if (this.comboBoxEx1.Text == "包含答案（另附）")
             {
+                // Declared before the try, so that the catch can quit the Word instance started here.
+                Microsoft.Office.Interop.Word.Application WordApp = null;
                 try
                 {
                     object missing = System.Reflection.Missing.Value;//缺省参数
                     object objSaveAsFile = PathName;
                     //创建Word文档
-                    Microsoft.Office.Interop.Word.Application WordApp = new Microsoft.Office.Interop.Word.ApplicationClass();  //启动Word程序
+                    WordApp = new Microsoft.Office.Interop.Word.ApplicationClass();  //启动Word程序
                     Microsoft.Office.Interop.Word.Document WordDoc = WordApp.Documents.Add(ref missing, ref missing, ref missing, ref missing);
 
                     WordApp.ActiveWindow.View.Type = Microsoft.Office.Interop.Word.WdViewType.wdOutlineView;//切换到大纲视图
@@ -853,7 +875,15 @@ namespace GALDAVEL
                 }
                 catch (Exception ex)
                 {
+                    // Word quits without saving, which also closes the unsaved document.
+                    if (WordApp != null)
+                    {
+                        object doNotSave = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges, none = System.Reflection.Missing.Value;
+                        WordApp.Quit(ref doNotSave, ref none, ref none);
+                    }
                     MessageBox.Show("导出失败!\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    // Rethrown, so that the export worker does not report success.
+                    throw;
                 }
             }
             #endregion

@@ -428,7 +428,7 @@ namespace GALDAVEL
             }
 
             // The overlay and loading panel go up before the worker starts and are taken down only
-            // at the end of DoWork, so the form stays covered while the questions are inserted.
+            // when it has finished, so the form stays covered while the questions are inserted.
             cmd.ShowOpaqueLayer(groupPanel1, 125, true);
             pl_loading.Visible = true;
 
@@ -591,12 +591,16 @@ namespace GALDAVEL
             // The exam date is stored as yyyy-MM-dd.
             string SQLString = "insert into " + SqlName(PassValue.用户名 + "_考试信息") + " (考试名称,题库,考试日期,时长,总分,单选数量,单选分值,多选数量,多选分值,判断数量,判断分值,填空数量,填空分值,简答数量,简答分值,问答数量,问答分值,论述数量,论述分值,计算数量,计算分值,分析数量,分析分值)values('" + SqlText(txt_name.Text) + "','" + SqlText(PassValue.题库) + "','" + System.DateTime.Now.ToString("yyyy-MM-dd") + "','" + SqlText(txt_time.Text) + "','" + SqlText(txt_zf.Text) + "','" + SqlText(PassValue.单选数量) + "','" + SqlText(PassValue.单选分值) + "','" + SqlText(PassValue.多选数量) + "','" + SqlText(PassValue.多选分值) + "','" + SqlText(PassValue.判断数量) + "','" + SqlText(PassValue.判断分值) + "','" + SqlText(PassValue.填空数量) + "','" + SqlText(PassValue.填空分值) + "','" + SqlText(PassValue.简答数量) + "','" + SqlText(PassValue.简答分值) + "','" + SqlText(PassValue.问答数量) + "','" + SqlText(PassValue.问答分值) + "','" + SqlText(PassValue.论述数量) + "','" + SqlText(PassValue.论述分值) + "','" + SqlText(PassValue.计算数量) + "','" + SqlText(PassValue.计算分值) + "','" + SqlText(PassValue.分析数量) + "','" + SqlText(PassValue.分析分值) + "') ";
             DataSqlLite.UpdateData(SQLString, true);
+        }
 
-            // Takes down the overlay and panel raised in btn_bc_Click, after the summary row has
-            // been written.
+        /// <summary>
+        /// Runs on the UI thread when the save ends: takes down the overlay and panel raised in
+        /// btn_bc_Click, after the summary row has been written or the save has failed.
+        /// </summary>
+        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
             pl_loading.Visible = false;
             cmd.HideOpaqueLayer();
-
         }
     }
 }

@@ -577,14 +577,15 @@ namespace GALDAVEL
         }
 
         /// <summary>
-        /// Runs backgroundWorker1 with no validation of the name or counts. RunWorkerAsync throws
-        /// InvalidOperationException if that worker is still busy.
+        /// Runs backgroundWorker1 on the template named in comboBoxEx1, with no validation of the
+        /// name or counts. RunWorkerAsync throws InvalidOperationException if that worker is still
+        /// busy.
         /// </summary>
         private void btn_jrks_Click(object sender, EventArgs e)
         {
             this.cmd.ShowOpaqueLayer(this.expandablePanel1, 125, true);
             this.pl_loading.Visible = true;
-            this.backgroundWorker1.RunWorkerAsync();
+            this.backgroundWorker1.RunWorkerAsync(this.comboBoxEx1.Text);
         }
 
         /// <summary>

@@ -310,9 +310,9 @@ namespace GALDAVEL
 		private void labelX30_Click(object sender, EventArgs e)
 		{
 			DateTime now = System.DateTime.Now;
-			// "hh" is the 12-hour clock with no AM/PM marker, so 14:05:09 is written as 02:05:09.
+			// "HH" is the 24-hour clock, so 14:05:09 is written as 14:05:09.
 			// The resulting name also contains a comma and colons.
-			this.txt_name.Text = "考试_" + now.ToString("yyyy-MM-dd,hh:mm:ss");
+			this.txt_name.Text = "考试_" + now.ToString("yyyy-MM-dd,HH:mm:ss");
 		}
 		private void zongfen()
 		{

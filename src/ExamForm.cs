@@ -27,15 +27,15 @@ public partial class ExamForm : Form
     {
         DataSqlLite ds = new DataSqlLite();
 
+        // The template name is read from comboBoxEx1 on the UI thread and passed in as e.Argument.
         // If no template has this name, dt1 has no rows and Rows[0] below throws. BackgroundWorker
         // passes that exception to RunWorkerCompleted in e.Error.
-        string sql1 = "select * from " + PassValue.用户名 + "_考试模板 WHERE 模板名称='" + QuoteSqlValue(this.comboBoxEx1.Text) + "'";
+        string sql1 = "select * from " + PassValue.用户名 + "_考试模板 WHERE 模板名称='" + QuoteSqlValue((string)e.Argument) + "'";
         DataTable dt1 = ds.GetDataTable(sql1);
 
-        // The timestamp prefix lets the same template be used for several exams. hh is the 12-hour
-        // clock with no AM/PM marker, so it does not tell morning from afternoon at the same
-        // hh:mm.
-        PassValue.考试名称 = "（" + DateTime.Now.ToString("yyyy-MM-dd,hh:mm") + "）" + this.comboBoxEx1.Text;
+        // The timestamp prefix lets the same template be used for several exams. HH is the 24-hour
+        // clock, so morning and afternoon at the same hh:mm give different names.
+        PassValue.考试名称 = "（" + DateTime.Now.ToString("yyyy-MM-dd,HH:mm") + "）" + (string)e.Argument;
         PassValue.总分 = dt1.Rows[0]["总分"].ToString();
         PassValue.时长 = dt1.Rows[0]["时长"].ToString();
         PassValue.单选数量 = dt1.Rows[0]["单选数量"].ToString();
@@ -188,11 +188,6 @@ public partial class ExamForm : Form
         // time is stored here, while 考试名称 also carries the time.
         string sql = "insert into " + PassValue.用户名 + "_考试信息 (考试名称,题库,考试日期,时长,总分,单选数量,单选分值,多选数量,多选分值,判断数量,判断分值,填空数量,填空分值,简答数量,简答分值,问答数量,问答分值,论述数量,论述分值,计算数量,计算分值,分析数量,分析分值)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(PassValue.题库) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + PassValue.时长 + "','" + PassValue.总分 + "','" + PassValue.单选数量 + "','" + PassValue.单选分值 + "','" + PassValue.多选数量 + "','" + PassValue.多选分值 + "','" + PassValue.判断数量 + "','" + PassValue.判断分值 + "','" + PassValue.填空数量 + "','" + PassValue.填空分值 + "','" + PassValue.简答数量 + "','" + PassValue.简答分值 + "','" + PassValue.问答数量 + "','" + PassValue.问答分值 + "','" + PassValue.论述数量 + "','" + PassValue.论述分值 + "','" + PassValue.计算数量 + "','" + PassValue.计算分值 + "','" + PassValue.分析数量 + "','" + PassValue.分析分值 + "') ";
         DataSqlLite.UpdateData(sql, true);
-
-        // Hidden at the end of the work, so the loading layer stays up while the rows are being
-        // written.
-        this.pl_loading.Visible = false;
-        this.cmd.HideOpaqueLayer();
     }
 
     /// <summary>
@@ -329,29 +324,51 @@ public partial class ExamForm : Form
         // the boxes, the same counts the draw above used.
         string sql = "insert into " + PassValue.用户名 + "_考试信息 (考试名称,题库,考试日期,时长,总分,单选数量,单选分值,多选数量,多选分值,判断数量,判断分值,填空数量,填空分值,简答数量,简答分值,问答数量,问答分值,论述数量,论述分值,计算数量,计算分值,分析数量,分析分值)values('" + QuoteSqlValue(this.txt_name.Text) + "','" + QuoteSqlValue(PassValue.题库) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + QuoteSqlValue(this.txt_time.Text) + "','" + QuoteSqlValue(this.txt_zf.Text) + "','" + this.SingleChoiceCount.Text + "','" + this.SingleChoiceScore.Text + "','" + this.MultipleChoiceCount.Text + "','" + this.MultipleChoiceScore.Text + "','" + this.TrueFalseCount.Text + "','" + this.TrueFalseScore.Text + "','" + this.FillBlankCount.Text + "','" + this.FillBlankScore.Text + "','" + this.ShortAnswerCount.Text + "','" + this.ShortAnswerScore.Text + "','" + this.QaCount.Text + "','" + this.QaScore.Text + "','" + this.EssayCount.Text + "','" + this.EssayScore.Text + "','" + this.CalculationCount.Text + "','" + this.CalculationScore.Text + "','" + this.AnalysisCount.Text + "','" + this.AnalysisScore.Text + "') ";
         DataSqlLite.UpdateData(sql, true);
-
-        this.pl_loading.Visible = false;
-        this.cmd.HideOpaqueLayer();
-        
     }
 
     /// <summary>
-    /// This runs whether DoWork finished or threw; e.Error is not read before the confirmation
-    /// window opens.
+    /// Runs on the UI thread whether DoWork finished or threw, and hides the loading layer that
+    /// stayed up while the rows were being written. The confirmation window opens only when the
+    /// exam was created; otherwise the error is shown and the question rows written before it
+    /// are removed.
     /// </summary>
     private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+        this.pl_loading.Visible = false;
+        this.cmd.HideOpaqueLayer();
+        if (e.Error != null)
+        {
+            考试未生成(e.Error);
+            return;
+        }
         FrmQueren f = new FrmQueren();
         f.Show();
     }
 
     /// <summary>
-    /// Same as the template path: the window opens whatever the outcome of backgroundWorker2.
+    /// Same as the template path, for backgroundWorker2.
     /// </summary>
     private void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+        this.pl_loading.Visible = false;
+        this.cmd.HideOpaqueLayer();
+        if (e.Error != null)
+        {
+            考试未生成(e.Error);
+            return;
+        }
         FrmQueren f = new FrmQueren();
         f.Show();
+    }
+
+    /// <summary>
+    /// The info row is written last, so an exam that failed has none: its question rows under
+    /// PassValue.考试名称 are deleted, while an exam that has an info row keeps its rows.
+    /// </summary>
+    private void 考试未生成(Exception error)
+    {
+        DataSqlLite.UpdateData("delete from " + PassValue.用户名 + "_考试试题 where 考试名称=? and 考试名称 not in (select 考试名称 from " + PassValue.用户名 + "_考试信息)", true, PassValue.考试名称);
+        MessageBox.Show("考试生成失败!\n" + error.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
 
     protected override void Dispose(bool disposing)

@@ -12,14 +12,6 @@ namespace GALDAVEL
     {
         private void listViewEx5_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            // With an empty score the handler returns before the count is updated. The tick still
-            // changes, but ShortAnswerCount, the list and the label keep their old values until
-            // the next tick with a score filled in.
-            if (txt_jd.Text == "")
-            {
-                MessageBox.Show("请填写简答分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
             ShortAnswerCount = listViewEx5.CheckedItems.Count.ToString();
             总分();
             rtb_jd.Text = "";
@@ -31,6 +23,13 @@ namespace GALDAVEL
                 {
                     rtb_jd.Text += listViewEx5.CheckedItems[i].Text + ",";
                 }
+            }
+            // With the score box empty, the count, total and ticked list above are still updated;
+            // only the summary line, which needs the score, waits for it.
+            if (txt_jd.Text == "")
+            {
+                MessageBox.Show("请填写简答分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
             }
             // Subtotal is count times per-question score, e.g. 3 questions at 5 points give 15.
             // Convert.ToInt32 throws OverflowException above 2147483647. The product is unchecked,
@@ -79,11 +78,6 @@ namespace GALDAVEL
         /// </summary>
         private void listViewEx6_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            if (txt_wd.Text == "")
-            {
-                MessageBox.Show("请填写问答分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
             QuestionAnswerCount = listViewEx6.CheckedItems.Count.ToString();
             总分();
             rtb_wd.Text = "";
@@ -93,6 +87,13 @@ namespace GALDAVEL
                 {
                     rtb_wd.Text += listViewEx6.CheckedItems[i].Text + ",";
                 }
+            }
+            // With the score box empty, the count, total and ticked list above are still updated;
+            // only the summary line, which needs the score, waits for it.
+            if (txt_wd.Text == "")
+            {
+                MessageBox.Show("请填写问答分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
             }
             labelItem6.Text = "问答题：  " + QuestionAnswerCount + " 题，每题 " + txt_wd.Text + " 分，共 " + (Convert.ToInt32(QuestionAnswerCount) * Convert.ToInt32(txt_wd.Text)) + " 分";
         }
@@ -132,11 +133,6 @@ namespace GALDAVEL
         /// </summary>
         private void listViewEx7_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            if (txt_ls.Text == "")
-            {
-                MessageBox.Show("请填写论述分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
             EssayCount = listViewEx7.CheckedItems.Count.ToString();
             总分();
             rtb_ls.Text = "";
@@ -146,6 +142,13 @@ namespace GALDAVEL
                 {
                     rtb_ls.Text += listViewEx7.CheckedItems[i].Text + ",";
                 }
+            }
+            // With the score box empty, the count, total and ticked list above are still updated;
+            // only the summary line, which needs the score, waits for it.
+            if (txt_ls.Text == "")
+            {
+                MessageBox.Show("请填写论述分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
             }
             labelItem7.Text = "论述题：  " + EssayCount + " 题，每题 " + txt_ls.Text + " 分，共 " + (Convert.ToInt32(EssayCount) * Convert.ToInt32(txt_ls.Text)) + " 分";
         }
@@ -185,11 +188,6 @@ namespace GALDAVEL
         /// </summary>
         private void listViewEx8_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            if (txt_js.Text == "")
-            {
-                MessageBox.Show("请填写计算分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
             CalculationCount = listViewEx8.CheckedItems.Count.ToString();
             总分();
             rtb_js.Text = "";
@@ -199,6 +197,13 @@ namespace GALDAVEL
                 {
                     rtb_js.Text += listViewEx8.CheckedItems[i].Text + ",";
                 }
+            }
+            // With the score box empty, the count, total and ticked list above are still updated;
+            // only the summary line, which needs the score, waits for it.
+            if (txt_js.Text == "")
+            {
+                MessageBox.Show("请填写计算分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
             }
             labelItem8.Text = "计算题：  " + CalculationCount + " 题，每题 " + txt_js.Text + " 分，共 " + (Convert.ToInt32(CalculationCount) * Convert.ToInt32(txt_js.Text)) + " 分";
         }
@@ -238,11 +243,6 @@ namespace GALDAVEL
         /// </summary>
         private void listViewEx9_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            if (txt_fx.Text == "")
-            {
-                MessageBox.Show("请填写分析分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
             AnalysisCount = listViewEx9.CheckedItems.Count.ToString();
             总分();
             rtb_fx.Text = "";
@@ -252,6 +252,13 @@ namespace GALDAVEL
                 {
                     rtb_fx.Text += listViewEx9.CheckedItems[i].Text + ",";
                 }
+            }
+            // With the score box empty, the count, total and ticked list above are still updated;
+            // only the summary line, which needs the score, waits for it.
+            if (txt_fx.Text == "")
+            {
+                MessageBox.Show("请填写分析分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
             }
             labelItem9.Text = "分析题：  " + AnalysisCount + " 题，每题 " + txt_fx.Text + " 分，共 " + (Convert.ToInt32(AnalysisCount) * Convert.ToInt32(txt_fx.Text)) + " 分";
         }
@@ -289,9 +296,9 @@ namespace GALDAVEL
         private void btn_zdsc_Click(object sender, EventArgs e)
         {
             DateTime dt = DateTime.Now;
-            // "hh" is a 12-hour clock with no AM/PM mark, so 01:00 and 13:00 give the same time
-            // text. The save step still rejects a name that is already used.
-            txt_name.Text = "人工组卷_" + dt.ToString("yyyy-MM-dd,hh:mm:ss");
+            // "HH" is the 24-hour clock, so 01:00 and 13:00 give different names. The save step
+            // still rejects a name that is already used.
+            txt_name.Text = "人工组卷_" + dt.ToString("yyyy-MM-dd,HH:mm:ss");
         }
 
         /// <summary>
@@ -309,7 +316,7 @@ namespace GALDAVEL
             {
                 txt_dx.Text = "0";
             }
-            else if (txt_dx.Text == "0")
+            else if (txt_dx.Text == "0" || txt_dx.Text == "")
             {
                 MessageBox.Show("请填写单选分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -318,7 +325,7 @@ namespace GALDAVEL
             {
                 txt_ddx.Text = "0";
             }
-            else if (txt_ddx.Text == "0")
+            else if (txt_ddx.Text == "0" || txt_ddx.Text == "")
             {
                 MessageBox.Show("请填写多选分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -327,7 +334,7 @@ namespace GALDAVEL
             {
                 txt_pd.Text = "0";
             }
-            else if (txt_pd.Text == "0")
+            else if (txt_pd.Text == "0" || txt_pd.Text == "")
             {
                 MessageBox.Show("请填写判断分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -336,20 +343,20 @@ namespace GALDAVEL
             {
                 txt_tk.Text = "0";
             }
-            else if (txt_tk.Text == "0")
+            else if (txt_tk.Text == "0" || txt_tk.Text == "")
             {
                 MessageBox.Show("请填写填空分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             // A type with no ticked questions has its score forced to "0". A type with ticks but a
-            // score of "0" stops the save. The checks run in type order and stop at the first
-            // failure, so boxes for earlier types may already have been reset. Setting a box's
+            // score of "0" or an empty score stops the save. The checks run in type order and stop
+            // at the first failure, so boxes for earlier types may already have been reset. Setting a box's
             // Text raises its TextChanged handler, which redraws that type's label.
             if (ShortAnswerCount == "0")
             {
                 txt_jd.Text = "0";
             }
-            else if (txt_jd.Text == "0")
+            else if (txt_jd.Text == "0" || txt_jd.Text == "")
             {
                 MessageBox.Show("请填写简答分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -358,7 +365,7 @@ namespace GALDAVEL
             {
                 txt_wd.Text = "0";
             }
-            else if (txt_wd.Text == "0")
+            else if (txt_wd.Text == "0" || txt_wd.Text == "")
             {
                 MessageBox.Show("请填写问答分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -367,7 +374,7 @@ namespace GALDAVEL
             {
                 txt_ls.Text = "0";
             }
-            else if (txt_ls.Text == "0")
+            else if (txt_ls.Text == "0" || txt_ls.Text == "")
             {
                 MessageBox.Show("请填写论述分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -376,7 +383,7 @@ namespace GALDAVEL
             {
                 txt_js.Text = "0";
             }
-            else if (txt_js.Text == "0")
+            else if (txt_js.Text == "0" || txt_js.Text == "")
             {
                 MessageBox.Show("请填写计算分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -385,7 +392,7 @@ namespace GALDAVEL
             {
                 txt_fx.Text = "0";
             }
-            else if (txt_fx.Text == "0")
+            else if (txt_fx.Text == "0" || txt_fx.Text == "")
             {
                 MessageBox.Show("请填写分析分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -429,9 +436,10 @@ namespace GALDAVEL
                     // backgroundWorker2's work go to its completion event, not to this catch.
                     try
                     {
-                        // ".doc" is always appended to the chosen path. The dialog sets no filter
-                        // or default extension, so choosing "卷1" gives "卷1.doc".
-                        PathName = saveFile.FileName + ".doc";
+                        // ".doc" is appended to the chosen path unless it already ends with it. The
+                        // dialog sets no filter or default extension, so "卷1" and "卷1.doc" both
+                        // give "卷1.doc".
+                        PathName = saveFile.FileName.EndsWith(".doc", StringComparison.OrdinalIgnoreCase) ? saveFile.FileName : saveFile.FileName + ".doc";
                         cmd.ShowOpaqueLayer(tabControl1, 125, true);
                         pl_loading.Visible = true;
                         backgroundWorker2.RunWorkerAsync();

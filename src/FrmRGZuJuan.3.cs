@@ -152,22 +152,49 @@ namespace GALDAVEL
                 string newupdate1 = "update " + SqlName(PassValue.用户名 + "_考试试题") + "  set 正确答案='" + SqlText(TabD.Rows[0]["答案"]) + "' where 题目序号='" + SqlText(TabDt.Rows[i - 1]["题目序号"]) + "' and 考试名称='" + SqlText(txt_name.Text) + "'";
                 DataSqlLite.UpdateData(newupdate1, true);//保存到数据库
             }
+        }
+
+        /// <summary>
+        /// Runs on the UI thread when the save ends. On a failure, such as a 序号 that is not a
+        /// number or not in the bank, the rows written under the name are removed (btn_bc_Click
+        /// found none there before) and the error is shown.
+        /// </summary>
+        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
             pl_loading.Visible = false;
             cmd.HideOpaqueLayer();
+            if (e.Error != null)
+            {
+                DataSqlLite.UpdateData("delete from " + SqlName(PassValue.用户名 + "_考试信息") + " where 考试名称=?", true, txt_name.Text);
+                DataSqlLite.UpdateData("delete from " + SqlName(PassValue.用户名 + "_考试试题") + " where 考试名称=?", true, txt_name.Text);
+                MessageBox.Show("试题生成失败!\n" + e.Error.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             //成功
             MessageBox.Show("试题成功生成!", "恭喜", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-
         }
         #endregion
 
         #region 到处Word
         private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
         {
+            // CreateWordFile reports a failure itself and rethrows it into e.Error.
             CreateWordFile(PathName);
+        }
+
+        /// <summary>
+        /// Runs on the UI thread when the export ends; success is reported only when
+        /// CreateWordFile returned without throwing.
+        /// </summary>
+        private void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
             pl_loading.Visible = false;
             cmd.HideOpaqueLayer();
-            //成功
-            MessageBox.Show("导出成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            if (e.Error == null)
+            {
+                //成功
+                MessageBox.Show("导出成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
         #endregion
 

@@ -289,6 +289,8 @@ namespace GALDAVEL
                     // A failure at any step lands here, which includes an id with no matching row.
                     // ex.Message is shown as is.
                     MessageBox.Show("导出失败!\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    // Rethrown, so that the export worker does not report success.
+                    throw;
                 }
             }
 
@@ -523,6 +525,8 @@ namespace GALDAVEL
                 catch (Exception ex)
                 {
                     MessageBox.Show("导出失败!\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    // Rethrown, so that the export worker does not report success.
+                    throw;
                 }
             }
 
@@ -919,6 +923,8 @@ namespace GALDAVEL
                 catch (Exception ex)
                 {
                     MessageBox.Show("导出失败!\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    // Rethrown, so that the export worker does not report success.
+                    throw;
                 }
             }
         }

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -445,10 +446,14 @@ namespace GALDAVEL
 		/// </summary>
 		private void 总分()
 		{
-			// Every score box must hold digits at this point. Convert.ToInt32 on an empty box
-			// throws FormatException, and on a value beyond int range it throws OverflowException.
+			// While a score box is empty or not a number, the total waits: that box's TextChanged
+			// recomputes it once the box holds a number again.
 			// For example, 5 single-choice at 2 points plus 3 multiple-choice at 4 points, with
 			// all others at 0, gives 5×2 + 3×4 = 22.
+			if (new Control[] { txt_dx, txt_ddx, txt_pd, txt_tk, txt_jd, txt_wd, txt_ls, txt_js, txt_fx }.Any(t => !int.TryParse(t.Text, out int _)))
+			{
+				return;
+			}
 			int num = Convert.ToInt32(SingleChoiceCount) * Convert.ToInt32(((Control)txt_dx).Text) + Convert.ToInt32(MultipleChoiceCount) * Convert.ToInt32(((Control)txt_ddx).Text) + Convert.ToInt32(TrueFalseCount) * Convert.ToInt32(((Control)txt_pd).Text) + Convert.ToInt32(FillBlankCount) * Convert.ToInt32(((Control)txt_tk).Text) + Convert.ToInt32(ShortAnswerCount) * Convert.ToInt32(((Control)txt_jd).Text) + Convert.ToInt32(QuestionAnswerCount) * Convert.ToInt32(((Control)txt_wd).Text) + Convert.ToInt32(EssayCount) * Convert.ToInt32(((Control)txt_ls).Text) + Convert.ToInt32(CalculationCount) * Convert.ToInt32(((Control)txt_js).Text) + Convert.ToInt32(AnalysisCount) * Convert.ToInt32(((Control)txt_fx).Text);
 			((Control)txt_zf).Text = num.ToString();
 		}
@@ -485,14 +490,6 @@ namespace GALDAVEL
 		/// </summary>
 		private void listViewEx1_ItemChecked(object sender, ItemCheckedEventArgs e)
 		{
-			// When the score box is empty, the handler stops after the prompt. SingleChoiceCount,
-			// rtb_dx and labelItem1 keep their previous values even though the tick state of the
-			// list has changed.
-			if (((Control)txt_dx).Text == "")
-			{
-				MessageBox.Show("请填写单选分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				return;
-			}
 			FrmRGZuJuan frmRGZuJuan = this;
 			// CheckedItems already reflects the change that raised this event, so the count
 			// includes or excludes the item just toggled.
@@ -511,6 +508,13 @@ namespace GALDAVEL
 					Control obj = (Control)rtb_dx;
 					obj.Text = obj.Text + ((ListView)listViewEx1).CheckedItems[i].Text + ",";
 				}
+			}
+			// With the score box empty, the count, total and ticked list above are still updated;
+			// only the summary line, which needs the score, waits for it.
+			if (((Control)txt_dx).Text == "")
+			{
+				MessageBox.Show("请填写单选分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				return;
 			}
 			LabelItem obj2 = labelItem1;
 			// The summary line reads count, score and subtotal. For example, 5 ticked at 2 points
@@ -577,13 +581,6 @@ namespace GALDAVEL
 		/// </summary>
 		private void listViewEx2_ItemChecked(object sender, ItemCheckedEventArgs e)
 		{
-			// When txt_ddx is empty, the tick is not counted, and MultipleChoiceCount, rtb_ddx and
-			// labelItem2 keep their previous values.
-			if (((Control)txt_ddx).Text == "")
-			{
-				MessageBox.Show("请填写多选分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				return;
-			}
 			FrmRGZuJuan frmRGZuJuan = this;
 			int count = ((ListView)listViewEx2).CheckedItems.Count;
 			frmRGZuJuan.MultipleChoiceCount = count.ToString();
@@ -596,6 +593,13 @@ namespace GALDAVEL
 					Control obj = (Control)rtb_ddx;
 					obj.Text = obj.Text + ((ListView)listViewEx2).CheckedItems[i].Text + ",";
 				}
+			}
+			// With the score box empty, the count, total and ticked list above are still updated;
+			// only the summary line, which needs the score, waits for it.
+			if (((Control)txt_ddx).Text == "")
+			{
+				MessageBox.Show("请填写多选分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				return;
 			}
 			LabelItem obj2 = labelItem2;
 			string[] array = new string[7] { "多选题：  ", MultipleChoiceCount, " 题，每题 ", null, null, null, null };
@@ -652,11 +656,6 @@ namespace GALDAVEL
 		/// </summary>
 		private void listViewEx3_ItemChecked(object sender, ItemCheckedEventArgs e)
 		{
-			if (((Control)txt_pd).Text == "")
-			{
-				MessageBox.Show("请填写判断分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				return;
-			}
 			FrmRGZuJuan frmRGZuJuan = this;
 			int count = ((ListView)listViewEx3).CheckedItems.Count;
 			frmRGZuJuan.TrueFalseCount = count.ToString();
@@ -669,6 +668,13 @@ namespace GALDAVEL
 					Control obj = (Control)rtb_pd;
 					obj.Text = obj.Text + ((ListView)listViewEx3).CheckedItems[i].Text + ",";
 				}
+			}
+			// With the score box empty, the count, total and ticked list above are still updated;
+			// only the summary line, which needs the score, waits for it.
+			if (((Control)txt_pd).Text == "")
+			{
+				MessageBox.Show("请填写判断分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				return;
 			}
 			LabelItem obj2 = labelItem3;
 			string[] array = new string[7] { "判断题：  ", TrueFalseCount, " 题，每题 ", null, null, null, null };
@@ -725,11 +731,6 @@ namespace GALDAVEL
 		/// </summary>
 		private void listViewEx4_ItemChecked(object sender, ItemCheckedEventArgs e)
 		{
-			if (((Control)txt_tk).Text == "")
-			{
-				MessageBox.Show("请填写填空分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				return;
-			}
 			FrmRGZuJuan frmRGZuJuan = this;
 			int count = ((ListView)listViewEx4).CheckedItems.Count;
 			frmRGZuJuan.FillBlankCount = count.ToString();
@@ -742,6 +743,13 @@ namespace GALDAVEL
 					Control obj = (Control)rtb_tk;
 					obj.Text = obj.Text + ((ListView)listViewEx4).CheckedItems[i].Text + ",";
 				}
+			}
+			// With the score box empty, the count, total and ticked list above are still updated;
+			// only the summary line, which needs the score, waits for it.
+			if (((Control)txt_tk).Text == "")
+			{
+				MessageBox.Show("请填写填空分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				return;
 			}
 			LabelItem obj2 = labelItem4;
 			string[] array = new string[7] { "填空题：  ", FillBlankCount, " 题，每题 ", null, null, null, null };

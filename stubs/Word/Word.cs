@@ -14,6 +14,8 @@ namespace Microsoft.Office.Interop.Word
 
     public enum WdUnits { wdLine }
 
+    public enum WdSaveOptions { wdDoNotSaveChanges = 0 }
+
     public interface _Application
     {
     }
@@ -37,6 +39,7 @@ namespace Microsoft.Office.Interop.Word
     {
         public ApplicationClass()
         {
+            OpenInstances++;
             this.ActiveWindow = new Window();
             this.Selection = new Selection(this.ActiveWindow.View);
             this.ActiveWindow.ActivePane = new Pane { Selection = this.Selection };
@@ -49,8 +52,12 @@ namespace Microsoft.Office.Interop.Word
 
         public Selection Selection { get; }
 
+        /// <summary>Word instances started and not yet quit, as Word's processes would be.</summary>
+        public static int OpenInstances { get; private set; }
+
         public void Quit(ref object saveChanges, ref object originalFormat, ref object routeDocument)
         {
+            OpenInstances--;
         }
     }
 

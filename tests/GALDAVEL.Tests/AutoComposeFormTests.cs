@@ -99,8 +99,12 @@ namespace GALDAVEL.Tests
             打开("1");
             PassValue.考试名称 = "别的考试";
             填写试卷("自动卷");
+            PanelEx loading = 测试环境.字段<PanelEx>(form, "pl_loading");
+            bool 界面线程 = false;
+            loading.VisibleChanged += (s, e) => 界面线程 = !loading.Visible && !loading.InvokeRequired;
             测试环境.点击(form, "btn_bc_Click");
             测试环境.等到(() => !测试环境.字段<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker1").IsBusy);
+            Assert.True(界面线程);
             Assert.Equal(1, 测试环境.行数("select * from tester_考试信息 where 考试名称='自动卷' and 总分='30' and 单选数量='4' and 多选分值='5' and 填空数量='3'"));
             foreach (var (type, count) in new[] { ("1", 4), ("2", 2), ("4", 3) })
             {
@@ -143,6 +147,33 @@ namespace GALDAVEL.Tests
             bool inline = text.Contains("【答案】"), appended = text.Contains("试题答案");
             Assert.Equal(layout == "包含答案（随题）", inline);
             Assert.Equal(layout == "包含答案（另附）", appended);
+        }
+
+        [Theory]
+        [InlineData("不包含答案")]
+        [InlineData("包含答案（随题）")]
+        [InlineData("包含答案（另附）")]
+        public void 导出Word_出错时只提示失败_面板在界面线程收起_Word退出(string layout)
+        {
+            打开("1");
+            填写试卷("坏卷");
+            输入("singleCountInput", "20");
+            测试环境.字段<ComboBoxEx>(form, "comboBoxEx1").Text = layout;
+            // The bank loses a question after the screen counted it, so its lookup fails.
+            DataSqlLite.查询(DataSqlLite_tiku.数据库文件(), "delete from 题目 where 序号=1");
+            int word = Microsoft.Office.Interop.Word.ApplicationClass.OpenInstances;
+            PanelEx loading = 测试环境.字段<PanelEx>(form, "pl_loading");
+            bool 界面线程 = false;
+            loading.VisibleChanged += (s, e) => 界面线程 = !loading.Visible && !loading.InvokeRequired;
+            string path = Path.Combine(Path.GetTempPath(), "auto_bad.doc");
+            var texts = 测试环境.消息(() =>
+            {
+                测试环境.点击(form, "btn_dc_Click");
+                测试环境.等到(() => !测试环境.字段<System.ComponentModel.BackgroundWorker>(form, "backgroundWorker2").IsBusy);
+            }, DialogResult.OK, path);
+            Assert.Equal(word, Microsoft.Office.Interop.Word.ApplicationClass.OpenInstances);
+            Assert.True(界面线程);
+            Assert.StartsWith("导出失败!", texts.Single());
         }
     }
 }

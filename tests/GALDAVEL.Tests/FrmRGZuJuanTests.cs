@@ -103,6 +103,60 @@ namespace GALDAVEL.Tests
             Assert.Equal(new[] { "1,1,B", "1,2,C", "1,3,A", "3,24,正确", "3,26,正确" }, rows.Select(r => string.Join(",", r.ItemArray)));
         }
 
+        [Fact]
+        public void 分值框清空后_勾选仍计入题号_总分等分值_保存时提示()
+        {
+            组卷("空分卷");
+            Assert.Equal(new[] { "请填写判断分值!" }, 测试环境.消息(() => 控件<TextBoxX>("txt_pd").Text = ""));
+            Assert.Equal(new[] { "请填写判断分值!" }, 测试环境.消息(() => 勾选(3, 1)));
+            Assert.Equal("24,25,26,", 控件<RichTextBoxEx>("rtb_pd").Text);
+            控件<ListViewEx>("listViewEx1").Items[2].Checked = false;
+            Assert.Equal("1,2,", 控件<RichTextBoxEx>("rtb_dx").Text);
+            Assert.Equal(new[] { "请填写判断分值!" }, 测试环境.消息(() => 测试环境.点击(form, "btn_bc_Click")));
+            Assert.Equal(0, 测试环境.行数("select * from tester_考试信息"));
+            控件<TextBoxX>("txt_pd").Text = "5";
+            Assert.Equal("判断题：  3 题，每题 5 分，共 15 分", 控件<LabelItem>("labelItem3").Text);
+            Assert.Equal("19", 控件<TextBoxX>("txt_zf").Text);
+        }
+
+        [Fact]
+        public void 保存_题号不在题库_提示失败_不留半张卷()
+        {
+            组卷("坏卷");
+            控件<RichTextBoxEx>("rtb_dx").Text = "1,999,";
+            var texts = 测试环境.消息(() =>
+            {
+                测试环境.点击(form, "btn_bc_Click");
+                测试环境.等到(() => !控件<System.ComponentModel.BackgroundWorker>("backgroundWorker1").IsBusy);
+            });
+            Assert.StartsWith("试题生成失败!", texts.Single());
+            Assert.False(控件<PanelEx>("pl_loading").Visible);
+            Assert.Equal(0, 测试环境.行数("select * from tester_考试信息"));
+            Assert.Equal(0, 测试环境.行数("select * from tester_考试试题"));
+        }
+
+        [Fact]
+        public void 导出Word_选中已有doc文件_写到该文件_面板在界面线程收起()
+        {
+            组卷("人工导出卷");
+            控件<ComboBoxEx>("comboBoxEx1").Text = "不包含答案";
+            string path = Path.Combine(Path.GetTempPath(), "manual_chosen.doc");
+            File.WriteAllText(path, "");
+            File.Delete(path + ".doc");
+            PanelEx loading = 控件<PanelEx>("pl_loading");
+            bool 界面线程 = false;
+            loading.VisibleChanged += (s, e) => 界面线程 = !loading.Visible && !loading.InvokeRequired;
+            var texts = 测试环境.消息(() =>
+            {
+                测试环境.点击(form, "btn_dc_Click");
+                测试环境.等到(() => !控件<System.ComponentModel.BackgroundWorker>("backgroundWorker2").IsBusy);
+            }, DialogResult.OK, path);
+            Assert.True(界面线程);
+            Assert.StartsWith("人工导出卷", File.ReadAllText(path).TrimStart('\uFEFF'));
+            Assert.False(File.Exists(path + ".doc"));
+            Assert.Contains("导出成功!", texts);
+        }
+
         [Theory]
         [InlineData("不包含答案")]
         [InlineData("包含答案（随题）")]

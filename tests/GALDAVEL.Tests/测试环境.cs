@@ -20,6 +20,8 @@ namespace GALDAVEL.Tests
             PassValue.用户名 = "tester";
             PassValue.题库 = "示例题库";
             PassValue.注册版 = "0";
+            // As under a debugger: a control touched off its own thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
             foreach (FieldInfo field in typeof(PassValue).GetFields().Where(f => f.Name.EndsWith("数量") || f.Name.EndsWith("分值")))
             {
                 field.SetValue(null, "0");
@@ -69,7 +71,7 @@ namespace GALDAVEL.Tests
         /// Runs the action and answers every message box it shows with the given answer,
         /// returning their texts in order; a file dialog is given the file.
         /// </summary>
-        public static List<string> 消息(Action action, DialogResult answer = DialogResult.OK, FileDialog dialog = null, string file = null)
+        public static List<string> 消息(Action action, DialogResult answer = DialogResult.OK, string file = null)
         {
             List<string> texts = new List<string>();
             List<Form> seen = new List<Form>();
@@ -78,10 +80,11 @@ namespace GALDAVEL.Tests
             {
                 // Mono's file dialog: the file name is typed and its open/save button pressed, or,
                 // with no file given, its cancel button.
-                Form dialogForm = dialog == null ? null : (Form)typeof(FileDialog).GetField("form", 成员).GetValue(dialog);
-                if (dialogForm != null && dialogForm.Visible && !seen.Contains(dialogForm))
+                Form dialogForm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible && !seen.Contains(f));
+                if (dialogForm != null)
                 {
                     seen.Add(dialogForm);
+                    FileDialog dialog = (FileDialog)dialogForm.GetType().GetField("owner", 成员).GetValue(dialogForm);
                     if (file != null)
                     {
                         ((Control)typeof(FileDialog).GetField("fileNameComboBox", 成员).GetValue(dialog)).Text = file;
