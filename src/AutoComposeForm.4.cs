@@ -312,8 +312,9 @@ namespace GALDAVEL
         private void btn_zdsc_Click(object sender, EventArgs e)
         {
             DateTime dt = System.DateTime.Now;
-            // Fills in a default name from the current time using the pattern yyyy-MM-dd,hh:mm:ss.
-            txt_name.Text = "试题_"+dt.ToString("yyyy-MM-dd,hh:mm:ss");
+            // Fills in a default name from the current time using the pattern yyyy-MM-dd,HH:mm:ss
+            // (24-hour clock, so morning and afternoon names differ).
+            txt_name.Text = "试题_"+dt.ToString("yyyy-MM-dd,HH:mm:ss");
         }
 
         private void btn_bc_Click(object sender, EventArgs e)

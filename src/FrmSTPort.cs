@@ -161,14 +161,14 @@ namespace GALDAVEL
                 dialog.Title = "选择文件保存路径";
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    // The dialog has no filter, so ".doc" is appended to the typed name; 期中
-                    // becomes 期中.doc.
+                    // The dialog has no filter, so ".doc" is appended to the typed name unless it
+                    // already ends with it; 期中 and 期中.doc both become 期中.doc.
                     try
                     {
                         //PathName为导出路径和文件名
-                        PathName = dialog.FileName + ".doc";
-                        // The loading panel is hidden again from DoWork once CreateWordFile
-                        // returns.
+                        PathName = dialog.FileName.EndsWith(".doc", StringComparison.OrdinalIgnoreCase) ? dialog.FileName : dialog.FileName + ".doc";
+                        // The loading panel is hidden again on the UI thread once the export
+                        // has ended.
                         pl_loading.Visible = true;
                         // RunWorkerAsync throws InvalidOperationException while an earlier export
                         // is still running, and this catch reports it.
@@ -184,13 +184,24 @@ namespace GALDAVEL
         }
         /// <summary>
         /// Runs on a thread-pool thread. PathName is set on the UI thread before RunWorkerAsync.
-        /// CreateWordFile reports its own errors with a message box.
+        /// CreateWordFile reports its own errors with a message box and rethrows them into e.Error.
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
             CreateWordFile(PathName);
+        }
+
+        /// <summary>
+        /// Runs on the UI thread when the export ends; success is reported only when
+        /// CreateWordFile returned without throwing.
+        /// </summary>
+        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
             pl_loading.Visible = false;
-            MessageBox.Show("导出成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            if (e.Error == null)
+            {
+                MessageBox.Show("导出成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
         }
 
         #region 导出word
@@ -439,6 +450,8 @@ namespace GALDAVEL
                 {
                     // 导出失败
                     MessageBox.Show("导出失败!\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    // Rethrown, so that the export worker does not report success.
+                    throw;
                 }
             }
             #endregion
@@ -655,6 +668,8 @@ namespace GALDAVEL
                 {
                     // 导出失败
                     MessageBox.Show("导出失败!\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    // Rethrown, so that the export worker does not report success.
+                    throw;
                 }
             } 
             #endregion
@@ -1016,6 +1031,8 @@ namespace GALDAVEL
                 {
                     // 导出失败
                     MessageBox.Show("导出失败!\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    // Rethrown, so that the export worker does not report success.
+                    throw;
                 }
             } 
             #endregion
@@ -1036,8 +1053,8 @@ namespace GALDAVEL
             saveFileDialog1.FilterIndex = 1;//设置默认文件类型显示顺序
             saveFileDialog1.RestoreDirectory = true;//保存对话框是否记忆上次打开的目录
             saveFileDialog1.Title = "请选择保存路径！";//设置标题
-            saveFileDialog1.ShowDialog();
-            if (saveFileDialog1.FileNames.Length > 0)
+            // A cancelled dialog writes nothing, though FileName still holds the default name.
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK && saveFileDialog1.FileNames.Length > 0)
             {
                 string saveFileName = saveFileDialog1.FileName;
                 System.IO.StreamWriter strWri = null;
@@ -1077,8 +1094,9 @@ namespace GALDAVEL
                     strWri = null;
                     MessageBox.Show("导出txt成功!", "恭喜", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show("导出txt失败!\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 finally
                 {
@@ -1102,11 +1120,13 @@ namespace GALDAVEL
             openFileDialog1.ShowDialog();
             System.IO.StreamReader strRead = null;
             string filePath = openFileDialog1.FileName;//文件名
+            // Set once the paper's rows are about to be written; a failure after that removes them.
+            string 导入名称 = null;
             try
             {
                 if (!System.IO.File.Exists(filePath))
                 {
-                    MessageBox.Show("文本文件{0}不存在！", filePath);
+                    MessageBox.Show(string.Format("文本文件{0}不存在！", filePath));
                     return;
                 }
                 strRead = new System.IO.StreamReader(filePath,Encoding.UTF8);
@@ -1187,15 +1207,17 @@ namespace GALDAVEL
                         return;
                     }
                 }
+                导入名称 = 名称;
                 text = strRead.ReadLine();
                 while (text != null)
                 {
                     // Only ASCII commas split here. An answer containing one is cut at that comma,
-                    // since only tmps[2] is stored. A line with fewer than three fields throws.
+                    // since only tmps[2] is stored. A line with fewer than three fields throws,
+                    // and the catch below removes the paper.
                     string[] tmps = text.Split(new char[] { ',' });
                     strSQL = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + Sql(名称) + "','" + Sql(tmps[0]) + "','" + Sql(tmps[1]) + "','" + Sql(tmps[2]) + "')"; //增加考试试题
-                    // Each row is inserted on its own, so when a later line throws, the rows
-                    // inserted before it stay in the table.
+                    // Each row is inserted on its own; when a later line throws, the catch
+                    // removes the rows inserted before it.
                     DataSqlLite.UpdateData(strSQL, true);
                     text = strRead.ReadLine();
                 }
@@ -1205,9 +1227,16 @@ namespace GALDAVEL
                 MessageBox.Show("导入txt成功!", "恭喜", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 pl_loading.Visible = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                // No half paper stays: its info row and the question rows written so far go.
+                if (导入名称 != null)
+                {
+                    DataSqlLite.UpdateData("delete from " + PassValue.用户名 + "_考试信息 where 考试名称=?", true, 导入名称);
+                    DataSqlLite.UpdateData("delete from " + PassValue.用户名 + "_考试试题 where 考试名称=?", true, 导入名称);
+                }
+                pl_loading.Visible = false;
+                MessageBox.Show("导入txt失败!\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
@@ -44,33 +45,55 @@ namespace GALDAVEL
         /// <summary>
         /// Copies the response body into filename in 1 KB chunks and overwrites any existing file.
         /// DoEvents runs between chunks, so the form keeps handling clicks while a download is in
-        /// progress.
+        /// progress. The response and the file are closed whether or not the copy fails.
         /// </summary>
         public void DownloadFile(string URL, string filename)
         {
             try
             {
                 HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(URL);
-                HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
-                long length = httpWebResponse.ContentLength;
-                Stream responseStream = httpWebResponse.GetResponseStream();
-                Stream stream = new FileStream(filename, FileMode.Create);
-                long num = 0L;
-                byte[] array = new byte[1024];
-                int num2 = responseStream.Read(array, 0, array.Length);
-                while (num2 > 0)
+                using (HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse())
+                using (Stream responseStream = httpWebResponse.GetResponseStream())
+                using (Stream stream = new FileStream(filename, FileMode.Create))
                 {
-                    num = (long)num2 + num;
-                    Application.DoEvents();
-                    stream.Write(array, 0, num2);
-                    num2 = responseStream.Read(array, 0, array.Length);
+                    long length = httpWebResponse.ContentLength;
+                    long num = 0L;
+                    byte[] array = new byte[1024];
+                    int num2 = responseStream.Read(array, 0, array.Length);
+                    while (num2 > 0)
+                    {
+                        num = (long)num2 + num;
+                        Application.DoEvents();
+                        stream.Write(array, 0, num2);
+                        num2 = responseStream.Read(array, 0, array.Length);
+                    }
+                    stream.Close();
+                    responseStream.Close();
                 }
-                stream.Close();
-                responseStream.Close();
             }
             catch (Exception)
             {
                 throw;
+            }
+        }
+
+        /// <summary>
+        /// Downloads into filename. When the server cannot be reached, lacks the file or breaks
+        /// off, the error is shown, whatever was written to filename is removed, and false is
+        /// returned.
+        /// </summary>
+        private bool 下载(string URL, string filename)
+        {
+            try
+            {
+                this.DownloadFile(URL, filename);
+                return true;
+            }
+            catch (WebException ex)
+            {
+                File.Delete(filename);
+                MessageBox.Show("下载失败！\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
 
@@ -99,7 +122,8 @@ namespace GALDAVEL
         private void 列表()
         {
             string text = Application.StartupPath + "\\tiku\\new.txt";
-            DownloadFile(PassValue.题库更新地址 + "/tikulist.txt", text);
+            // Without the server the catalog is gone, but the local banks are still listed.
+            下载(PassValue.题库更新地址 + "/tikulist.txt", text);
             string text2 = Application.StartupPath + "\\tiku\\local.txt";
             StreamReader streamReader = null;
             // When local.txt is missing, the catalog is not merged either and the list stays
@@ -139,6 +163,8 @@ namespace GALDAVEL
             }
             streamReader2 = new StreamReader(text4, Encoding.Default);
             this.listViewEx1.BeginUpdate();
+            // using closes the catalog even when one of its lines is short and throws.
+            using (streamReader2)
             while ((text3 = streamReader2.ReadLine()) != null)
             {
                 int num2 = 0;
@@ -205,12 +231,14 @@ namespace GALDAVEL
         {
             if (this.listViewEx1.SelectedItems.Count > 0)
             {
-                // Only the .db file is removed. Its line in local.txt stays, so after a refresh
-                // the row still shows its old local version.
+                // The .db file and its line in local.txt are removed, so after a refresh the bank
+                // shows as not installed and an update appends a fresh line for it.
                 string dbPath = 题库文件路径(this.listViewEx1.SelectedItems[0].SubItems[1].Text);
                 if (File.Exists(dbPath))
                 {
                     File.Delete(dbPath);
+                    string local = Application.StartupPath + "\\tiku\\local.txt";
+                    File.WriteAllLines(local, File.ReadAllLines(local, Encoding.Default).Where(l => l.Split(',')[1] != this.listViewEx1.SelectedItems[0].SubItems[1].Text).ToArray(), Encoding.Default);
                     return;
                 }
                 MessageBox.Show("题库不存在喽！", "O(∩_∩)O", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -230,11 +258,16 @@ namespace GALDAVEL
                 string dbPath = 题库文件路径(this.listViewEx1.SelectedItems[0].SubItems[1].Text);
                 if (File.Exists(dbPath))
                 {
-                    // The existing file is deleted and then downloaded again to the same path.
+                    // The bank is downloaded beside the existing file, which is deleted and replaced
+                    // only once the download has finished; a failed download keeps the old bank.
                     // After that, local.txt is rewritten with the catalog version for every line
                     // that has this name. Only the first three fields of each line are kept.
+                    if (!this.下载(PassValue.题库更新地址 + "/" + this.listViewEx1.SelectedItems[0].SubItems[1].Text + ".db", dbPath + ".new"))
+                    {
+                        return;
+                    }
                     File.Delete(dbPath);
-                    this.DownloadFile(PassValue.题库更新地址 + "/" + this.listViewEx1.SelectedItems[0].SubItems[1].Text + ".db", dbPath);
+                    File.Move(dbPath + ".new", dbPath);
                     List<string> list = new List<string>();
                     string[] array = File.ReadAllLines(text, Encoding.Default);
                     string[] array2 = array;
@@ -256,7 +289,10 @@ namespace GALDAVEL
                 }
                 // For a bank not yet installed, the record is appended with index = line count +
                 // 1. For example, 4 existing lines give index 5.
-                this.DownloadFile(PassValue.题库更新地址 + "/" + this.listViewEx1.SelectedItems[0].SubItems[1].Text + ".db", dbPath);
+                if (!this.下载(PassValue.题库更新地址 + "/" + this.listViewEx1.SelectedItems[0].SubItems[1].Text + ".db", dbPath))
+                {
+                    return;
+                }
                 string[] array4 = File.ReadAllLines(text);
                 int num = array4.Length + 1;
                 FileStream stream = new FileStream(text, FileMode.Append);
@@ -269,7 +305,7 @@ namespace GALDAVEL
                         this.listViewEx1.SelectedItems[0].SubItems[1].Text,
                         ",",
                         this.listViewEx1.SelectedItems[0].SubItems[3].Text
-                    }), Encoding.UTF8);
+                    }));
                     streamWriter.Close();
                     stream.Close();
                     return;

@@ -409,7 +409,7 @@ namespace GALDAVEL
             }
             // The name is the type prefix plus the current time. The same string goes into both
             // _练习习题 and _练习信息, and it is what ties this set's question rows to its summary row.
-            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,hh:mm:ss");
+            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss");
             // These PassValue fields are set before the count check below, so they keep the new
             // values even when the request is rejected.
             PassValue.练习单选数量 = comboBoxEx1.Text.ToString();
@@ -494,7 +494,7 @@ namespace GALDAVEL
                 data[i, 1] = dataTable.Rows[i]["序号"].ToString();
                 data[i, 2] = dataTable.Rows[i]["答案"].ToString();
             }
-            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,hh:mm:ss");
+            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss");
             PassValue.练习单选数量 = "0";
             PassValue.练习多选数量 = comboBoxEx1.Text.ToString();
             PassValue.练习判断数量 = "0";
@@ -567,7 +567,7 @@ namespace GALDAVEL
                 data[i, 1] = dataTable.Rows[i]["序号"].ToString();
                 data[i, 2] = dataTable.Rows[i]["答案"].ToString();
             }
-            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,hh:mm:ss");
+            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss");
             PassValue.练习单选数量 = "0";
             PassValue.练习多选数量 = "0";
             PassValue.练习判断数量 = comboBoxEx1.Text.ToString();
@@ -639,7 +639,7 @@ namespace GALDAVEL
                 data[i, 1] = dataTable.Rows[i]["序号"].ToString();
                 data[i, 2] = dataTable.Rows[i]["答案"].ToString();
             }
-            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,hh:mm:ss");
+            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss");
             PassValue.练习单选数量 = "0";
             PassValue.练习多选数量 = "0";
             PassValue.练习判断数量 = "0";
@@ -711,7 +711,7 @@ namespace GALDAVEL
                 data[i, 1] = dataTable.Rows[i]["序号"].ToString();
                 data[i, 2] = dataTable.Rows[i]["答案"].ToString();
             }
-            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,hh:mm:ss");
+            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss");
             PassValue.练习单选数量 = "0";
             PassValue.练习多选数量 = "0";
             PassValue.练习判断数量 = "0";
@@ -783,7 +783,7 @@ namespace GALDAVEL
                 data[i, 1] = dataTable.Rows[i]["序号"].ToString();
                 data[i, 2] = dataTable.Rows[i]["答案"].ToString();
             }
-            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,hh:mm:ss");
+            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss");
             PassValue.练习单选数量 = "0";
             PassValue.练习多选数量 = "0";
             PassValue.练习判断数量 = "0";
@@ -855,7 +855,7 @@ namespace GALDAVEL
                 data[i, 1] = dataTable.Rows[i]["序号"].ToString();
                 data[i, 2] = dataTable.Rows[i]["答案"].ToString();
             }
-            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,hh:mm:ss");
+            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss");
             PassValue.练习单选数量 = "0";
             PassValue.练习多选数量 = "0";
             PassValue.练习判断数量 = "0";
@@ -927,7 +927,7 @@ namespace GALDAVEL
                 data[i, 1] = dataTable.Rows[i]["序号"].ToString();
                 data[i, 2] = dataTable.Rows[i]["答案"].ToString();
             }
-            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,hh:mm:ss");
+            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss");
             PassValue.练习单选数量 = "0";
             PassValue.练习多选数量 = "0";
             PassValue.练习判断数量 = "0";
@@ -999,7 +999,7 @@ namespace GALDAVEL
                 data[i, 1] = dataTable.Rows[i]["序号"].ToString();
                 data[i, 2] = dataTable.Rows[i]["答案"].ToString();
             }
-            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,hh:mm:ss");
+            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss");
             PassValue.练习单选数量 = "0";
             PassValue.练习多选数量 = "0";
             PassValue.练习判断数量 = "0";
@@ -1210,7 +1210,7 @@ namespace GALDAVEL
                 return;
             }
             string BT = "未做题练习_";
-            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,hh:mm:ss");
+            PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss");
             // Taken from the total box. The summary row below reads txt_ztl.Text directly.
             PassValue.练习题目数量 = txt_ztl.Text;
             string TableName = PassValue.用户名 + "_" + PassValue.题库 + "_题目相关";
@@ -1383,7 +1383,7 @@ namespace GALDAVEL
             }
 
             // Written once, after all types. 题目数量 is the sum of the nine inputs, and the per-type
-            // counts come from the PassValue fields set by the input handlers.
+            // counts are the inputs themselves, the same counts the draw above used.
             SQLstr123321 = "insert into " + PassValue.用户名 + "_练习信息 " +
                 "(练习名称,题库,练习日期,题目数量,单选数量,多选数量,判断数量,填空数量,简答数量,问答数量,论述数量,计算数量,分析数量)" +
                 "values('" +
@@ -1391,15 +1391,15 @@ namespace GALDAVEL
                 EscapeSql(PassValue.题库) + "','" +
                 System.DateTime.Now.ToLongDateString().ToString() + "','" +
                 txt_ztl.Text + "','" +
-                PassValue.练习单选数量 + "','" +
-                PassValue.练习多选数量 + "','" +
-                PassValue.练习判断数量 + "','" +
-                PassValue.练习填空数量 + "','" +
-                PassValue.练习简答数量 + "','" +
-                PassValue.练习问答数量 + "','" +
-                PassValue.练习论述数量 + "','" +
-                PassValue.练习计算数量 + "','" +
-                PassValue.练习分析数量 + "') ";
+                this.iti_dxsl.Text + "','" +
+                this.iti_ddxsl.Text + "','" +
+                this.iti_pdsl.Text + "','" +
+                this.iti_tksl.Text + "','" +
+                this.iti_jdsl.Text + "','" +
+                this.iti_wdsl.Text + "','" +
+                this.iti_lssl.Text + "','" +
+                this.iti_jssl.Text + "','" +
+                this.iti_fxsl.Text + "') ";
 
             DataSqlLite.UpdateData(SQLstr123321, true);
             FrmLianXiUI frm_lx = new FrmLianXiUI();

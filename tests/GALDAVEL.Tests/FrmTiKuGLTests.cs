@@ -74,6 +74,20 @@ namespace GALDAVEL.Tests
         }
 
         [Fact]
+        public void 服务器不通_列表仍列出本地题库_更新失败时保留已装题库()
+        {
+            PassValue.题库更新地址 = "http://127.0.0.1:18643";
+            var texts = 测试环境.消息(() => 测试环境.点击(form, "buttonX3_Click"));
+            Assert.StartsWith("下载失败！", texts[0]);
+            Assert.Equal("记录文件不存在！", texts[1]);
+            Assert.Equal(new[] { "示例题库" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+            选择("示例题库");
+            Assert.StartsWith("下载失败！", 测试环境.消息(() => 测试环境.点击(form, "buttonX1_Click")).Single());
+            Assert.Equal(44, DataSqlLite.查询(Path.Combine(tiku, "示例题库.db"), "select * from 题目").Rows.Count);
+            Assert.Equal("1,示例题库,1.0", File.ReadAllLines(Path.Combine(tiku, "local.txt"))[0]);
+        }
+
+        [Fact]
         public void 删除_删掉题库文件_文件已不存在时提示()
         {
             File.Copy(Path.Combine(tiku, "示例题库.db"), Path.Combine(tiku, "补充题库.db"));

@@ -90,6 +90,17 @@ namespace GALDAVEL.Tests
         }
 
         [Fact]
+        public void 题型练习之后的未做题练习_练习信息记下输入框的数量()
+        {
+            输入("iti_dxsl").Text = "5";
+            输入("iti_tksl").Text = "2";
+            测试环境.字段<ComboBoxEx>(form, "comboBoxEx1").Text = "3";
+            测试环境.点击(form, "btn_pd_Click");
+            测试环境.点击(form, "btn_lx_Click");
+            Assert.Equal(1, 测试环境.行数("select * from tester_练习信息 where 练习名称=? and 题目数量='7' and 单选数量='5' and 判断数量='0' and 填空数量='2'", PassValue.练习名称));
+        }
+
+        [Fact]
         public void 未做题数量_超出未做数时提示并截到上限_全选填入上限()
         {
             Assert.Equal(new[] { "数量超出题库题目数量!" }, 测试环境.消息(() => 输入("iti_pdsl").Text = "9"));
