@@ -1,6 +1,7 @@
 // Stand-in for Word's interop library: Word is a host program and is not rebuilt here.
 // It keeps the header text and the body text typed through the selection, in order, and
 // SaveAs writes them to the given path as plain text (the header first, then the body).
+// Like Word's processes, an instance counts as open from its start until Quit.
 using System.IO;
 using System.Text;
 
