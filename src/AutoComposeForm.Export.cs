@@ -1,15 +1,7 @@
-#region
-
 using System;
 using System.ComponentModel;
-using System.Data;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using Microsoft.Office.Interop.Word;
 using DataTable = System.Data.DataTable;
-
-#endregion
 
 namespace GALDAVEL
 {

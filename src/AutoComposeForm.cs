@@ -1,8 +1,4 @@
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.Editors;
-using BaseItem = DevComponents.DotNetBar.BaseItem;
-using Control = System.Windows.Forms.Control;
 using DataTable = System.Data.DataTable;
 using MessageBox = System.Windows.Forms.MessageBox;
 using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;

@@ -2,10 +2,7 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using System;
 using System.ComponentModel;
-using System.Data.SQLite;
-using System.Management;
 using DevComponents.DotNetBar;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace GALDAVEL

@@ -1,9 +1,6 @@
-using DevComponents.DotNetBar.Controls;
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Linq;
-using System.Management;
 using System.Windows.Forms;
 
 namespace GALDAVEL

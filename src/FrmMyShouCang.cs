@@ -1,17 +1,8 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
-using System.Runtime.InteropServices;
-using Microsoft.Office.Interop.Word;
-using System.Data.SqlClient;
-using System.Web;
-using System.Management;
-using System.Data.SQLite;
 using DevComponents.DotNetBar.Controls;
 
 namespace GALDAVEL

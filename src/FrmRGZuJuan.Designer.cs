@@ -1,12 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using Microsoft.Office.Interop.Word;
-using System.Management;
-using Microsoft.Win32;
-using DevComponents.Editors;
-
 namespace GALDAVEL
 {
     public partial class FrmRGZuJuan : System.Windows.Forms.Form

@@ -1,9 +1,6 @@
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
-using System.Data.SQLite;
-using Word = Microsoft.Office.Interop.Word;
 
 
 namespace GALDAVEL

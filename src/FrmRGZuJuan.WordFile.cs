@@ -1,10 +1,6 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Controls;
-using System.Reflection;
 using Word = Microsoft.Office.Interop.Word;
 
 

@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Microsoft.Office.Interop.Word;
-using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar;
 
 namespace GALDAVEL
 {

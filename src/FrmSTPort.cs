@@ -1,16 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Microsoft.Office.Interop.Word;
 //using启用类名
 
-using _Application = Microsoft.Office.Interop.Word._Application;
-using _Document = Microsoft.Office.Interop.Word._Document;
-using Document = Microsoft.Office.Interop.Word.Document;
-using Font = Microsoft.Office.Interop.Word.Font;
 
 namespace GALDAVEL
 {

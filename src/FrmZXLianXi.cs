@@ -1,8 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using System;
-using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace GALDAVEL

@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Xunit;
