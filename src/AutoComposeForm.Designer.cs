@@ -1654,7 +1654,7 @@ namespace GALDAVEL
             this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.Name = "AutoComposeForm";
             this.Text = "随机生成试题";
-            this.Shown += new System.EventHandler(this.FrmZDZuJuan_Shown);
+            this.Shown += new System.EventHandler(this.AutoComposeForm_Shown);
             this.panelEx0.ResumeLayout(false);
             this.splitContainer0.Panel1.ResumeLayout(false);
             this.splitContainer0.Panel2.ResumeLayout(false);

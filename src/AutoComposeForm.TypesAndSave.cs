@@ -26,7 +26,7 @@ namespace GALDAVEL
 
             // Called after every count or score change, so it runs after PassValue has been
             // updated.
-            zongfen();
+            总分();
         }
         private void iti_fxfz_ValueChanged(object sender, EventArgs e)
         {
@@ -35,7 +35,7 @@ namespace GALDAVEL
             PassValue.分析分值 = analysisScoreInput.Text;
             labelItem9.Text = "分析题：  " + PassValue.分析数量 + " 题，每题 " + PassValue.分析分值 + " 分，共 " + (Convert.ToInt32(PassValue.分析数量) * Convert.ToInt32(PassValue.分析分值)).ToString() + " 分";
 
-            zongfen();
+            总分();
         }
 
         /// <summary>

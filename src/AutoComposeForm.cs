@@ -20,7 +20,7 @@ public partial class AutoComposeForm : Form
     private string[,] CalculationRows;
     private string[,] AnalysisRows;
     /// <summary>
-    /// These totals are static, so every instance of the form shares them. FrmZDZuJuan_Shown sets
+    /// These totals are static, so every instance of the form shares them. AutoComposeForm_Shown sets
     /// them back to zero before counting, so showing the form again does not add to the old counts.
     /// </summary>
     public static int SingleChoiceTotal;
@@ -42,21 +42,21 @@ public partial class AutoComposeForm : Form
     }
 
     /// <summary>
-    /// Copies each row of _allInfo whose column 0 equals _subjectTppeID into _specific, packed from
+    /// Copies each row of _allInfo whose column 0 equals _subjectTypeID into _specific, packed from
     /// row 0 in the order found. _specific must have at least as many rows as there are matches,
     /// and at least three columns, or an IndexOutOfRangeException is thrown. Rows of _specific
     /// after the last match are left as they were.
     /// </summary>
-    private void SeparationSubjectType(string[,] _allInfo, string[,] _specific, string _subjectTppeID)
+    private void SeparationSubjectType(string[,] _allInfo, string[,] _specific, string _subjectTypeID)
     {
         int num = 0;
         for (int i = 0; i < _allInfo.GetLength(0); i++)
         {
             // The match compares strings, so "01" does not match "1". A null cell in column 0
             // throws here.
-            if (_allInfo[i, 0].ToString() == _subjectTppeID)
+            if (_allInfo[i, 0].ToString() == _subjectTypeID)
             {
-                _specific[num, 0] = _subjectTppeID;
+                _specific[num, 0] = _subjectTypeID;
                 _specific[num, 1] = _allInfo[i, 1].ToString();
                 _specific[num, 2] = _allInfo[i, 2].ToString();
                 // num counts matches only, so matched rows land next to each other even when
@@ -98,7 +98,7 @@ public partial class AutoComposeForm : Form
     /// counts to the labels that the count handlers use as limits, and resets the nine summary
     /// lines.
     /// </summary>
-    private void FrmZDZuJuan_Shown(object sender, EventArgs e)
+    private void AutoComposeForm_Shown(object sender, EventArgs e)
     {
         // When PassValue.注册版 is "0", the two buttons are disabled before any data is loaded.
         if (PassValue.注册版 == "0")
@@ -195,7 +195,7 @@ public partial class AutoComposeForm : Form
     /// the inputs. For example, 10 single-choice questions at 2 points plus 5 multiple-choice
     /// questions at 4 points, with every other type at 0, gives 20 + 20 = 40.
     /// </summary>
-    private void zongfen()
+    private void 总分()
     {
         // Convert.ToInt32 turns a null string into 0, so a type that has never been set adds
         // nothing. Text that is not a number throws a FormatException.
@@ -211,7 +211,7 @@ public partial class AutoComposeForm : Form
     private void iti_dxsl_ValueChanged(object sender, EventArgs e)
     {
         // Both sides are parsed from display text. The label holds the bank count set in
-        // FrmZDZuJuan_Shown.
+        // AutoComposeForm_Shown.
         if (Convert.ToInt32(this.singleCountInput.Text) > Convert.ToInt32(this.singleChoiceCountLabel.Text))
         {
             MessageBox.Show("数量超出题库题目数量!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -220,7 +220,7 @@ public partial class AutoComposeForm : Form
             this.singleCountInput.Text = this.singleChoiceCountLabel.Text;
             return;
         }
-        // The count is stored only once it is within the bank count, so zongfen and the score
+        // The count is stored only once it is within the bank count, so 总分 and the score
         // handler never read a rejected count.
         PassValue.单选数量 = this.singleCountInput.Text;
         LabelItem summaryLabel = this.labelItem1;
@@ -235,7 +235,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.单选数量) * Convert.ToInt32(PassValue.单选分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 
     /// <summary>
@@ -255,7 +255,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.单选数量) * Convert.ToInt32(PassValue.单选分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 
     /// <summary>
@@ -281,7 +281,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.多选数量) * Convert.ToInt32(PassValue.多选分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 
     /// <summary>
@@ -300,7 +300,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.多选数量) * Convert.ToInt32(PassValue.多选分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 
     /// <summary>
@@ -326,7 +326,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.判断数量) * Convert.ToInt32(PassValue.判断分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 
     /// <summary>
@@ -345,7 +345,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.判断数量) * Convert.ToInt32(PassValue.判断分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 
     /// <summary>
@@ -371,7 +371,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.填空数量) * Convert.ToInt32(PassValue.填空分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 
     /// <summary>
@@ -390,7 +390,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.填空数量) * Convert.ToInt32(PassValue.填空分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 
     /// <summary>
@@ -416,7 +416,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.简答数量) * Convert.ToInt32(PassValue.简答分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 
     /// <summary>
@@ -435,7 +435,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.简答数量) * Convert.ToInt32(PassValue.简答分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 
     /// <summary>
@@ -461,7 +461,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.问答数量) * Convert.ToInt32(PassValue.问答分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 
     /// <summary>
@@ -480,7 +480,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.问答数量) * Convert.ToInt32(PassValue.问答分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 
     /// <summary>
@@ -506,7 +506,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.论述数量) * Convert.ToInt32(PassValue.论述分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 
     /// <summary>
@@ -525,7 +525,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.论述数量) * Convert.ToInt32(PassValue.论述分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 
     /// <summary>
@@ -551,7 +551,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.计算数量) * Convert.ToInt32(PassValue.计算分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 
     /// <summary>
@@ -570,7 +570,7 @@ public partial class AutoComposeForm : Form
         parts[5] = (Convert.ToInt32(PassValue.计算数量) * Convert.ToInt32(PassValue.计算分值)).ToString();
         parts[6] = " 分";
         summaryLabel.Text = string.Concat(parts);
-        this.zongfen();
+        this.总分();
     }
 }
 }

@@ -149,8 +149,8 @@ namespace GALDAVEL
             base.FormBorderStyle = FormBorderStyle.None;
             base.Name = "ExamForm";
             this.Text = "考试";
-            base.Load += new EventHandler(this.FrmKaoShi_Load);
-            base.Shown += new EventHandler(this.FrmKaoShi_Shown);
+            base.Load += new EventHandler(this.ExamForm_Load);
+            base.Shown += new EventHandler(this.ExamForm_Shown);
             base.ResumeLayout(false);
         }
     }

@@ -311,7 +311,7 @@ namespace GALDAVEL
 			// The resulting name also contains a comma and colons.
 			this.txt_name.Text = "考试_" + now.ToString("yyyy-MM-dd,HH:mm:ss");
 		}
-		private void zongfen()
+		private void 总分()
 		{
 			// Sums the nine per-type subtotals shown in the labels. Every label must hold integer
 			// text, because Convert.ToInt32 throws FormatException on anything else, including an
@@ -336,7 +336,7 @@ namespace GALDAVEL
 			// Subtotal is count × points per question, e.g. 12 × 3 = 36. The total is then
 			// recomputed from all nine subtotals.
 			this.lbl_dxzf.Text = (System.Convert.ToInt32(this.SingleChoiceCount.Text) * System.Convert.ToInt32(this.SingleChoiceScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			// The count is handed on as text, not as a number.
 			PassValue.单选数量 = this.SingleChoiceCount.Text;
 		}
@@ -345,7 +345,7 @@ namespace GALDAVEL
 			// A score change needs no bank check, since it does not change how many questions are
 			// drawn. It only recomputes the subtotal and the total.
 			this.lbl_dxzf.Text = (System.Convert.ToInt32(this.SingleChoiceCount.Text) * System.Convert.ToInt32(this.SingleChoiceScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.单选分值 = this.SingleChoiceScore.Text;
 		}
 		private void iti_ddxsl_ValueChanged(object sender, EventArgs e)
@@ -357,13 +357,13 @@ namespace GALDAVEL
 				return;
 			}
 			this.lbl_ddxzf.Text = (System.Convert.ToInt32(this.MultipleChoiceCount.Text) * System.Convert.ToInt32(this.MultipleChoiceScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.多选数量 = this.MultipleChoiceCount.Text;
 		}
 		private void iti_ddxfz_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_ddxzf.Text = (System.Convert.ToInt32(this.MultipleChoiceCount.Text) * System.Convert.ToInt32(this.MultipleChoiceScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.多选分值 = this.MultipleChoiceScore.Text;
 		}
 		private void iti_pdsl_ValueChanged(object sender, EventArgs e)
@@ -375,13 +375,13 @@ namespace GALDAVEL
 				return;
 			}
 			this.lbl_pdzf.Text = (System.Convert.ToInt32(this.TrueFalseCount.Text) * System.Convert.ToInt32(this.TrueFalseScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.判断数量 = this.TrueFalseCount.Text;
 		}
 		private void iti_pdfz_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_pdzf.Text = (System.Convert.ToInt32(this.TrueFalseCount.Text) * System.Convert.ToInt32(this.TrueFalseScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.判断分值 = this.TrueFalseScore.Text;
 		}
 		private void iti_tksl_ValueChanged(object sender, EventArgs e)
@@ -393,13 +393,13 @@ namespace GALDAVEL
 				return;
 			}
 			this.lbl_tkzf.Text = (System.Convert.ToInt32(this.FillBlankCount.Text) * System.Convert.ToInt32(this.FillBlankScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.填空数量 = this.FillBlankCount.Text;
 		}
 		private void iti_tkfz_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_tkzf.Text = (System.Convert.ToInt32(this.FillBlankCount.Text) * System.Convert.ToInt32(this.FillBlankScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.填空分值 = this.FillBlankScore.Text;
 		}
 		private void iti_jdsl_ValueChanged(object sender, EventArgs e)
@@ -411,13 +411,13 @@ namespace GALDAVEL
 				return;
 			}
 			this.lbl_jdzf.Text = (System.Convert.ToInt32(this.ShortAnswerCount.Text) * System.Convert.ToInt32(this.ShortAnswerScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.简答数量 = this.ShortAnswerCount.Text;
 		}
 		private void iti_jdfz_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_jdzf.Text = (System.Convert.ToInt32(this.ShortAnswerCount.Text) * System.Convert.ToInt32(this.ShortAnswerScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.简答分值 = this.ShortAnswerScore.Text;
 		}
 		private void iti_wdsl_ValueChanged(object sender, EventArgs e)
@@ -429,13 +429,13 @@ namespace GALDAVEL
 				return;
 			}
 			this.lbl_wdzf.Text = (System.Convert.ToInt32(this.QaCount.Text) * System.Convert.ToInt32(this.QaScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.问答数量 = this.QaCount.Text;
 		}
 		private void iti_wdfz_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_wdzf.Text = (System.Convert.ToInt32(this.QaCount.Text) * System.Convert.ToInt32(this.QaScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.问答分值 = this.QaScore.Text;
 		}
 		private void iti_lssl_ValueChanged(object sender, EventArgs e)
@@ -447,13 +447,13 @@ namespace GALDAVEL
 				return;
 			}
 			this.lbl_lszf.Text = (System.Convert.ToInt32(this.EssayCount.Text) * System.Convert.ToInt32(this.EssayScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.论述数量 = this.EssayCount.Text;
 		}
 		private void iti_lsfz_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_lszf.Text = (System.Convert.ToInt32(this.EssayCount.Text) * System.Convert.ToInt32(this.EssayScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.论述分值 = this.EssayScore.Text;
 		}
 		private void iti_jssl_ValueChanged(object sender, EventArgs e)
@@ -465,13 +465,13 @@ namespace GALDAVEL
 				return;
 			}
 			this.lbl_jszf.Text = (System.Convert.ToInt32(this.CalculationCount.Text) * System.Convert.ToInt32(this.CalculationScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.计算数量 = this.CalculationCount.Text;
 		}
 		private void iti_jsfz_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_jszf.Text = (System.Convert.ToInt32(this.CalculationCount.Text) * System.Convert.ToInt32(this.CalculationScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.计算分值 = this.CalculationScore.Text;
 		}
 		private void iti_fxsl_ValueChanged(object sender, EventArgs e)
@@ -483,13 +483,13 @@ namespace GALDAVEL
 				return;
 			}
 			this.lbl_fxzf.Text = (System.Convert.ToInt32(this.AnalysisCount.Text) * System.Convert.ToInt32(this.AnalysisScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.分析数量 = this.AnalysisCount.Text;
 		}
 		private void iti_fxfz_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_fxzf.Text = (System.Convert.ToInt32(this.AnalysisCount.Text) * System.Convert.ToInt32(this.AnalysisScore.Text)).ToString();
-			this.zongfen();
+			this.总分();
 			PassValue.分析分值 = this.AnalysisScore.Text;
 		}
 		private void btn_zdy_Click(object sender, EventArgs e)
@@ -528,7 +528,7 @@ namespace GALDAVEL
 			// position matches wherever it is set from.
 			this.expandablePanel1.Top = (this.panelEx0.Height - 26 - this.expandablePanel1.Height) / 2;
 		}
-		private void FrmKaoShi_Load(object sender, EventArgs e)
+		private void ExamForm_Load(object sender, EventArgs e)
 		{
 			// Centre panel 1 and the loading panel once the form has its size. Vertically they use
 			// the same height-less-26 formula as the expand handlers; horizontally they are

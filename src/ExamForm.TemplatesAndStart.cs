@@ -322,19 +322,19 @@ namespace GALDAVEL
         }
 
         /// <summary>
-        /// Copies every row of _allInfo whose column 0 equals _subjectTppeID into _specific, packed
+        /// Copies every row of _allInfo whose column 0 equals _subjectTypeID into _specific, packed
         /// from row 0 in source order. _specific needs at least as many rows as there are matches,
         /// or the write throws IndexOutOfRangeException. Rows after the last match keep what they
         /// held. A null in column 0 of _allInfo throws on ToString.
         /// </summary>
-        private void SeparationSubjectType(string[,] _allInfo, string[,] _specific, string _subjectTppeID)
+        private void SeparationSubjectType(string[,] _allInfo, string[,] _specific, string _subjectTypeID)
         {
             int num = 0;
             for (int i = 0; i < _allInfo.GetLength(0); i++)
             {
-                if (_allInfo[i, 0].ToString() == _subjectTppeID)
+                if (_allInfo[i, 0].ToString() == _subjectTypeID)
                 {
-                    _specific[num, 0] = _subjectTppeID;
+                    _specific[num, 0] = _subjectTypeID;
                     _specific[num, 1] = _allInfo[i, 1].ToString();
                     _specific[num, 2] = _allInfo[i, 2].ToString();
                     num++;
@@ -484,7 +484,7 @@ namespace GALDAVEL
         /// Counts bank questions by type when the form is shown, then fills the type labels and the
         /// template list.
         /// </summary>
-        private void FrmKaoShi_Shown(object sender, EventArgs e)
+        private void ExamForm_Shown(object sender, EventArgs e)
         {
             DataSqlLite_tiku dataSqlLite_tiku = new DataSqlLite_tiku();
             DataTable me = dataSqlLite_tiku.GetDataTable("SELECT 序号,类型 FROM 题目");

@@ -8,15 +8,6 @@ namespace GALDAVEL
 public partial class ExamForm : Form
 {
     /// <summary>
-    /// Doubles each single quote so the value stays inside a '...' SQL literal, e.g. it's becomes
-    /// it''s. A null input returns null, which string concatenation treats as empty.
-    /// </summary>
-    private static string QuoteSqlValue(string value)
-    {
-        return value == null ? null : value.Replace("'", "''");
-    }
-
-    /// <summary>
     /// Builds an exam from the saved template chosen in comboBoxEx1. It inserts one 考试试题 row per
     /// drawn question, then one 考试信息 row, all keyed by the same PassValue.考试名称.
     /// </summary>
@@ -27,7 +18,7 @@ public partial class ExamForm : Form
         // The template name is read from comboBoxEx1 on the UI thread and passed in as e.Argument.
         // If no template has this name, dt1 has no rows and Rows[0] below throws. BackgroundWorker
         // passes that exception to RunWorkerCompleted in e.Error.
-        string sql1 = "select * from " + PassValue.用户名 + "_考试模板 WHERE 模板名称='" + QuoteSqlValue((string)e.Argument) + "'";
+        string sql1 = "select * from " + PassValue.用户名 + "_考试模板 WHERE 模板名称='" + EscapeSql((string)e.Argument) + "'";
         DataTable dt1 = ds.GetDataTable(sql1);
 
         // The timestamp prefix lets the same template be used for several exams. HH is the 24-hour
@@ -104,7 +95,7 @@ public partial class ExamForm : Form
             for (int i = 0; i < Convert.ToInt32(PassValue.单选数量); i++)
             {
                 // Each question is written with its own UpdateData call as it is drawn.
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('"+ QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_1[i, 0]) + "','"+ QuoteSqlValue(arr_1[i, 1]) + "','" + QuoteSqlValue(arr_1[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('"+ EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_1[i, 0]) + "','"+ EscapeSql(arr_1[i, 1]) + "','" + EscapeSql(arr_1[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -113,7 +104,7 @@ public partial class ExamForm : Form
             RandomSort(arr_2);
             for (int i = 0; i < Convert.ToInt32(PassValue.多选数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_2[i, 0]) + "','" + QuoteSqlValue(arr_2[i, 1]) + "','" + QuoteSqlValue(arr_2[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_2[i, 0]) + "','" + EscapeSql(arr_2[i, 1]) + "','" + EscapeSql(arr_2[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -122,7 +113,7 @@ public partial class ExamForm : Form
             RandomSort(arr_3);
             for (int i = 0; i < Convert.ToInt32(PassValue.判断数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_3[i, 0]) + "','" + QuoteSqlValue(arr_3[i, 1]) + "','" + QuoteSqlValue(arr_3[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_3[i, 0]) + "','" + EscapeSql(arr_3[i, 1]) + "','" + EscapeSql(arr_3[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -131,7 +122,7 @@ public partial class ExamForm : Form
             RandomSort(arr_4);
             for (int i = 0; i < Convert.ToInt32(PassValue.填空数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_4[i, 0]) + "','" + QuoteSqlValue(arr_4[i, 1]) + "','" + QuoteSqlValue(arr_4[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_4[i, 0]) + "','" + EscapeSql(arr_4[i, 1]) + "','" + EscapeSql(arr_4[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -140,7 +131,7 @@ public partial class ExamForm : Form
             RandomSort(arr_5);
             for (int i = 0; i < Convert.ToInt32(PassValue.简答数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_5[i, 0]) + "','" + QuoteSqlValue(arr_5[i, 1]) + "','" + QuoteSqlValue(arr_5[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_5[i, 0]) + "','" + EscapeSql(arr_5[i, 1]) + "','" + EscapeSql(arr_5[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -149,7 +140,7 @@ public partial class ExamForm : Form
             RandomSort(arr_6);
             for (int i = 0; i < Convert.ToInt32(PassValue.问答数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_6[i, 0]) + "','" + QuoteSqlValue(arr_6[i, 1]) + "','" + QuoteSqlValue(arr_6[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_6[i, 0]) + "','" + EscapeSql(arr_6[i, 1]) + "','" + EscapeSql(arr_6[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -158,7 +149,7 @@ public partial class ExamForm : Form
             RandomSort(arr_7);
             for (int i = 0; i < Convert.ToInt32(PassValue.论述数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_7[i, 0]) + "','" + QuoteSqlValue(arr_7[i, 1]) + "','" + QuoteSqlValue(arr_7[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_7[i, 0]) + "','" + EscapeSql(arr_7[i, 1]) + "','" + EscapeSql(arr_7[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -167,7 +158,7 @@ public partial class ExamForm : Form
             RandomSort(arr_8);
             for (int i = 0; i < Convert.ToInt32(PassValue.计算数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_8[i, 0]) + "','" + QuoteSqlValue(arr_8[i, 1]) + "','" + QuoteSqlValue(arr_8[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_8[i, 0]) + "','" + EscapeSql(arr_8[i, 1]) + "','" + EscapeSql(arr_8[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -176,14 +167,14 @@ public partial class ExamForm : Form
             RandomSort(arr_9);
             for (int i = 0; i < Convert.ToInt32(PassValue.分析数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_9[i, 0]) + "','" + QuoteSqlValue(arr_9[i, 1]) + "','" + QuoteSqlValue(arr_9[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_9[i, 0]) + "','" + EscapeSql(arr_9[i, 1]) + "','" + EscapeSql(arr_9[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         
         // The info row copies the template's counts and scores. Only the date part of the current
         // time is stored here, while 考试名称 also carries the time.
-        string sql = "insert into " + PassValue.用户名 + "_考试信息 (考试名称,题库,考试日期,时长,总分,单选数量,单选分值,多选数量,多选分值,判断数量,判断分值,填空数量,填空分值,简答数量,简答分值,问答数量,问答分值,论述数量,论述分值,计算数量,计算分值,分析数量,分析分值)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(PassValue.题库) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + PassValue.时长 + "','" + PassValue.总分 + "','" + PassValue.单选数量 + "','" + PassValue.单选分值 + "','" + PassValue.多选数量 + "','" + PassValue.多选分值 + "','" + PassValue.判断数量 + "','" + PassValue.判断分值 + "','" + PassValue.填空数量 + "','" + PassValue.填空分值 + "','" + PassValue.简答数量 + "','" + PassValue.简答分值 + "','" + PassValue.问答数量 + "','" + PassValue.问答分值 + "','" + PassValue.论述数量 + "','" + PassValue.论述分值 + "','" + PassValue.计算数量 + "','" + PassValue.计算分值 + "','" + PassValue.分析数量 + "','" + PassValue.分析分值 + "') ";
+        string sql = "insert into " + PassValue.用户名 + "_考试信息 (考试名称,题库,考试日期,时长,总分,单选数量,单选分值,多选数量,多选分值,判断数量,判断分值,填空数量,填空分值,简答数量,简答分值,问答数量,问答分值,论述数量,论述分值,计算数量,计算分值,分析数量,分析分值)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(PassValue.题库) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + PassValue.时长 + "','" + PassValue.总分 + "','" + PassValue.单选数量 + "','" + PassValue.单选分值 + "','" + PassValue.多选数量 + "','" + PassValue.多选分值 + "','" + PassValue.判断数量 + "','" + PassValue.判断分值 + "','" + PassValue.填空数量 + "','" + PassValue.填空分值 + "','" + PassValue.简答数量 + "','" + PassValue.简答分值 + "','" + PassValue.问答数量 + "','" + PassValue.问答分值 + "','" + PassValue.论述数量 + "','" + PassValue.论述分值 + "','" + PassValue.计算数量 + "','" + PassValue.计算分值 + "','" + PassValue.分析数量 + "','" + PassValue.分析分值 + "') ";
         DataSqlLite.UpdateData(sql, true);
     }
 
@@ -233,7 +224,7 @@ public partial class ExamForm : Form
             RandomSort(arr_1);
             for (int i = 0; i < Convert.ToInt32(SingleChoiceCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_1[i, 0]) + "','" + QuoteSqlValue(arr_1[i, 1]) + "','" + QuoteSqlValue(arr_1[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_1[i, 0]) + "','" + EscapeSql(arr_1[i, 1]) + "','" + EscapeSql(arr_1[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -242,7 +233,7 @@ public partial class ExamForm : Form
             RandomSort(arr_2);
             for (int i = 0; i < Convert.ToInt32(MultipleChoiceCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_2[i, 0]) + "','" + QuoteSqlValue(arr_2[i, 1]) + "','" + QuoteSqlValue(arr_2[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_2[i, 0]) + "','" + EscapeSql(arr_2[i, 1]) + "','" + EscapeSql(arr_2[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -251,7 +242,7 @@ public partial class ExamForm : Form
             RandomSort(arr_3);
             for (int i = 0; i < Convert.ToInt32(TrueFalseCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_3[i, 0]) + "','" + QuoteSqlValue(arr_3[i, 1]) + "','" + QuoteSqlValue(arr_3[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_3[i, 0]) + "','" + EscapeSql(arr_3[i, 1]) + "','" + EscapeSql(arr_3[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -260,7 +251,7 @@ public partial class ExamForm : Form
             RandomSort(arr_4);
             for (int i = 0; i < Convert.ToInt32(FillBlankCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_4[i, 0]) + "','" + QuoteSqlValue(arr_4[i, 1]) + "','" + QuoteSqlValue(arr_4[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_4[i, 0]) + "','" + EscapeSql(arr_4[i, 1]) + "','" + EscapeSql(arr_4[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -269,7 +260,7 @@ public partial class ExamForm : Form
             RandomSort(arr_5);
             for (int i = 0; i < Convert.ToInt32(ShortAnswerCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_5[i, 0]) + "','" + QuoteSqlValue(arr_5[i, 1]) + "','" + QuoteSqlValue(arr_5[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_5[i, 0]) + "','" + EscapeSql(arr_5[i, 1]) + "','" + EscapeSql(arr_5[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -278,7 +269,7 @@ public partial class ExamForm : Form
             RandomSort(arr_6);
             for (int i = 0; i < Convert.ToInt32(QaCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_6[i, 0]) + "','" + QuoteSqlValue(arr_6[i, 1]) + "','" + QuoteSqlValue(arr_6[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_6[i, 0]) + "','" + EscapeSql(arr_6[i, 1]) + "','" + EscapeSql(arr_6[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -287,7 +278,7 @@ public partial class ExamForm : Form
             RandomSort(arr_7);
             for (int i = 0; i < Convert.ToInt32(EssayCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_7[i, 0]) + "','" + QuoteSqlValue(arr_7[i, 1]) + "','" + QuoteSqlValue(arr_7[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_7[i, 0]) + "','" + EscapeSql(arr_7[i, 1]) + "','" + EscapeSql(arr_7[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -296,7 +287,7 @@ public partial class ExamForm : Form
             RandomSort(arr_8);
             for (int i = 0; i < Convert.ToInt32(CalculationCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_8[i, 0]) + "','" + QuoteSqlValue(arr_8[i, 1]) + "','" + QuoteSqlValue(arr_8[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_8[i, 0]) + "','" + EscapeSql(arr_8[i, 1]) + "','" + EscapeSql(arr_8[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -305,7 +296,7 @@ public partial class ExamForm : Form
             RandomSort(arr_9);
             for (int i = 0; i < Convert.ToInt32(AnalysisCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + QuoteSqlValue(PassValue.考试名称) + "','" + QuoteSqlValue(arr_9[i, 0]) + "','" + QuoteSqlValue(arr_9[i, 1]) + "','" + QuoteSqlValue(arr_9[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_9[i, 0]) + "','" + EscapeSql(arr_9[i, 1]) + "','" + EscapeSql(arr_9[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -319,7 +310,7 @@ public partial class ExamForm : Form
 
         // The exam name, duration, total score and the per-type counts and scores all come from
         // the boxes, the same counts the draw above used.
-        string sql = "insert into " + PassValue.用户名 + "_考试信息 (考试名称,题库,考试日期,时长,总分,单选数量,单选分值,多选数量,多选分值,判断数量,判断分值,填空数量,填空分值,简答数量,简答分值,问答数量,问答分值,论述数量,论述分值,计算数量,计算分值,分析数量,分析分值)values('" + QuoteSqlValue(this.txt_name.Text) + "','" + QuoteSqlValue(PassValue.题库) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + QuoteSqlValue(this.txt_time.Text) + "','" + QuoteSqlValue(this.txt_zf.Text) + "','" + this.SingleChoiceCount.Text + "','" + this.SingleChoiceScore.Text + "','" + this.MultipleChoiceCount.Text + "','" + this.MultipleChoiceScore.Text + "','" + this.TrueFalseCount.Text + "','" + this.TrueFalseScore.Text + "','" + this.FillBlankCount.Text + "','" + this.FillBlankScore.Text + "','" + this.ShortAnswerCount.Text + "','" + this.ShortAnswerScore.Text + "','" + this.QaCount.Text + "','" + this.QaScore.Text + "','" + this.EssayCount.Text + "','" + this.EssayScore.Text + "','" + this.CalculationCount.Text + "','" + this.CalculationScore.Text + "','" + this.AnalysisCount.Text + "','" + this.AnalysisScore.Text + "') ";
+        string sql = "insert into " + PassValue.用户名 + "_考试信息 (考试名称,题库,考试日期,时长,总分,单选数量,单选分值,多选数量,多选分值,判断数量,判断分值,填空数量,填空分值,简答数量,简答分值,问答数量,问答分值,论述数量,论述分值,计算数量,计算分值,分析数量,分析分值)values('" + EscapeSql(this.txt_name.Text) + "','" + EscapeSql(PassValue.题库) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + EscapeSql(this.txt_time.Text) + "','" + EscapeSql(this.txt_zf.Text) + "','" + this.SingleChoiceCount.Text + "','" + this.SingleChoiceScore.Text + "','" + this.MultipleChoiceCount.Text + "','" + this.MultipleChoiceScore.Text + "','" + this.TrueFalseCount.Text + "','" + this.TrueFalseScore.Text + "','" + this.FillBlankCount.Text + "','" + this.FillBlankScore.Text + "','" + this.ShortAnswerCount.Text + "','" + this.ShortAnswerScore.Text + "','" + this.QaCount.Text + "','" + this.QaScore.Text + "','" + this.EssayCount.Text + "','" + this.EssayScore.Text + "','" + this.CalculationCount.Text + "','" + this.CalculationScore.Text + "','" + this.AnalysisCount.Text + "','" + this.AnalysisScore.Text + "') ";
         DataSqlLite.UpdateData(sql, true);
     }
 

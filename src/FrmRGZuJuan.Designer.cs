@@ -799,7 +799,7 @@ namespace GALDAVEL
             this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.Name = "FrmRGZuJuan";
             this.Text = "人工组合试题";
-            this.Shown += new System.EventHandler(this.FrmrRGZuJuan_Shown);
+            this.Shown += new System.EventHandler(this.FrmRGZuJuan_Shown);
             this.panelEx0.ResumeLayout(false);
             this.splitContainer0.Panel1.ResumeLayout(false);
             this.splitContainer0.Panel2.ResumeLayout(false);

@@ -172,7 +172,7 @@ namespace GALDAVEL
         }
         #endregion
 
-        #region 到处Word
+        #region 导出Word
         private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
         {
             // CreateWordFile reports a failure itself and rethrows it into e.Error.

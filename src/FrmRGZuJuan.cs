@@ -462,7 +462,7 @@ namespace GALDAVEL
 		/// Resets every per-type summary line to zero before the lists are loaded. When
 		/// PassValue.注册版 is "0", btn_bc and btn_dc are disabled.
 		/// </summary>
-		private void FrmrRGZuJuan_Shown(object sender, EventArgs e)
+		private void FrmRGZuJuan_Shown(object sender, EventArgs e)
 		{
 			if (PassValue.注册版 == "0")
 			{

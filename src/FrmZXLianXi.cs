@@ -204,8 +204,8 @@ namespace GALDAVEL
         /// </summary>
         /// <param name="_allInfo">所有信息类型</param>
         /// <param name="_specific">分离信息类型</param>
-        /// <param name="_subjectTppeID">题型ID</param>
-        private void SeparationSubjectType(string[,] _allInfo, string[,] _specific, string _subjectTppeID)
+        /// <param name="_subjectTypeID">题型ID</param>
+        private void SeparationSubjectType(string[,] _allInfo, string[,] _specific, string _subjectTypeID)
         {
             // N is the next free row in _specific. Rows are copied in the order they appear in
             // _allInfo. _specific needs at least one row per match, or the write at index N throws
@@ -215,9 +215,9 @@ namespace GALDAVEL
             {
                 // This is an exact string comparison on column 0, so "1" matches but " 1" or "01"
                 // do not. Rows of other types are skipped without moving N.
-                if (_allInfo[i, 0].ToString() == _subjectTppeID)
+                if (_allInfo[i, 0].ToString() == _subjectTypeID)
                 {
-                    _specific[N, 0] = _subjectTppeID;
+                    _specific[N, 0] = _subjectTypeID;
                     _specific[N, 1] = _allInfo[i, 1].ToString();
                     _specific[N, 2] = _allInfo[i, 2].ToString();
                     ++N;

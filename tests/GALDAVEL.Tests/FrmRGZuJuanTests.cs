@@ -20,7 +20,7 @@ namespace GALDAVEL.Tests
             PassValue.注册版 = "1";
             form = new FrmRGZuJuan();
             form.Show();
-            测试环境.点击(form, "FrmrRGZuJuan_Shown");
+            测试环境.点击(form, "FrmRGZuJuan_Shown");
         }
 
         public void Dispose()
