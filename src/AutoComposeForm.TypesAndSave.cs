@@ -55,7 +55,7 @@ namespace GALDAVEL
                 {
                     flag = "1";
                     singleChoiceGroup.Visible = true;
-                    multiChoiceGroup.Visible = false;
+                    multipleChoiceGroup.Visible = false;
                     trueFalseGroup.Visible = false;
                     fillBlankGroup.Visible = false;
                     shortAnswerGroup.Visible = false;
@@ -76,12 +76,12 @@ namespace GALDAVEL
             {
                 if (flag == "1")
                 {
-                    multiChoiceGroup.Visible = true;
+                    multipleChoiceGroup.Visible = true;
                 }
                 else
                 {
                     flag = "1";
-                    multiChoiceGroup.Visible = true;
+                    multipleChoiceGroup.Visible = true;
                     singleChoiceGroup.Visible = false;
                     trueFalseGroup.Visible = false;
                     fillBlankGroup.Visible = false;
@@ -94,7 +94,7 @@ namespace GALDAVEL
             }
             if (this.checkBoxX2.Checked == false)
             {
-                multiChoiceGroup.Visible = false;
+                multipleChoiceGroup.Visible = false;
             }
         }
         private void checkBoxX3_CheckedChanged(object sender, EventArgs e)
@@ -110,7 +110,7 @@ namespace GALDAVEL
                     flag = "1";
                     trueFalseGroup.Visible = true;
                     singleChoiceGroup.Visible = false;
-                    multiChoiceGroup.Visible = false;
+                    multipleChoiceGroup.Visible = false;
                     fillBlankGroup.Visible = false;
                     shortAnswerGroup.Visible = false;
                     questionAnswerGroup.Visible = false;
@@ -137,7 +137,7 @@ namespace GALDAVEL
                     flag = "1";
                     fillBlankGroup.Visible = true;
                     singleChoiceGroup.Visible = false;
-                    multiChoiceGroup.Visible = false;
+                    multipleChoiceGroup.Visible = false;
                     trueFalseGroup.Visible = false;
                     shortAnswerGroup.Visible = false;
                     questionAnswerGroup.Visible = false;
@@ -166,7 +166,7 @@ namespace GALDAVEL
                     singleChoiceGroup.Visible = false;
                     trueFalseGroup.Visible = false;
                     fillBlankGroup.Visible = false;
-                    multiChoiceGroup.Visible = false;
+                    multipleChoiceGroup.Visible = false;
                     questionAnswerGroup.Visible = false;
                     discussionGroup.Visible = false;
                     calculationGroup.Visible = false;
@@ -194,7 +194,7 @@ namespace GALDAVEL
                     trueFalseGroup.Visible = false;
                     fillBlankGroup.Visible = false;
                     shortAnswerGroup.Visible = false;
-                    multiChoiceGroup.Visible = false;
+                    multipleChoiceGroup.Visible = false;
                     discussionGroup.Visible = false;
                     calculationGroup.Visible = false;
                     analysisGroup.Visible = false;
@@ -222,7 +222,7 @@ namespace GALDAVEL
                     fillBlankGroup.Visible = false;
                     shortAnswerGroup.Visible = false;
                     questionAnswerGroup.Visible = false;
-                    multiChoiceGroup.Visible = false;
+                    multipleChoiceGroup.Visible = false;
                     calculationGroup.Visible = false;
                     analysisGroup.Visible = false;
                 }
@@ -250,7 +250,7 @@ namespace GALDAVEL
                     shortAnswerGroup.Visible = false;
                     questionAnswerGroup.Visible = false;
                     discussionGroup.Visible = false;
-                    multiChoiceGroup.Visible = false;
+                    multipleChoiceGroup.Visible = false;
                     analysisGroup.Visible = false;
                 }
             }
@@ -278,7 +278,7 @@ namespace GALDAVEL
                     questionAnswerGroup.Visible = false;
                     discussionGroup.Visible = false;
                     calculationGroup.Visible = false;
-                    multiChoiceGroup.Visible = false;
+                    multipleChoiceGroup.Visible = false;
                 }
             }
             if (this.checkBoxX9.Checked == false)
@@ -463,8 +463,8 @@ namespace GALDAVEL
             SingleChoiceRows = new string[SingleChoiceTotal, 3];
             SeparationSubjectType(arr, SingleChoiceRows, "1");
 
-            MultiChoiceRows = new string[MultiChoiceTotal, 3];
-            SeparationSubjectType(arr, MultiChoiceRows, "2");
+            MultipleChoiceRows = new string[MultipleChoiceTotal, 3];
+            SeparationSubjectType(arr, MultipleChoiceRows, "2");
 
             TrueFalseRows = new string[TrueFalseTotal, 3];
             SeparationSubjectType(arr, TrueFalseRows, "3");
@@ -505,10 +505,10 @@ namespace GALDAVEL
             }
             if (multiCountInput.Text != "0")
             {
-                RandomSort(MultiChoiceRows);
+                RandomSort(MultipleChoiceRows);
                 for (int i = 0; i < Convert.ToInt32(multiCountInput.Text); i++)
                 {
-                    SqlStr = "insert into " + SqlName(PassValue.用户名 + "_考试试题") + "(考试名称,题目类型,题目序号,正确答案)values('" + SqlText(PassValue.考试名称) + "','" + SqlText(MultiChoiceRows[i, 0]) + "','" + SqlText(MultiChoiceRows[i, 1]) + "','" + SqlText(MultiChoiceRows[i, 2]) + "')";
+                    SqlStr = "insert into " + SqlName(PassValue.用户名 + "_考试试题") + "(考试名称,题目类型,题目序号,正确答案)values('" + SqlText(PassValue.考试名称) + "','" + SqlText(MultipleChoiceRows[i, 0]) + "','" + SqlText(MultipleChoiceRows[i, 1]) + "','" + SqlText(MultipleChoiceRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(SqlStr, true);
                 }
             }

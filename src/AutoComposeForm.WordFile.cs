@@ -42,8 +42,8 @@ namespace GALDAVEL
             // 分析. Each array feeds the section of the same type below.
             SeparationSubjectType(AA_Value_id, SingleChoiceRows, "1");
 
-            MultiChoiceRows = new string[MultiChoiceTotal, 3];
-            SeparationSubjectType(AA_Value_id, MultiChoiceRows, "2");
+            MultipleChoiceRows = new string[MultipleChoiceTotal, 3];
+            SeparationSubjectType(AA_Value_id, MultipleChoiceRows, "2");
 
             TrueFalseRows = new string[TrueFalseTotal, 3];
             SeparationSubjectType(AA_Value_id, TrueFalseRows, "3");
@@ -164,13 +164,13 @@ namespace GALDAVEL
                     //*******************************************************************************************************************
                     if (this.multiCountInput.Text != "0")
                     {
-                        RandomSort(MultiChoiceRows);
+                        RandomSort(MultipleChoiceRows);
 
                         WordApp.Selection.TypeText("\n" + pe[pe_count++] + " 多选题  在每小题给出的四个选项中，选出符合题目要求的多项。（每题" + multiScoreInput.Text + "分，共" + multiCountInput.Text + "题)\n\n");
                         int count_xh_ddx = 1;
                         for (int i = 0; i < System.Convert.ToInt32(multiCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_ddx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultiChoiceRows[i, 1]));
+                            System.Data.DataTable tab_ddx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultipleChoiceRows[i, 1]));
                             WordApp.Selection.TypeText(count_xh_ddx + ". " + tab_ddx.Rows[0]["内容"].ToString() + "\n");
                             WordApp.Selection.TypeText("  A. " + tab_ddx.Rows[0]["A"].ToString() + "\n");
                             WordApp.Selection.TypeText("  B. " + tab_ddx.Rows[0]["B"].ToString() + "\n");
@@ -392,13 +392,13 @@ namespace GALDAVEL
                     //*******************************************************************************************************************
                     if (this.multiCountInput.Text != "0")
                     {
-                        RandomSort(MultiChoiceRows);
+                        RandomSort(MultipleChoiceRows);
 
                         WordApp.Selection.TypeText("\n" + pe[pe_count++] + " 多选题  在每小题给出的四个选项中，选出符合题目要求的多项。（每题" + multiScoreInput.Text + "分，共" + multiCountInput.Text + "题)\n\n");
                         int count_xh_ddx = 1;
                         for (int i = 0; i < System.Convert.ToInt32(multiCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_ddx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultiChoiceRows[i, 1]));
+                            System.Data.DataTable tab_ddx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultipleChoiceRows[i, 1]));
                             WordApp.Selection.TypeText(count_xh_ddx + ". " + tab_ddx.Rows[0]["内容"].ToString() + "\n");
                             WordApp.Selection.TypeText("  A. " + tab_ddx.Rows[0]["A"].ToString() + "\n");
                             WordApp.Selection.TypeText("  B. " + tab_ddx.Rows[0]["B"].ToString() + "\n");
@@ -613,7 +613,7 @@ namespace GALDAVEL
                     //*******************************************************************************************************************
                     if (this.multiCountInput.Text != "0")
                     {
-                        RandomSort(MultiChoiceRows);
+                        RandomSort(MultipleChoiceRows);
 
                         WordApp.Selection.TypeText("\n" + pe[pe_count++] + " 多选题  在每小题给出的四个选项中，选出符合题目要求的多项。（每题" + multiScoreInput.Text + "分，共" + multiCountInput.Text + "题)\n\n");
                         // Numbering restarts at 1 in every section. Question numbers are unique
@@ -621,7 +621,7 @@ namespace GALDAVEL
                         int count_xh_ddx = 1;
                         for (int i = 0; i < System.Convert.ToInt32(multiCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_ddx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultiChoiceRows[i, 1]));
+                            System.Data.DataTable tab_ddx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultipleChoiceRows[i, 1]));
                             WordApp.Selection.TypeText(count_xh_ddx + ". " + tab_ddx.Rows[0]["内容"].ToString() + "\n");
                             WordApp.Selection.TypeText("  A. " + tab_ddx.Rows[0]["A"].ToString() + "\n");
                             WordApp.Selection.TypeText("  B. " + tab_ddx.Rows[0]["B"].ToString() + "\n");
@@ -775,7 +775,7 @@ namespace GALDAVEL
                         int count_xh_ddx = 1;
                         for (int i = 0; i < System.Convert.ToInt32(multiCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_ddx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultiChoiceRows[i, 1]));                 
+                            System.Data.DataTable tab_ddx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultipleChoiceRows[i, 1]));                 
                             WordApp.Selection.TypeText(count_xh_ddx + ". " + tab_ddx.Rows[0]["答案"].ToString() + "   ");
                             count_xh_ddx = count_xh_ddx + 1;
                         }

@@ -11,7 +11,7 @@ namespace GALDAVEL
 public partial class AutoComposeForm : Form
 {
     private string[,] SingleChoiceRows;
-    private string[,] MultiChoiceRows;
+    private string[,] MultipleChoiceRows;
     private string[,] TrueFalseRows;
     private string[,] FillBlankRows;
     private string[,] ShortAnswerRows;
@@ -24,7 +24,7 @@ public partial class AutoComposeForm : Form
     /// them back to zero before counting, so showing the form again does not add to the old counts.
     /// </summary>
     public static int SingleChoiceTotal;
-    public static int MultiChoiceTotal;
+    public static int MultipleChoiceTotal;
     public static int TrueFalseTotal;
     public static int FillBlankTotal;
     public static int ShortAnswerTotal;
@@ -112,7 +112,7 @@ public partial class AutoComposeForm : Form
         // The totals must be cleared before the counting loop, because the loop only ever
         // increments them.
         AutoComposeForm.SingleChoiceTotal = 0;
-        AutoComposeForm.MultiChoiceTotal = 0;
+        AutoComposeForm.MultipleChoiceTotal = 0;
         AutoComposeForm.TrueFalseTotal = 0;
         AutoComposeForm.FillBlankTotal = 0;
         AutoComposeForm.ShortAnswerTotal = 0;
@@ -135,7 +135,7 @@ public partial class AutoComposeForm : Form
             }
             if (dataTable.Rows[j]["类型"].ToString() == "2")
             {
-                AutoComposeForm.MultiChoiceTotal++;
+                AutoComposeForm.MultipleChoiceTotal++;
             }
             if (dataTable.Rows[j]["类型"].ToString() == "3")
             {
@@ -169,7 +169,7 @@ public partial class AutoComposeForm : Form
         // These labels are the upper limits read by every count handler. They must be filled
         // before the user can change a count.
         this.singleChoiceCountLabel.Text = AutoComposeForm.SingleChoiceTotal.ToString();
-        this.multiChoiceCountLabel.Text = AutoComposeForm.MultiChoiceTotal.ToString();
+        this.multipleChoiceCountLabel.Text = AutoComposeForm.MultipleChoiceTotal.ToString();
         this.trueFalseCountLabel.Text = AutoComposeForm.TrueFalseTotal.ToString();
         this.fillBlankCountLabel.Text = AutoComposeForm.FillBlankTotal.ToString();
         this.shortAnswerCountLabel.Text = AutoComposeForm.ShortAnswerTotal.ToString();
@@ -259,15 +259,15 @@ public partial class AutoComposeForm : Form
     }
 
     /// <summary>
-    /// Multiple-choice count, limited by multiChoiceCountLabel and following the same rules as the
+    /// Multiple-choice count, limited by multipleChoiceCountLabel and following the same rules as the
     /// single-choice count handler.
     /// </summary>
     private void iti_ddxsl_ValueChanged(object sender, EventArgs e)
     {
-        if (Convert.ToInt32(this.multiCountInput.Text) > Convert.ToInt32(this.multiChoiceCountLabel.Text))
+        if (Convert.ToInt32(this.multiCountInput.Text) > Convert.ToInt32(this.multipleChoiceCountLabel.Text))
         {
             MessageBox.Show("数量超出题库题目数量!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            this.multiCountInput.Text = this.multiChoiceCountLabel.Text;
+            this.multiCountInput.Text = this.multipleChoiceCountLabel.Text;
             return;
         }
         PassValue.多选数量 = this.multiCountInput.Text;

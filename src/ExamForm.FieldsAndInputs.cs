@@ -131,9 +131,9 @@ namespace GALDAVEL
 
 		private LabelX lbl_lszf;
 
-		private IntegerInput EssayScore;
+		private IntegerInput DiscussionScore;
 
-		private IntegerInput EssayCount;
+		private IntegerInput DiscussionCount;
 
 		private LabelX labelX26;
 
@@ -141,7 +141,7 @@ namespace GALDAVEL
 
 		private LabelX labelX28;
 
-		private ReflectionLabel EssayBankLabel;
+		private ReflectionLabel DiscussionBankLabel;
 
 		private ReflectionLabel reflectionLabel7;
 
@@ -149,9 +149,9 @@ namespace GALDAVEL
 
 		private LabelX lbl_wdzf;
 
-		private IntegerInput QaScore;
+		private IntegerInput QuestionAnswerScore;
 
-		private IntegerInput QaCount;
+		private IntegerInput QuestionAnswerCount;
 
 		private LabelX labelX22;
 
@@ -159,7 +159,7 @@ namespace GALDAVEL
 
 		private LabelX labelX24;
 
-		private ReflectionLabel QaBankLabel;
+		private ReflectionLabel QuestionAnswerBankLabel;
 
 		private ReflectionLabel reflectionLabel6;
 
@@ -279,13 +279,13 @@ namespace GALDAVEL
 
 		public static int BankShortAnswerCount;
 
-		public static int BankQaCount;
+		public static int BankQuestionAnswerCount;
 
-		public static int BankEssayCount;
+		public static int BankDiscussionCount;
 
 		public static int BankCalculationCount;
 
-		public static int AnalysisBankCount;
+		public static int BankAnalysisCount;
 
 		private BackgroundWorker backgroundWorker1;
 
@@ -422,39 +422,39 @@ namespace GALDAVEL
 		}
 		private void iti_wdsl_ValueChanged(object sender, EventArgs e)
 		{
-			if (System.Convert.ToInt32(this.QaCount.Text) > System.Convert.ToInt32(this.QaBankLabel.Text))
+			if (System.Convert.ToInt32(this.QuestionAnswerCount.Text) > System.Convert.ToInt32(this.QuestionAnswerBankLabel.Text))
 			{
 				System.Windows.Forms.MessageBox.Show("数量超出题库题目数量!", "错误", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-				this.QaCount.Text = this.QaBankLabel.Text;
+				this.QuestionAnswerCount.Text = this.QuestionAnswerBankLabel.Text;
 				return;
 			}
-			this.lbl_wdzf.Text = (System.Convert.ToInt32(this.QaCount.Text) * System.Convert.ToInt32(this.QaScore.Text)).ToString();
+			this.lbl_wdzf.Text = (System.Convert.ToInt32(this.QuestionAnswerCount.Text) * System.Convert.ToInt32(this.QuestionAnswerScore.Text)).ToString();
 			this.总分();
-			PassValue.问答数量 = this.QaCount.Text;
+			PassValue.问答数量 = this.QuestionAnswerCount.Text;
 		}
 		private void iti_wdfz_ValueChanged(object sender, EventArgs e)
 		{
-			this.lbl_wdzf.Text = (System.Convert.ToInt32(this.QaCount.Text) * System.Convert.ToInt32(this.QaScore.Text)).ToString();
+			this.lbl_wdzf.Text = (System.Convert.ToInt32(this.QuestionAnswerCount.Text) * System.Convert.ToInt32(this.QuestionAnswerScore.Text)).ToString();
 			this.总分();
-			PassValue.问答分值 = this.QaScore.Text;
+			PassValue.问答分值 = this.QuestionAnswerScore.Text;
 		}
 		private void iti_lssl_ValueChanged(object sender, EventArgs e)
 		{
-			if (System.Convert.ToInt32(this.EssayCount.Text) > System.Convert.ToInt32(this.EssayBankLabel.Text))
+			if (System.Convert.ToInt32(this.DiscussionCount.Text) > System.Convert.ToInt32(this.DiscussionBankLabel.Text))
 			{
 				System.Windows.Forms.MessageBox.Show("数量超出题库题目数量!", "错误", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-				this.EssayCount.Text = this.EssayBankLabel.Text;
+				this.DiscussionCount.Text = this.DiscussionBankLabel.Text;
 				return;
 			}
-			this.lbl_lszf.Text = (System.Convert.ToInt32(this.EssayCount.Text) * System.Convert.ToInt32(this.EssayScore.Text)).ToString();
+			this.lbl_lszf.Text = (System.Convert.ToInt32(this.DiscussionCount.Text) * System.Convert.ToInt32(this.DiscussionScore.Text)).ToString();
 			this.总分();
-			PassValue.论述数量 = this.EssayCount.Text;
+			PassValue.论述数量 = this.DiscussionCount.Text;
 		}
 		private void iti_lsfz_ValueChanged(object sender, EventArgs e)
 		{
-			this.lbl_lszf.Text = (System.Convert.ToInt32(this.EssayCount.Text) * System.Convert.ToInt32(this.EssayScore.Text)).ToString();
+			this.lbl_lszf.Text = (System.Convert.ToInt32(this.DiscussionCount.Text) * System.Convert.ToInt32(this.DiscussionScore.Text)).ToString();
 			this.总分();
-			PassValue.论述分值 = this.EssayScore.Text;
+			PassValue.论述分值 = this.DiscussionScore.Text;
 		}
 		private void iti_jssl_ValueChanged(object sender, EventArgs e)
 		{

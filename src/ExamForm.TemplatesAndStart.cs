@@ -200,20 +200,20 @@ namespace GALDAVEL
                 MessageBox.Show("请填写简答分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (this.QaCount.Text == "0")
+            if (this.QuestionAnswerCount.Text == "0")
             {
-                this.QaScore.Text = "0";
+                this.QuestionAnswerScore.Text = "0";
             }
-            else if (this.QaScore.Text == "0")
+            else if (this.QuestionAnswerScore.Text == "0")
             {
                 MessageBox.Show("请填写问答分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (this.EssayCount.Text == "0")
+            if (this.DiscussionCount.Text == "0")
             {
-                this.EssayScore.Text = "0";
+                this.DiscussionScore.Text = "0";
             }
-            else if (this.EssayScore.Text == "0")
+            else if (this.DiscussionScore.Text == "0")
             {
                 MessageBox.Show("请填写论述分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -286,13 +286,13 @@ namespace GALDAVEL
 				"','",
 				EscapeSql(this.ShortAnswerScore.Text),
 				"','",
-				EscapeSql(this.QaCount.Text),
+				EscapeSql(this.QuestionAnswerCount.Text),
 				"','",
-				EscapeSql(this.QaScore.Text),
+				EscapeSql(this.QuestionAnswerScore.Text),
 				"','",
-				EscapeSql(this.EssayCount.Text),
+				EscapeSql(this.DiscussionCount.Text),
 				"','",
-				EscapeSql(this.EssayScore.Text),
+				EscapeSql(this.DiscussionScore.Text),
 				"','",
 				EscapeSql(this.CalculationCount.Text),
 				"','",
@@ -422,20 +422,20 @@ namespace GALDAVEL
                 MessageBox.Show("请填写简答分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (this.QaCount.Text == "0")
+            if (this.QuestionAnswerCount.Text == "0")
             {
-                this.QaScore.Text = "0";
+                this.QuestionAnswerScore.Text = "0";
             }
-            else if (this.QaScore.Text == "0")
+            else if (this.QuestionAnswerScore.Text == "0")
             {
                 MessageBox.Show("请填写问答分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (this.EssayCount.Text == "0")
+            if (this.DiscussionCount.Text == "0")
             {
-                this.EssayScore.Text = "0";
+                this.DiscussionScore.Text = "0";
             }
-            else if (this.EssayScore.Text == "0")
+            else if (this.DiscussionScore.Text == "0")
             {
                 MessageBox.Show("请填写论述分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -496,10 +496,10 @@ namespace GALDAVEL
             ExamForm.BankTrueFalseCount = 0;
             ExamForm.BankFillBlankCount = 0;
             ExamForm.BankShortAnswerCount = 0;
-            ExamForm.BankQaCount = 0;
-            ExamForm.BankEssayCount = 0;
+            ExamForm.BankQuestionAnswerCount = 0;
+            ExamForm.BankDiscussionCount = 0;
             ExamForm.BankCalculationCount = 0;
-            ExamForm.AnalysisBankCount = 0;
+            ExamForm.BankAnalysisCount = 0;
             for (int i = 0; i < me.Rows.Count; i++)
             {
                 // Convert.ToInt32 throws on DBNull or non-numeric text, so every 类型 and 序号 must
@@ -534,11 +534,11 @@ namespace GALDAVEL
                 }
                 if (me.Rows[j]["类型"].ToString() == "6")
                 {
-                    ExamForm.BankQaCount++;
+                    ExamForm.BankQuestionAnswerCount++;
                 }
                 if (me.Rows[j]["类型"].ToString() == "7")
                 {
-                    ExamForm.BankEssayCount++;
+                    ExamForm.BankDiscussionCount++;
                 }
                 if (me.Rows[j]["类型"].ToString() == "8")
                 {
@@ -546,7 +546,7 @@ namespace GALDAVEL
                 }
                 if (me.Rows[j]["类型"].ToString() == "9")
                 {
-                    ExamForm.AnalysisBankCount++;
+                    ExamForm.BankAnalysisCount++;
                 }
             }
             this.SingleChoiceBankLabel.Text = ExamForm.BankSingleChoiceCount.ToString();
@@ -554,10 +554,10 @@ namespace GALDAVEL
             this.TrueFalseBankLabel.Text = ExamForm.BankTrueFalseCount.ToString();
             this.FillBlankBankLabel.Text = ExamForm.BankFillBlankCount.ToString();
             this.ShortAnswerBankLabel.Text = ExamForm.BankShortAnswerCount.ToString();
-            this.QaBankLabel.Text = ExamForm.BankQaCount.ToString();
-            this.EssayBankLabel.Text = ExamForm.BankEssayCount.ToString();
+            this.QuestionAnswerBankLabel.Text = ExamForm.BankQuestionAnswerCount.ToString();
+            this.DiscussionBankLabel.Text = ExamForm.BankDiscussionCount.ToString();
             this.CalculationBankLabel.Text = ExamForm.BankCalculationCount.ToString();
-            this.AnalysisBankLabel.Text = ExamForm.AnalysisBankCount.ToString();
+            this.AnalysisBankLabel.Text = ExamForm.BankAnalysisCount.ToString();
             // Items are not cleared here, unlike the refresh paths, because Shown fires once per
             // form.
             DataSqlLite dataSqlLite = new DataSqlLite();

@@ -76,13 +76,13 @@ public partial class ExamForm : Form
         SeparationSubjectType(dz, arr_4, "4");
         arr_5 = new string[BankShortAnswerCount, 3];
         SeparationSubjectType(dz, arr_5, "5");
-        arr_6 = new string[BankQaCount, 3];
+        arr_6 = new string[BankQuestionAnswerCount, 3];
         SeparationSubjectType(dz, arr_6, "6");
-        arr_7 = new string[BankEssayCount, 3];
+        arr_7 = new string[BankDiscussionCount, 3];
         SeparationSubjectType(dz, arr_7, "7");
         arr_8 = new string[BankCalculationCount, 3];
         SeparationSubjectType(dz, arr_8, "8");
-        arr_9 = new string[AnalysisBankCount, 3];
+        arr_9 = new string[BankAnalysisCount, 3];
         SeparationSubjectType(dz, arr_9, "9");
 
         // The array is shuffled first and then its first N rows are taken, so the draw is random
@@ -208,13 +208,13 @@ public partial class ExamForm : Form
         SeparationSubjectType(dz, arr_4, "4");
         arr_5 = new string[BankShortAnswerCount, 3];
         SeparationSubjectType(dz, arr_5, "5");
-        arr_6 = new string[BankQaCount, 3];
+        arr_6 = new string[BankQuestionAnswerCount, 3];
         SeparationSubjectType(dz, arr_6, "6");
-        arr_7 = new string[BankEssayCount, 3];
+        arr_7 = new string[BankDiscussionCount, 3];
         SeparationSubjectType(dz, arr_7, "7");
         arr_8 = new string[BankCalculationCount, 3];
         SeparationSubjectType(dz, arr_8, "8");
-        arr_9 = new string[AnalysisBankCount, 3];
+        arr_9 = new string[BankAnalysisCount, 3];
         SeparationSubjectType(dz, arr_9, "9");
 
         // Same shuffle-then-take-first-N draw as the template path. Each count must not exceed the
@@ -264,19 +264,19 @@ public partial class ExamForm : Form
                 DataSqlLite.UpdateData(updata, true);
             }
         }
-        if (QaCount.Text != "0")
+        if (QuestionAnswerCount.Text != "0")
         {
             RandomSort(arr_6);
-            for (int i = 0; i < Convert.ToInt32(QaCount.Text); i++)
+            for (int i = 0; i < Convert.ToInt32(QuestionAnswerCount.Text); i++)
             {
                 string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_6[i, 0]) + "','" + EscapeSql(arr_6[i, 1]) + "','" + EscapeSql(arr_6[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
-        if (EssayCount.Text != "0")
+        if (DiscussionCount.Text != "0")
         {
             RandomSort(arr_7);
-            for (int i = 0; i < Convert.ToInt32(EssayCount.Text); i++)
+            for (int i = 0; i < Convert.ToInt32(DiscussionCount.Text); i++)
             {
                 string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_7[i, 0]) + "','" + EscapeSql(arr_7[i, 1]) + "','" + EscapeSql(arr_7[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
@@ -303,14 +303,14 @@ public partial class ExamForm : Form
         
         // The total is summed only after all inserts, so a parse failure here cannot happen once
         // the loops above have run.
-        int k = Convert.ToInt32(SingleChoiceCount.Text) + Convert.ToInt32(MultipleChoiceCount.Text) + Convert.ToInt32(TrueFalseCount.Text) + Convert.ToInt32(FillBlankCount.Text) + Convert.ToInt32(ShortAnswerCount.Text) + Convert.ToInt32(QaCount.Text) + Convert.ToInt32(EssayCount.Text) + Convert.ToInt32(CalculationCount.Text) + Convert.ToInt32(AnalysisCount.Text);
+        int k = Convert.ToInt32(SingleChoiceCount.Text) + Convert.ToInt32(MultipleChoiceCount.Text) + Convert.ToInt32(TrueFalseCount.Text) + Convert.ToInt32(FillBlankCount.Text) + Convert.ToInt32(ShortAnswerCount.Text) + Convert.ToInt32(QuestionAnswerCount.Text) + Convert.ToInt32(DiscussionCount.Text) + Convert.ToInt32(CalculationCount.Text) + Convert.ToInt32(AnalysisCount.Text);
         PassValue.题目数量 = k.ToString();
         PassValue.时长 = this.txt_time.Text.ToString();
         PassValue.总分 = this.txt_zf.Text.ToString();
 
         // The exam name, duration, total score and the per-type counts and scores all come from
         // the boxes, the same counts the draw above used.
-        string sql = "insert into " + PassValue.用户名 + "_考试信息 (考试名称,题库,考试日期,时长,总分,单选数量,单选分值,多选数量,多选分值,判断数量,判断分值,填空数量,填空分值,简答数量,简答分值,问答数量,问答分值,论述数量,论述分值,计算数量,计算分值,分析数量,分析分值)values('" + EscapeSql(this.txt_name.Text) + "','" + EscapeSql(PassValue.题库) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + EscapeSql(this.txt_time.Text) + "','" + EscapeSql(this.txt_zf.Text) + "','" + this.SingleChoiceCount.Text + "','" + this.SingleChoiceScore.Text + "','" + this.MultipleChoiceCount.Text + "','" + this.MultipleChoiceScore.Text + "','" + this.TrueFalseCount.Text + "','" + this.TrueFalseScore.Text + "','" + this.FillBlankCount.Text + "','" + this.FillBlankScore.Text + "','" + this.ShortAnswerCount.Text + "','" + this.ShortAnswerScore.Text + "','" + this.QaCount.Text + "','" + this.QaScore.Text + "','" + this.EssayCount.Text + "','" + this.EssayScore.Text + "','" + this.CalculationCount.Text + "','" + this.CalculationScore.Text + "','" + this.AnalysisCount.Text + "','" + this.AnalysisScore.Text + "') ";
+        string sql = "insert into " + PassValue.用户名 + "_考试信息 (考试名称,题库,考试日期,时长,总分,单选数量,单选分值,多选数量,多选分值,判断数量,判断分值,填空数量,填空分值,简答数量,简答分值,问答数量,问答分值,论述数量,论述分值,计算数量,计算分值,分析数量,分析分值)values('" + EscapeSql(this.txt_name.Text) + "','" + EscapeSql(PassValue.题库) + "','" + DateTime.Now.ToString("yyyy-MM-dd") + "','" + EscapeSql(this.txt_time.Text) + "','" + EscapeSql(this.txt_zf.Text) + "','" + this.SingleChoiceCount.Text + "','" + this.SingleChoiceScore.Text + "','" + this.MultipleChoiceCount.Text + "','" + this.MultipleChoiceScore.Text + "','" + this.TrueFalseCount.Text + "','" + this.TrueFalseScore.Text + "','" + this.FillBlankCount.Text + "','" + this.FillBlankScore.Text + "','" + this.ShortAnswerCount.Text + "','" + this.ShortAnswerScore.Text + "','" + this.QuestionAnswerCount.Text + "','" + this.QuestionAnswerScore.Text + "','" + this.DiscussionCount.Text + "','" + this.DiscussionScore.Text + "','" + this.CalculationCount.Text + "','" + this.CalculationScore.Text + "','" + this.AnalysisCount.Text + "','" + this.AnalysisScore.Text + "') ";
         DataSqlLite.UpdateData(sql, true);
     }
 

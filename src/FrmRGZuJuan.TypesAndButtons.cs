@@ -130,7 +130,7 @@ namespace GALDAVEL
         /// </summary>
         private void listViewEx7_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
-            EssayCount = listViewEx7.CheckedItems.Count.ToString();
+            DiscussionCount = listViewEx7.CheckedItems.Count.ToString();
             总分();
             rtb_ls.Text = "";
             for (int i = 0; i < listViewEx7.CheckedItems.Count; i++)
@@ -147,7 +147,7 @@ namespace GALDAVEL
                 MessageBox.Show("请填写论述分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            labelItem7.Text = "论述题：  " + EssayCount + " 题，每题 " + txt_ls.Text + " 分，共 " + (Convert.ToInt32(EssayCount) * Convert.ToInt32(txt_ls.Text)) + " 分";
+            labelItem7.Text = "论述题：  " + DiscussionCount + " 题，每题 " + txt_ls.Text + " 分，共 " + (Convert.ToInt32(DiscussionCount) * Convert.ToInt32(txt_ls.Text)) + " 分";
         }
 
         private void txt_ls_TextChanged(object sender, EventArgs e)
@@ -157,7 +157,7 @@ namespace GALDAVEL
                 MessageBox.Show("请填写论述分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            labelItem7.Text = "论述题：  " + EssayCount + " 题，每题 " + txt_ls.Text + " 分，共 " + (Convert.ToInt32(EssayCount) * Convert.ToInt32(txt_ls.Text)) + " 分";
+            labelItem7.Text = "论述题：  " + DiscussionCount + " 题，每题 " + txt_ls.Text + " 分，共 " + (Convert.ToInt32(DiscussionCount) * Convert.ToInt32(txt_ls.Text)) + " 分";
             总分();
         }
 
@@ -367,7 +367,7 @@ namespace GALDAVEL
                 MessageBox.Show("请填写问答分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (EssayCount == "0")
+            if (DiscussionCount == "0")
             {
                 txt_ls.Text = "0";
             }

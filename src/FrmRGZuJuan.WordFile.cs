@@ -219,7 +219,7 @@ namespace GALDAVEL
                     //论述题
                     if (rtb_ls.Text != "")
                     {
-                        app.Selection.TypeText("\n" + numString[number++] + " 论述题 （每题" + txt_ls.Text + "分，共" + EssayCount + "题)\n\n");
+                        app.Selection.TypeText("\n" + numString[number++] + " 论述题 （每题" + txt_ls.Text + "分，共" + DiscussionCount + "题)\n\n");
                         int i = 1;
                         string[] splitId = rtb_ls.Text.Split(',');
                         foreach (string spID in splitId)
@@ -461,7 +461,7 @@ namespace GALDAVEL
                     //论述题
                     if (rtb_ls.Text != "")
                     {
-                        app.Selection.TypeText("\n" + numString[number++] + " 论述题 （每题" + txt_ls.Text + "分，共" + EssayCount + "题)\n\n");
+                        app.Selection.TypeText("\n" + numString[number++] + " 论述题 （每题" + txt_ls.Text + "分，共" + DiscussionCount + "题)\n\n");
                         int i = 1;
                         string[] splitId = rtb_ls.Text.Split(',');
                         foreach (string spID in splitId)
@@ -684,7 +684,7 @@ namespace GALDAVEL
                     //论述题
                     if (rtb_ls.Text != "")
                     {
-                        app.Selection.TypeText("\n" + numString[number++] + " 论述题 （每题" + txt_ls.Text + "分，共" + EssayCount + "题)\n\n");
+                        app.Selection.TypeText("\n" + numString[number++] + " 论述题 （每题" + txt_ls.Text + "分，共" + DiscussionCount + "题)\n\n");
                         int i = 1;
                         string[] splitId = rtb_ls.Text.Split(',');
                         foreach (string spID in splitId)

@@ -29,7 +29,7 @@ namespace GALDAVEL
 
 		private string QuestionAnswerCount = "0";
 
-		private string EssayCount = "0";
+		private string DiscussionCount = "0";
 
 		private string CalculationCount = "0";
 
@@ -454,7 +454,7 @@ namespace GALDAVEL
 			{
 				return;
 			}
-			int num = Convert.ToInt32(SingleChoiceCount) * Convert.ToInt32(((Control)txt_dx).Text) + Convert.ToInt32(MultipleChoiceCount) * Convert.ToInt32(((Control)txt_ddx).Text) + Convert.ToInt32(TrueFalseCount) * Convert.ToInt32(((Control)txt_pd).Text) + Convert.ToInt32(FillBlankCount) * Convert.ToInt32(((Control)txt_tk).Text) + Convert.ToInt32(ShortAnswerCount) * Convert.ToInt32(((Control)txt_jd).Text) + Convert.ToInt32(QuestionAnswerCount) * Convert.ToInt32(((Control)txt_wd).Text) + Convert.ToInt32(EssayCount) * Convert.ToInt32(((Control)txt_ls).Text) + Convert.ToInt32(CalculationCount) * Convert.ToInt32(((Control)txt_js).Text) + Convert.ToInt32(AnalysisCount) * Convert.ToInt32(((Control)txt_fx).Text);
+			int num = Convert.ToInt32(SingleChoiceCount) * Convert.ToInt32(((Control)txt_dx).Text) + Convert.ToInt32(MultipleChoiceCount) * Convert.ToInt32(((Control)txt_ddx).Text) + Convert.ToInt32(TrueFalseCount) * Convert.ToInt32(((Control)txt_pd).Text) + Convert.ToInt32(FillBlankCount) * Convert.ToInt32(((Control)txt_tk).Text) + Convert.ToInt32(ShortAnswerCount) * Convert.ToInt32(((Control)txt_jd).Text) + Convert.ToInt32(QuestionAnswerCount) * Convert.ToInt32(((Control)txt_wd).Text) + Convert.ToInt32(DiscussionCount) * Convert.ToInt32(((Control)txt_ls).Text) + Convert.ToInt32(CalculationCount) * Convert.ToInt32(((Control)txt_js).Text) + Convert.ToInt32(AnalysisCount) * Convert.ToInt32(((Control)txt_fx).Text);
 			((Control)txt_zf).Text = num.ToString();
 		}
 

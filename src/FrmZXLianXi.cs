@@ -113,7 +113,7 @@ namespace GALDAVEL
         /// <summary>
         /// 题库判断题数量
         /// </summary>
-        public static int JudgmentCount;
+        public static int TrueFalseCount;
 
         /// <summary>
         /// 题库填空题数量
@@ -128,7 +128,7 @@ namespace GALDAVEL
         /// <summary>
         /// 题库问答题数量
         /// </summary>
-        public static int EssayQuestionCount;
+        public static int QuestionAnswerCount;
 
         /// <summary>
         /// 题库论述题数量
@@ -158,7 +158,7 @@ namespace GALDAVEL
         /// <summary>
         /// 未做题-题库判断题数量
         /// </summary>
-        public static int UnansweredJudgmentCount;
+        public static int UnansweredTrueFalseCount;
 
         /// <summary>
         /// 未做题-题库填空题数量
@@ -173,7 +173,7 @@ namespace GALDAVEL
         /// <summary>
         /// 未做题-题库问答题数量
         /// </summary>
-        public static int UnansweredEssayQuestionCount;
+        public static int UnansweredQuestionAnswerCount;
 
         /// <summary>
         /// 未做题-题库论述题数量
@@ -283,10 +283,10 @@ namespace GALDAVEL
             // to the previous totals.
             UnansweredSingleChoiceCount = 0;
             UnansweredMultipleChoiceCount = 0;
-            UnansweredJudgmentCount = 0;
+            UnansweredTrueFalseCount = 0;
             UnansweredFillBlankCount = 0;
             UnansweredShortAnswerCount = 0;
-            UnansweredEssayQuestionCount = 0;
+            UnansweredQuestionAnswerCount = 0;
             UnansweredDiscussionCount = 0;
             UnansweredCalculationCount = 0;
             UnansweredAnalysisCount = 0;
@@ -307,13 +307,13 @@ namespace GALDAVEL
                 if (dataTable.Rows[i]["题目类型"].ToString() == "2")
                     ++UnansweredMultipleChoiceCount;
                 if (dataTable.Rows[i]["题目类型"].ToString() == "3")
-                    ++UnansweredJudgmentCount;
+                    ++UnansweredTrueFalseCount;
                 if (dataTable.Rows[i]["题目类型"].ToString() == "4")
                     ++UnansweredFillBlankCount;
                 if (dataTable.Rows[i]["题目类型"].ToString() == "5")
                     ++UnansweredShortAnswerCount;
                 if (dataTable.Rows[i]["题目类型"].ToString() == "6")
-                    ++UnansweredEssayQuestionCount;
+                    ++UnansweredQuestionAnswerCount;
                 if (dataTable.Rows[i]["题目类型"].ToString() == "7")
                     ++UnansweredDiscussionCount;
                 if (dataTable.Rows[i]["题目类型"].ToString() == "8")
@@ -324,10 +324,10 @@ namespace GALDAVEL
 
             lbl_dx.Text = UnansweredSingleChoiceCount.ToString();
             lbl_ddx.Text = UnansweredMultipleChoiceCount.ToString();
-            lbl_pd.Text = UnansweredJudgmentCount.ToString();
+            lbl_pd.Text = UnansweredTrueFalseCount.ToString();
             lbl_tk.Text = UnansweredFillBlankCount.ToString();
             lbl_jd.Text = UnansweredShortAnswerCount.ToString();
-            lbl_wd.Text = UnansweredEssayQuestionCount.ToString();
+            lbl_wd.Text = UnansweredQuestionAnswerCount.ToString();
             lbl_ls.Text = UnansweredDiscussionCount.ToString();
             lbl_js.Text = UnansweredCalculationCount.ToString();
             lbl_fx.Text = UnansweredAnalysisCount.ToString();
@@ -346,10 +346,10 @@ namespace GALDAVEL
             // Reset before counting, for the same reason as in 刷新未做题.
             SingleChoiceCount = 0;
             MultipleChoiceCount = 0;
-            JudgmentCount = 0;
+            TrueFalseCount = 0;
             FillBlankCount = 0;
             ShortAnswerCount = 0;
-            EssayQuestionCount = 0;
+            QuestionAnswerCount = 0;
             DiscussionCount = 0;
             CalculationCount = 0;
             AnalysisCount = 0;
@@ -369,13 +369,13 @@ namespace GALDAVEL
                 if (dataTable.Rows[i]["类型"].ToString() == "2")
                     ++MultipleChoiceCount;
                 if (dataTable.Rows[i]["类型"].ToString() == "3")
-                    ++JudgmentCount;
+                    ++TrueFalseCount;
                 if (dataTable.Rows[i]["类型"].ToString() == "4")
                     ++FillBlankCount;
                 if (dataTable.Rows[i]["类型"].ToString() == "5")
                     ++ShortAnswerCount;
                 if (dataTable.Rows[i]["类型"].ToString() == "6")
-                    ++EssayQuestionCount;
+                    ++QuestionAnswerCount;
                 if (dataTable.Rows[i]["类型"].ToString() == "7")
                     ++DiscussionCount;
                 if (dataTable.Rows[i]["类型"].ToString() == "8")
@@ -553,7 +553,7 @@ namespace GALDAVEL
         /// </summary>
         private void btn_pd_Click(object sender, EventArgs e)
         {
-            // Same steps as btn_dx_Click, for type ID "3" and JudgmentCount.
+            // Same steps as btn_dx_Click, for type ID "3" and TrueFalseCount.
             string BT = "判断题练习_";
 
             DataSqlLite_tiku dataSqlLite = new DataSqlLite_tiku();
@@ -576,12 +576,12 @@ namespace GALDAVEL
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = "0";
             PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
-            arr_3 = new string[FrmZXLianXi.JudgmentCount, 3];
+            arr_3 = new string[FrmZXLianXi.TrueFalseCount, 3];
             SeparationSubjectType(data, arr_3, "3");
             string SQLstr123321;
 
-            // The request must not exceed JudgmentCount, the length of arr_3.
-            if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.JudgmentCount))
+            // The request must not exceed TrueFalseCount, the length of arr_3.
+            if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.TrueFalseCount))
             {
                 RandomSort(arr_3);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
@@ -769,7 +769,7 @@ namespace GALDAVEL
         /// </summary>
         private void btn_wd_Click(object sender, EventArgs e)
         {
-            // Same steps as btn_dx_Click, for type ID "6" and EssayQuestionCount.
+            // Same steps as btn_dx_Click, for type ID "6" and QuestionAnswerCount.
             string BT = "问答题练习_";
 
             DataSqlLite_tiku dataSqlLite = new DataSqlLite_tiku();
@@ -792,12 +792,12 @@ namespace GALDAVEL
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = "0";
             PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
-            arr_6 = new string[FrmZXLianXi.EssayQuestionCount, 3];
+            arr_6 = new string[FrmZXLianXi.QuestionAnswerCount, 3];
             SeparationSubjectType(data, arr_6, "6");
             string SQLstr123321;
 
-            // The request must not exceed EssayQuestionCount, the length of arr_6.
-            if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.EssayQuestionCount))
+            // The request must not exceed QuestionAnswerCount, the length of arr_6.
+            if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.QuestionAnswerCount))
             {
                 RandomSort(arr_6);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
@@ -1231,13 +1231,13 @@ namespace GALDAVEL
             SeparationSubjectType(data, arr_wz_1, "1");
             arr_wz_2 = new string[FrmZXLianXi.UnansweredMultipleChoiceCount, 3];
             SeparationSubjectType(data, arr_wz_2, "2");
-            arr_wz_3 = new string[FrmZXLianXi.UnansweredJudgmentCount, 3];
+            arr_wz_3 = new string[FrmZXLianXi.UnansweredTrueFalseCount, 3];
             SeparationSubjectType(data, arr_wz_3, "3");
             arr_wz_4 = new string[FrmZXLianXi.UnansweredFillBlankCount, 3];
             SeparationSubjectType(data, arr_wz_4, "4");
             arr_wz_5 = new string[FrmZXLianXi.UnansweredShortAnswerCount, 3];
             SeparationSubjectType(data, arr_wz_5, "5");
-            arr_wz_6 = new string[FrmZXLianXi.UnansweredEssayQuestionCount, 3];
+            arr_wz_6 = new string[FrmZXLianXi.UnansweredQuestionAnswerCount, 3];
             SeparationSubjectType(data, arr_wz_6, "6");
             arr_wz_7 = new string[FrmZXLianXi.UnansweredDiscussionCount, 3];
             SeparationSubjectType(data, arr_wz_7, "7");
