@@ -17,22 +17,22 @@ namespace GALDAVEL
             // form, so the text boxes and combo box read below can be accessed if this method runs
             // off the UI thread. The setting stays off after the method returns.
             Control.CheckForIllegalCrossThreadCalls = false;
-            // drr serves the initial load and every per-question query below.
-            DataSqlLite_tiku drr = new DataSqlLite_tiku();
+            // tiku serves the initial load and every per-question query below.
+            DataSqlLite_tiku tiku = new DataSqlLite_tiku();
             // One query loads 序号, 类型 and 答案 for every question. The full row of each chosen
             // question (stem and options) is fetched again by 序号 when it is written.
-            System.Data.DataTable tabA_Allchange = drr.GetDataTable("SELECT 序号,类型,答案 FROM 题目");
+            System.Data.DataTable allQuestions = tiku.GetDataTable("SELECT 序号,类型,答案 FROM 题目");
             // Columns are [类型, 序号, 答案]. Column 1 of each per-type array is read as 序号 when its
             // questions are fetched. An empty 题目 table gives a zero-row array.
-            string[,] AA_Value_id = new string[tabA_Allchange.Rows.Count, 3];
+            string[,] allRows = new string[allQuestions.Rows.Count, 3];
 
             //填入全部数据源
-            for (int i = 0; i < tabA_Allchange.Rows.Count; i++)
+            for (int i = 0; i < allQuestions.Rows.Count; i++)
             {
-                AA_Value_id[i, 0] = tabA_Allchange.Rows[i]["类型"].ToString();
-                AA_Value_id[i, 1] = tabA_Allchange.Rows[i]["序号"].ToString();
+                allRows[i, 0] = allQuestions.Rows[i]["类型"].ToString();
+                allRows[i, 1] = allQuestions.Rows[i]["序号"].ToString();
                 // ToString turns a DBNull 答案 into an empty string.
-                AA_Value_id[i, 2] = tabA_Allchange.Rows[i]["答案"].ToString();
+                allRows[i, 2] = allQuestions.Rows[i]["答案"].ToString();
             }
 
             //分离出每个类型的序号和类型编号
@@ -40,31 +40,31 @@ namespace GALDAVEL
             // The second argument is the 类型 code to collect: "1" single choice, "2" multiple
             // choice, "3" true/false, "4" fill in the blank, "5" 简答, "6" 问答, "7" 论述, "8" 计算, "9"
             // 分析. Each array feeds the section of the same type below.
-            SeparationSubjectType(AA_Value_id, SingleChoiceRows, "1");
+            SeparationSubjectType(allRows, SingleChoiceRows, "1");
 
             MultipleChoiceRows = new string[MultipleChoiceTotal, 3];
-            SeparationSubjectType(AA_Value_id, MultipleChoiceRows, "2");
+            SeparationSubjectType(allRows, MultipleChoiceRows, "2");
 
             TrueFalseRows = new string[TrueFalseTotal, 3];
-            SeparationSubjectType(AA_Value_id, TrueFalseRows, "3");
+            SeparationSubjectType(allRows, TrueFalseRows, "3");
 
             FillBlankRows = new string[FillBlankTotal, 3];
-            SeparationSubjectType(AA_Value_id, FillBlankRows, "4");
+            SeparationSubjectType(allRows, FillBlankRows, "4");
 
             ShortAnswerRows = new string[ShortAnswerTotal, 3];
-            SeparationSubjectType(AA_Value_id, ShortAnswerRows, "5");
+            SeparationSubjectType(allRows, ShortAnswerRows, "5");
 
             QuestionAnswerRows = new string[QuestionAnswerTotal, 3];
-            SeparationSubjectType(AA_Value_id, QuestionAnswerRows, "6");
+            SeparationSubjectType(allRows, QuestionAnswerRows, "6");
 
             DiscussionRows = new string[DiscussionTotal, 3];
-            SeparationSubjectType(AA_Value_id, DiscussionRows, "7");
+            SeparationSubjectType(allRows, DiscussionRows, "7");
 
             CalculationRows = new string[CalculationTotal, 3];
-            SeparationSubjectType(AA_Value_id, CalculationRows, "8");
+            SeparationSubjectType(allRows, CalculationRows, "8");
 
             AnalysisRows = new string[AnalysisTotal, 3];
-            SeparationSubjectType(AA_Value_id, AnalysisRows, "9");
+            SeparationSubjectType(allRows, AnalysisRows, "9");
 
 
             #region//导出不包含答案
@@ -145,7 +145,7 @@ namespace GALDAVEL
                             // Rows[0] requires that the 序号 taken from the array still matches a
                             // row in 题目, or the lookup throws. The 序号 text is parsed with ToInt64
                             // before it goes into the query.
-                            System.Data.DataTable tab = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(SingleChoiceRows[i, 1]));
+                            System.Data.DataTable tab = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(SingleChoiceRows[i, 1]));
                             WordApp.Selection.TypeText(count_xh + ". " + tab.Rows[0]["内容"].ToString() + "\n");
                             // Options A, B and C are always written, even when empty. Only D is
                             // skipped when its text is empty.
@@ -170,7 +170,7 @@ namespace GALDAVEL
                         int count_xh_ddx = 1;
                         for (int i = 0; i < System.Convert.ToInt32(multiCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_ddx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultipleChoiceRows[i, 1]));
+                            System.Data.DataTable tab_ddx = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultipleChoiceRows[i, 1]));
                             WordApp.Selection.TypeText(count_xh_ddx + ". " + tab_ddx.Rows[0]["内容"].ToString() + "\n");
                             WordApp.Selection.TypeText("  A. " + tab_ddx.Rows[0]["A"].ToString() + "\n");
                             WordApp.Selection.TypeText("  B. " + tab_ddx.Rows[0]["B"].ToString() + "\n");
@@ -202,7 +202,7 @@ namespace GALDAVEL
                         int count_pd = 1;   
                         for (int i = 0; i < System.Convert.ToInt32(trueFalseCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_pd = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(TrueFalseRows[i, 1]));
+                            System.Data.DataTable tab_pd = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(TrueFalseRows[i, 1]));
                             // The "(   )" after the stem is the space where the candidate marks
                             // true or false.
                             WordApp.Selection.TypeText(count_pd + ". " + tab_pd.Rows[0]["内容"].ToString() + "   (   )\n");
@@ -218,7 +218,7 @@ namespace GALDAVEL
                         int count_tk = 1;
                         for (int i = 0; i < System.Convert.ToInt32(fillBlankCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_tk = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(FillBlankRows[i, 1]));
+                            System.Data.DataTable tab_tk = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(FillBlankRows[i, 1]));
                             WordApp.Selection.TypeText(count_tk + ". " + tab_tk.Rows[0]["内容"].ToString() + "\n");
                             count_tk = count_tk + 1;
                         }
@@ -232,7 +232,7 @@ namespace GALDAVEL
                         int count_jd = 1;
                         for (int i = 0; i < System.Convert.ToInt32(shortAnswerCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_jd = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(ShortAnswerRows[i, 1]));
+                            System.Data.DataTable tab_jd = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(ShortAnswerRows[i, 1]));
                             // The trailing line breaks leave room for a written answer: four
                             // breaks for 简答题, and six for 问答, 论述, 计算 and 分析.
                             WordApp.Selection.TypeText(count_jd + ". " + tab_jd.Rows[0]["内容"].ToString() + "\n\n\n\n");
@@ -248,7 +248,7 @@ namespace GALDAVEL
                         int count_wd = 1;
                         for (int i = 0; i < System.Convert.ToInt32(questionAnswerCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_wd = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(QuestionAnswerRows[i, 1]));
+                            System.Data.DataTable tab_wd = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(QuestionAnswerRows[i, 1]));
                             WordApp.Selection.TypeText(count_wd + ". " + tab_wd.Rows[0]["内容"].ToString() + "\n\n\n\n\n\n");
                             count_wd = count_wd + 1;
                         }
@@ -262,7 +262,7 @@ namespace GALDAVEL
                         int count_ls = 1;
                         for (int i = 0; i < System.Convert.ToInt32(discussionCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_ls = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(DiscussionRows[i, 1]));
+                            System.Data.DataTable tab_ls = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(DiscussionRows[i, 1]));
                             WordApp.Selection.TypeText(count_ls + ". " + tab_ls.Rows[0]["内容"].ToString() + "\n\n\n\n\n\n");
                             count_ls = count_ls + 1;
                         }
@@ -276,7 +276,7 @@ namespace GALDAVEL
                         int count_js = 1;
                         for (int i = 0; i < System.Convert.ToInt32(calculationCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_js = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(CalculationRows[i, 1]));
+                            System.Data.DataTable tab_js = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(CalculationRows[i, 1]));
                             WordApp.Selection.TypeText(count_js + ". " + tab_js.Rows[0]["内容"].ToString() + "\n\n\n\n\n\n");
                             count_js = count_js + 1;
                         }
@@ -290,7 +290,7 @@ namespace GALDAVEL
                         int count_fx = 1;
                         for (int i = 0; i < System.Convert.ToInt32(analysisCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_fx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(AnalysisRows[i, 1]));
+                            System.Data.DataTable tab_fx = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(AnalysisRows[i, 1]));
                             WordApp.Selection.TypeText(count_fx + ". " + tab_fx.Rows[0]["内容"].ToString() + "\n\n\n\n\n\n");
                             count_fx = count_fx + 1;
                         }
@@ -374,7 +374,7 @@ namespace GALDAVEL
                         int count_xh = 1;
                         for (int i = 0; i < System.Convert.ToInt32(singleCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(SingleChoiceRows[i, 1]));
+                            System.Data.DataTable tab = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(SingleChoiceRows[i, 1]));
                             WordApp.Selection.TypeText(count_xh + ". " + tab.Rows[0]["内容"].ToString() + "\n");
                             WordApp.Selection.TypeText("  A. " + tab.Rows[0]["A"].ToString() + "\n");
                             WordApp.Selection.TypeText("  B. " + tab.Rows[0]["B"].ToString() + "\n");
@@ -398,7 +398,7 @@ namespace GALDAVEL
                         int count_xh_ddx = 1;
                         for (int i = 0; i < System.Convert.ToInt32(multiCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_ddx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultipleChoiceRows[i, 1]));
+                            System.Data.DataTable tab_ddx = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultipleChoiceRows[i, 1]));
                             WordApp.Selection.TypeText(count_xh_ddx + ". " + tab_ddx.Rows[0]["内容"].ToString() + "\n");
                             WordApp.Selection.TypeText("  A. " + tab_ddx.Rows[0]["A"].ToString() + "\n");
                             WordApp.Selection.TypeText("  B. " + tab_ddx.Rows[0]["B"].ToString() + "\n");
@@ -430,7 +430,7 @@ namespace GALDAVEL
                         int count_pd = 1;
                         for (int i = 0; i < System.Convert.ToInt32(trueFalseCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_pd = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(TrueFalseRows[i, 1]));
+                            System.Data.DataTable tab_pd = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(TrueFalseRows[i, 1]));
                             WordApp.Selection.TypeText(count_pd + ". " + tab_pd.Rows[0]["内容"].ToString() + "   (   )\n");
                             WordApp.Selection.TypeText("【答案】 " + tab_pd.Rows[0]["答案"].ToString() + "\n");
                             count_pd = count_pd + 1;
@@ -445,7 +445,7 @@ namespace GALDAVEL
                         int count_tk = 1;
                         for (int i = 0; i < System.Convert.ToInt32(fillBlankCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_tk = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(FillBlankRows[i, 1]));
+                            System.Data.DataTable tab_tk = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(FillBlankRows[i, 1]));
                             WordApp.Selection.TypeText(count_tk + ". " + tab_tk.Rows[0]["内容"].ToString() + "\n");
                             WordApp.Selection.TypeText("【答案】 " + tab_tk.Rows[0]["答案"].ToString() + "\n");
                             count_tk = count_tk + 1;
@@ -460,7 +460,7 @@ namespace GALDAVEL
                         int count_jd = 1;
                         for (int i = 0; i < System.Convert.ToInt32(shortAnswerCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_jd = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(ShortAnswerRows[i, 1]));
+                            System.Data.DataTable tab_jd = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(ShortAnswerRows[i, 1]));
                             WordApp.Selection.TypeText(count_jd + ". " + tab_jd.Rows[0]["内容"].ToString() + "\n\n\n\n");
                             // For written-answer types the answer comes after the blank lines, not
                             // directly under the stem.
@@ -477,7 +477,7 @@ namespace GALDAVEL
                         int count_wd = 1;
                         for (int i = 0; i < System.Convert.ToInt32(questionAnswerCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_wd = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(QuestionAnswerRows[i, 1]));
+                            System.Data.DataTable tab_wd = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(QuestionAnswerRows[i, 1]));
                             WordApp.Selection.TypeText(count_wd + ". " + tab_wd.Rows[0]["内容"].ToString() + "\n\n\n\n\n\n");
                             WordApp.Selection.TypeText("【答案】 " + tab_wd.Rows[0]["答案"].ToString() + "\n");
                             count_wd = count_wd + 1;
@@ -492,7 +492,7 @@ namespace GALDAVEL
                         int count_ls = 1;
                         for (int i = 0; i < System.Convert.ToInt32(discussionCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_ls = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(DiscussionRows[i, 1]));
+                            System.Data.DataTable tab_ls = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(DiscussionRows[i, 1]));
                             WordApp.Selection.TypeText(count_ls + ". " + tab_ls.Rows[0]["内容"].ToString() + "\n\n\n\n\n\n");
                             WordApp.Selection.TypeText("【答案】 " + tab_ls.Rows[0]["答案"].ToString() + "\n");
                             count_ls = count_ls + 1;
@@ -507,7 +507,7 @@ namespace GALDAVEL
                         int count_js = 1;
                         for (int i = 0; i < System.Convert.ToInt32(calculationCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_js = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(CalculationRows[i, 1]));
+                            System.Data.DataTable tab_js = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(CalculationRows[i, 1]));
                             WordApp.Selection.TypeText(count_js + ". " + tab_js.Rows[0]["内容"].ToString() + "\n\n\n\n\n\n");
                             WordApp.Selection.TypeText("【答案】 " + tab_js.Rows[0]["答案"].ToString() + "\n");
                             count_js = count_js + 1;
@@ -522,7 +522,7 @@ namespace GALDAVEL
                         int count_fx = 1;
                         for (int i = 0; i < System.Convert.ToInt32(analysisCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_fx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(AnalysisRows[i, 1]));
+                            System.Data.DataTable tab_fx = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(AnalysisRows[i, 1]));
                             WordApp.Selection.TypeText(count_fx + ". " + tab_fx.Rows[0]["内容"].ToString() + "\n\n\n\n\n\n");
                             WordApp.Selection.TypeText("【答案】 " + tab_fx.Rows[0]["答案"].ToString() + "\n");
                             count_fx = count_fx + 1;
@@ -598,7 +598,7 @@ namespace GALDAVEL
                         int count_xh = 1;
                         for (int i = 0; i < System.Convert.ToInt32(singleCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(SingleChoiceRows[i, 1]));
+                            System.Data.DataTable tab = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(SingleChoiceRows[i, 1]));
                             WordApp.Selection.TypeText(count_xh + ". " + tab.Rows[0]["内容"].ToString() + "\n");
                             WordApp.Selection.TypeText("  A. " + tab.Rows[0]["A"].ToString() + "\n");
                             WordApp.Selection.TypeText("  B. " + tab.Rows[0]["B"].ToString() + "\n");
@@ -621,7 +621,7 @@ namespace GALDAVEL
                         int count_xh_ddx = 1;
                         for (int i = 0; i < System.Convert.ToInt32(multiCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_ddx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultipleChoiceRows[i, 1]));
+                            System.Data.DataTable tab_ddx = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultipleChoiceRows[i, 1]));
                             WordApp.Selection.TypeText(count_xh_ddx + ". " + tab_ddx.Rows[0]["内容"].ToString() + "\n");
                             WordApp.Selection.TypeText("  A. " + tab_ddx.Rows[0]["A"].ToString() + "\n");
                             WordApp.Selection.TypeText("  B. " + tab_ddx.Rows[0]["B"].ToString() + "\n");
@@ -650,7 +650,7 @@ namespace GALDAVEL
                         int count_pd = 1;
                         for (int i = 0; i < System.Convert.ToInt32(trueFalseCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_pd = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(TrueFalseRows[i, 1]));
+                            System.Data.DataTable tab_pd = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(TrueFalseRows[i, 1]));
                             WordApp.Selection.TypeText(count_pd + ". " + tab_pd.Rows[0]["内容"].ToString() + "   (   )\n");
                             count_pd = count_pd + 1;
                         }
@@ -664,7 +664,7 @@ namespace GALDAVEL
                         int count_tk = 1;
                         for (int i = 0; i < System.Convert.ToInt32(fillBlankCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_tk = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(FillBlankRows[i, 1]));
+                            System.Data.DataTable tab_tk = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(FillBlankRows[i, 1]));
                             WordApp.Selection.TypeText(count_tk + ". " + tab_tk.Rows[0]["内容"].ToString() + "\n");
                             count_tk = count_tk + 1;
                         }
@@ -678,7 +678,7 @@ namespace GALDAVEL
                         int count_jd = 1;
                         for (int i = 0; i < System.Convert.ToInt32(shortAnswerCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_jd = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(ShortAnswerRows[i, 1]));
+                            System.Data.DataTable tab_jd = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(ShortAnswerRows[i, 1]));
                             WordApp.Selection.TypeText(count_jd + ". " + tab_jd.Rows[0]["内容"].ToString() + "\n\n\n\n");
                             count_jd = count_jd + 1;
                         }
@@ -692,7 +692,7 @@ namespace GALDAVEL
                         int count_wd = 1;
                         for (int i = 0; i < System.Convert.ToInt32(questionAnswerCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_wd = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(QuestionAnswerRows[i, 1]));
+                            System.Data.DataTable tab_wd = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(QuestionAnswerRows[i, 1]));
                             WordApp.Selection.TypeText(count_wd + ". " + tab_wd.Rows[0]["内容"].ToString() + "\n\n\n\n\n\n");
                             count_wd = count_wd + 1;
                         }
@@ -706,7 +706,7 @@ namespace GALDAVEL
                         int count_ls = 1;
                         for (int i = 0; i < System.Convert.ToInt32(discussionCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_ls = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(DiscussionRows[i, 1]));
+                            System.Data.DataTable tab_ls = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(DiscussionRows[i, 1]));
                             WordApp.Selection.TypeText(count_ls + ". " + tab_ls.Rows[0]["内容"].ToString() + "\n\n\n\n\n\n");
                             count_ls = count_ls + 1;
                         }
@@ -720,7 +720,7 @@ namespace GALDAVEL
                         int count_js = 1;
                         for (int i = 0; i < System.Convert.ToInt32(calculationCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_js = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(CalculationRows[i, 1]));
+                            System.Data.DataTable tab_js = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(CalculationRows[i, 1]));
                             WordApp.Selection.TypeText(count_js + ". " + tab_js.Rows[0]["内容"].ToString() + "\n\n\n\n\n\n");
                             count_js = count_js + 1;
                         }
@@ -734,7 +734,7 @@ namespace GALDAVEL
                         int count_fx = 1;
                         for (int i = 0; i < System.Convert.ToInt32(analysisCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_fx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(AnalysisRows[i, 1]));
+                            System.Data.DataTable tab_fx = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(AnalysisRows[i, 1]));
                             WordApp.Selection.TypeText(count_fx + ". " + tab_fx.Rows[0]["内容"].ToString() + "\n\n\n\n\n\n");
                             count_fx = count_fx + 1;
                         }
@@ -760,7 +760,7 @@ namespace GALDAVEL
                         {
                             // Each answer is read by a new query on 序号, so it reflects the 题目
                             // table at the time the key is written.
-                            System.Data.DataTable tab = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(SingleChoiceRows[i, 1]));                   
+                            System.Data.DataTable tab = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(SingleChoiceRows[i, 1]));                   
                             // Single choice, multiple choice and true/false answers run together
                             // on one line per section, each followed by three spaces. The
                             // remaining types put each answer on its own line.
@@ -775,7 +775,7 @@ namespace GALDAVEL
                         int count_xh_ddx = 1;
                         for (int i = 0; i < System.Convert.ToInt32(multiCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_ddx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultipleChoiceRows[i, 1]));                 
+                            System.Data.DataTable tab_ddx = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(MultipleChoiceRows[i, 1]));                 
                             WordApp.Selection.TypeText(count_xh_ddx + ". " + tab_ddx.Rows[0]["答案"].ToString() + "   ");
                             count_xh_ddx = count_xh_ddx + 1;
                         }
@@ -787,7 +787,7 @@ namespace GALDAVEL
                         int count_pd = 1;
                         for (int i = 0; i < System.Convert.ToInt32(trueFalseCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_pd = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(TrueFalseRows[i, 1]));                  
+                            System.Data.DataTable tab_pd = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(TrueFalseRows[i, 1]));                  
                             WordApp.Selection.TypeText(count_pd + ". " + tab_pd.Rows[0]["答案"].ToString() + "   ");
                             count_pd = count_pd + 1;
                         }
@@ -799,7 +799,7 @@ namespace GALDAVEL
                         int count_tk = 1;
                         for (int i = 0; i < System.Convert.ToInt32(fillBlankCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_tk = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(FillBlankRows[i, 1]));
+                            System.Data.DataTable tab_tk = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(FillBlankRows[i, 1]));
                             // From fill in the blank onward, answers can be long, so each one ends
                             // with a line break instead of spaces.
                             WordApp.Selection.TypeText(count_tk + ". " + tab_tk.Rows[0]["答案"].ToString() + "\n");
@@ -813,7 +813,7 @@ namespace GALDAVEL
                         int count_jd = 1;
                         for (int i = 0; i < System.Convert.ToInt32(shortAnswerCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_jd = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(ShortAnswerRows[i, 1]));
+                            System.Data.DataTable tab_jd = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(ShortAnswerRows[i, 1]));
                             WordApp.Selection.TypeText(count_jd + ". " + tab_jd.Rows[0]["答案"].ToString() + "\n");
                             count_jd = count_jd + 1;
                         }
@@ -825,7 +825,7 @@ namespace GALDAVEL
                         int count_wd = 1;
                         for (int i = 0; i < System.Convert.ToInt32(questionAnswerCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_wd = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(QuestionAnswerRows[i, 1]));                   
+                            System.Data.DataTable tab_wd = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(QuestionAnswerRows[i, 1]));                   
                             WordApp.Selection.TypeText(count_wd + ". " + tab_wd.Rows[0]["答案"].ToString() + "\n");
                             count_wd = count_wd + 1;
                         }
@@ -837,7 +837,7 @@ namespace GALDAVEL
                         int count_ls = 1;
                         for (int i = 0; i < System.Convert.ToInt32(discussionCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_ls = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(DiscussionRows[i, 1]));
+                            System.Data.DataTable tab_ls = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(DiscussionRows[i, 1]));
                             WordApp.Selection.TypeText(count_ls + ". " + tab_ls.Rows[0]["答案"].ToString() + "\n");
                             count_ls = count_ls + 1;
                         }
@@ -849,7 +849,7 @@ namespace GALDAVEL
                         int count_js = 1;
                         for (int i = 0; i < System.Convert.ToInt32(calculationCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_js = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(CalculationRows[i, 1]));
+                            System.Data.DataTable tab_js = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(CalculationRows[i, 1]));
                             WordApp.Selection.TypeText(count_js + ". " + tab_js.Rows[0]["答案"].ToString() + "\n");
                             count_js = count_js + 1;
                         }
@@ -861,7 +861,7 @@ namespace GALDAVEL
                         int count_fx = 1;
                         for (int i = 0; i < System.Convert.ToInt32(analysisCountInput.Text); i++)
                         {
-                            System.Data.DataTable tab_fx = drr.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(AnalysisRows[i, 1]));
+                            System.Data.DataTable tab_fx = tiku.GetDataTable("SELECT * FROM 题目 where 序号=" + System.Convert.ToInt64(AnalysisRows[i, 1]));
                             WordApp.Selection.TypeText(count_fx + ". " + tab_fx.Rows[0]["答案"].ToString() + "\n");
                             count_fx = count_fx + 1;
                         }

@@ -237,7 +237,7 @@ namespace GALDAVEL
                 return;
             }
             DataSqlLite dataSqlLite = new DataSqlLite();
-            string binaryStr = string.Concat(new string[]
+            string sql = string.Concat(new string[]
 			{
 				"select * from ",
 				QuoteIdentifier(PassValue.用户名 + "_考试模板"),
@@ -245,17 +245,17 @@ namespace GALDAVEL
 				EscapeSql(this.txt_name.Text),
 				"' "
 			});
-            DataTable me = dataSqlLite.GetDataTable(binaryStr);
+            DataTable sameName = dataSqlLite.GetDataTable(sql);
             // Template names must be unique within this user's template table. A match stops the
             // save before anything is inserted.
-            if (me.Rows.Count != 0)
+            if (sameName.Rows.Count != 0)
             {
                 MessageBox.Show("名称已被使用，请重新输入!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             // The counts and scores written here come from the boxes checked above. Time and total
             // score are stored as raw text from txt_time and txt_zf.
-            string binaryStr2 = string.Concat(new string[]
+            string sql2 = string.Concat(new string[]
 			{
 				"insert into ",
 				QuoteIdentifier(PassValue.用户名 + "_考试模板"),
@@ -303,20 +303,20 @@ namespace GALDAVEL
 				EscapeSql(this.AnalysisScore.Text),
 				"') "
 			});
-            DataSqlLite.UpdateData(binaryStr2, true);
+            DataSqlLite.UpdateData(sql2, true);
             MessageBox.Show("保存成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             // The list is rebuilt from the table after the insert, so it includes the new name.
             // The first stored name becomes the shown text.
             this.comboBoxEx1.Items.Clear();
-            string binaryStr3 = "select 模板名称 from " + QuoteIdentifier(PassValue.用户名 + "_考试模板") + " ";
-            DataTable me2 = dataSqlLite.GetDataTable(binaryStr3);
+            string sql3 = "select 模板名称 from " + QuoteIdentifier(PassValue.用户名 + "_考试模板") + " ";
+            DataTable templates = dataSqlLite.GetDataTable(sql3);
             // Comparing the count's text with "0" gives the same result as Rows.Count != 0.
-            if (me2.Rows.Count.ToString() != "0")
+            if (templates.Rows.Count.ToString() != "0")
             {
-                this.comboBoxEx1.Text = me2.Rows[0]["模板名称"].ToString();
-                for (int i = 0; i < me2.Rows.Count; i++)
+                this.comboBoxEx1.Text = templates.Rows[0]["模板名称"].ToString();
+                for (int i = 0; i < templates.Rows.Count; i++)
                 {
-                    this.comboBoxEx1.Items.Add(me2.Rows[i]["模板名称"].ToString());
+                    this.comboBoxEx1.Items.Add(templates.Rows[i]["模板名称"].ToString());
                 }
             }
         }
@@ -459,7 +459,7 @@ namespace GALDAVEL
                 return;
             }
             DataSqlLite dataSqlLite = new DataSqlLite();
-            string binaryStr = string.Concat(new string[]
+            string sql = string.Concat(new string[]
 			{
 				"select * from ",
 				QuoteIdentifier(PassValue.用户名 + "_考试信息"),
@@ -467,8 +467,8 @@ namespace GALDAVEL
 				EscapeSql(this.txt_name.Text),
 				"' "
 			});
-            DataTable me = dataSqlLite.GetDataTable(binaryStr);
-            if (me.Rows.Count != 0)
+            DataTable sameName = dataSqlLite.GetDataTable(sql);
+            if (sameName.Rows.Count != 0)
             {
                 MessageBox.Show("名称已被使用，请重新输入!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -487,8 +487,8 @@ namespace GALDAVEL
         private void ExamForm_Shown(object sender, EventArgs e)
         {
             DataSqlLite_tiku dataSqlLite_tiku = new DataSqlLite_tiku();
-            DataTable me = dataSqlLite_tiku.GetDataTable("SELECT 序号,类型 FROM 题目");
-            int[,] array = new int[me.Rows.Count, 2];
+            DataTable questions = dataSqlLite_tiku.GetDataTable("SELECT 序号,类型 FROM 题目");
+            int[,] array = new int[questions.Rows.Count, 2];
             // The counters are static and outlive the form. They are reset here so a second
             // showing does not add to the totals from the first.
             ExamForm.BankSingleChoiceCount = 0;
@@ -500,51 +500,51 @@ namespace GALDAVEL
             ExamForm.BankDiscussionCount = 0;
             ExamForm.BankCalculationCount = 0;
             ExamForm.BankAnalysisCount = 0;
-            for (int i = 0; i < me.Rows.Count; i++)
+            for (int i = 0; i < questions.Rows.Count; i++)
             {
                 // Convert.ToInt32 throws on DBNull or non-numeric text, so every 类型 and 序号 must
                 // hold an integer.
-                array[i, 0] = Convert.ToInt32(me.Rows[i]["类型"]);
-                array[i, 1] = Convert.ToInt32(me.Rows[i]["序号"]);
+                array[i, 0] = Convert.ToInt32(questions.Rows[i]["类型"]);
+                array[i, 1] = Convert.ToInt32(questions.Rows[i]["序号"]);
             }
             // Types "1" to "9" map to the nine counters. Any other value is skipped. For example,
             // rows with types 1, 1 and 3 give a single-choice count of 2 and a true/false count of
             // 1.
-            for (int j = 0; j < me.Rows.Count; j++)
+            for (int j = 0; j < questions.Rows.Count; j++)
             {
-                if (me.Rows[j]["类型"].ToString() == "1")
+                if (questions.Rows[j]["类型"].ToString() == "1")
                 {
                     ExamForm.BankSingleChoiceCount++;
                 }
-                if (me.Rows[j]["类型"].ToString() == "2")
+                if (questions.Rows[j]["类型"].ToString() == "2")
                 {
                     ExamForm.BankMultipleChoiceCount++;
                 }
-                if (me.Rows[j]["类型"].ToString() == "3")
+                if (questions.Rows[j]["类型"].ToString() == "3")
                 {
                     ExamForm.BankTrueFalseCount++;
                 }
-                if (me.Rows[j]["类型"].ToString() == "4")
+                if (questions.Rows[j]["类型"].ToString() == "4")
                 {
                     ExamForm.BankFillBlankCount++;
                 }
-                if (me.Rows[j]["类型"].ToString() == "5")
+                if (questions.Rows[j]["类型"].ToString() == "5")
                 {
                     ExamForm.BankShortAnswerCount++;
                 }
-                if (me.Rows[j]["类型"].ToString() == "6")
+                if (questions.Rows[j]["类型"].ToString() == "6")
                 {
                     ExamForm.BankQuestionAnswerCount++;
                 }
-                if (me.Rows[j]["类型"].ToString() == "7")
+                if (questions.Rows[j]["类型"].ToString() == "7")
                 {
                     ExamForm.BankDiscussionCount++;
                 }
-                if (me.Rows[j]["类型"].ToString() == "8")
+                if (questions.Rows[j]["类型"].ToString() == "8")
                 {
                     ExamForm.BankCalculationCount++;
                 }
-                if (me.Rows[j]["类型"].ToString() == "9")
+                if (questions.Rows[j]["类型"].ToString() == "9")
                 {
                     ExamForm.BankAnalysisCount++;
                 }
@@ -561,15 +561,15 @@ namespace GALDAVEL
             // Items are not cleared here, unlike the refresh paths, because Shown fires once per
             // form.
             DataSqlLite dataSqlLite = new DataSqlLite();
-            string binaryStr = "select 模板名称 from " + QuoteIdentifier(PassValue.用户名 + "_考试模板") + " ";
-            DataTable me2 = dataSqlLite.GetDataTable(binaryStr);
+            string sql = "select 模板名称 from " + QuoteIdentifier(PassValue.用户名 + "_考试模板") + " ";
+            DataTable templates = dataSqlLite.GetDataTable(sql);
 
-            if (me2.Rows.Count.ToString() != "0")
+            if (templates.Rows.Count.ToString() != "0")
             {
-                this.comboBoxEx1.Text = me2.Rows[0]["模板名称"].ToString();
-                for (int i = 0; i < me2.Rows.Count; i++)
+                this.comboBoxEx1.Text = templates.Rows[0]["模板名称"].ToString();
+                for (int i = 0; i < templates.Rows.Count; i++)
                 {
-                    this.comboBoxEx1.Items.Add(me2.Rows[i]["模板名称"].ToString());
+                    this.comboBoxEx1.Items.Add(templates.Rows[i]["模板名称"].ToString());
                 }
             }
         }
@@ -594,14 +594,14 @@ namespace GALDAVEL
         {
             this.comboBoxEx1.Items.Clear();
             DataSqlLite dataSqlLite = new DataSqlLite();
-            string binaryStr = "select 模板名称 from " + QuoteIdentifier(PassValue.用户名 + "_考试模板") + " ";
-            DataTable me = dataSqlLite.GetDataTable(binaryStr);
-            if (me.Rows.Count.ToString() != "0")
+            string sql = "select 模板名称 from " + QuoteIdentifier(PassValue.用户名 + "_考试模板") + " ";
+            DataTable templates = dataSqlLite.GetDataTable(sql);
+            if (templates.Rows.Count.ToString() != "0")
             {
-                this.comboBoxEx1.Text = me.Rows[0]["模板名称"].ToString();
-                for (int i = 0; i < me.Rows.Count; i++)
+                this.comboBoxEx1.Text = templates.Rows[0]["模板名称"].ToString();
+                for (int i = 0; i < templates.Rows.Count; i++)
                 {
-                    this.comboBoxEx1.Items.Add(me.Rows[i]["模板名称"].ToString());
+                    this.comboBoxEx1.Items.Add(templates.Rows[i]["模板名称"].ToString());
                 }
             }
         }

@@ -424,7 +424,7 @@ namespace GALDAVEL
             // needs at least as many rows as there are type "1" entries in data.
             arr_1 = new string[FrmZXLianXi.SingleChoiceCount, 3];
             SeparationSubjectType(data, arr_1, "1");
-            string SQLstr123321;
+            string sqlString;
 
             // Convert.ToInt32 throws FormatException if comboBoxEx1.Text is not an integer. The
             // request must not exceed SingleChoiceCount, the length of arr_1, because the loop
@@ -436,10 +436,10 @@ namespace GALDAVEL
                 RandomSort(arr_1);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_1[i, 0]) + "','" + EscapeSql(arr_1[i, 1]) + "','" + EscapeSql(arr_1[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             else
@@ -451,7 +451,7 @@ namespace GALDAVEL
             // One summary row per set, written only after all question rows. Exactly one per-type
             // count is nonzero, and it equals 题目数量. 练习日期 comes from ToLongDateString, so its text
             // follows the current culture.
-            SQLstr123321 = "insert into " + PassValue.用户名 + "_练习信息 " +
+            sqlString = "insert into " + PassValue.用户名 + "_练习信息 " +
                 "(练习名称,题库,练习日期,题目数量,单选数量,多选数量,判断数量,填空数量,简答数量,问答数量,论述数量,计算数量,分析数量)" +
                 "values('" +
                 PassValue.练习名称 + "','" +
@@ -468,7 +468,7 @@ namespace GALDAVEL
                 PassValue.练习计算数量 + "','" +
                 PassValue.练习分析数量 + "') ";
 
-            DataSqlLite.UpdateData(SQLstr123321, true);
+            DataSqlLite.UpdateData(sqlString, true);
             // Opened with Show, not ShowDialog, so this form stays usable while the practice runs.
             FrmLianXiUI frm_lx = new FrmLianXiUI();
             frm_lx.Show();
@@ -505,7 +505,7 @@ namespace GALDAVEL
             PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
             arr_2 = new string[FrmZXLianXi.MultipleChoiceCount, 3];
             SeparationSubjectType(data, arr_2, "2");
-            string SQLstr123321;
+            string sqlString;
 
             // The request must not exceed MultipleChoiceCount, the length of arr_2, because the
             // loop reads rows 0 to request-1.
@@ -514,10 +514,10 @@ namespace GALDAVEL
                 RandomSort(arr_2);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_2[i, 0]) + "','" + EscapeSql(arr_2[i, 1]) + "','" + EscapeSql(arr_2[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             else
@@ -526,7 +526,7 @@ namespace GALDAVEL
                 MessageBox.Show("数量超出题库题目数量!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            SQLstr123321 = "insert into " + PassValue.用户名 + "_练习信息 " +
+            sqlString = "insert into " + PassValue.用户名 + "_练习信息 " +
                 "(练习名称,题库,练习日期,题目数量,单选数量,多选数量,判断数量,填空数量,简答数量,问答数量,论述数量,计算数量,分析数量)" +
                 "values('" +
                 PassValue.练习名称 + "','" +
@@ -543,7 +543,7 @@ namespace GALDAVEL
                 PassValue.练习计算数量 + "','" +
                 PassValue.练习分析数量 + "') ";
 
-            DataSqlLite.UpdateData(SQLstr123321, true);
+            DataSqlLite.UpdateData(sqlString, true);
             FrmLianXiUI frm_lx = new FrmLianXiUI();
             frm_lx.Show();
         }
@@ -578,7 +578,7 @@ namespace GALDAVEL
             PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
             arr_3 = new string[FrmZXLianXi.TrueFalseCount, 3];
             SeparationSubjectType(data, arr_3, "3");
-            string SQLstr123321;
+            string sqlString;
 
             // The request must not exceed TrueFalseCount, the length of arr_3.
             if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.TrueFalseCount))
@@ -586,10 +586,10 @@ namespace GALDAVEL
                 RandomSort(arr_3);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_3[i, 0]) + "','" + EscapeSql(arr_3[i, 1]) + "','" + EscapeSql(arr_3[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             else
@@ -598,7 +598,7 @@ namespace GALDAVEL
                 MessageBox.Show("数量超出题库题目数量!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            SQLstr123321 = "insert into " + PassValue.用户名 + "_练习信息 " +
+            sqlString = "insert into " + PassValue.用户名 + "_练习信息 " +
                 "(练习名称,题库,练习日期,题目数量,单选数量,多选数量,判断数量,填空数量,简答数量,问答数量,论述数量,计算数量,分析数量)" +
                 "values('" +
                 PassValue.练习名称 + "','" +
@@ -615,7 +615,7 @@ namespace GALDAVEL
                 PassValue.练习计算数量 + "','" +
                 PassValue.练习分析数量 + "') ";
 
-            DataSqlLite.UpdateData(SQLstr123321, true);
+            DataSqlLite.UpdateData(sqlString, true);
             FrmLianXiUI frm_lx = new FrmLianXiUI();
             frm_lx.Show();
         }
@@ -650,7 +650,7 @@ namespace GALDAVEL
             PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
             arr_4 = new string[FrmZXLianXi.FillBlankCount, 3];
             SeparationSubjectType(data, arr_4, "4");
-            string SQLstr123321;
+            string sqlString;
 
             // The request must not exceed FillBlankCount, the length of arr_4.
             if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.FillBlankCount))
@@ -658,10 +658,10 @@ namespace GALDAVEL
                 RandomSort(arr_4);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_4[i, 0]) + "','" + EscapeSql(arr_4[i, 1]) + "','" + EscapeSql(arr_4[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             else
@@ -670,7 +670,7 @@ namespace GALDAVEL
                 MessageBox.Show("数量超出题库题目数量!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            SQLstr123321 = "insert into " + PassValue.用户名 + "_练习信息 " +
+            sqlString = "insert into " + PassValue.用户名 + "_练习信息 " +
                 "(练习名称,题库,练习日期,题目数量,单选数量,多选数量,判断数量,填空数量,简答数量,问答数量,论述数量,计算数量,分析数量)" +
                 "values('" +
                 PassValue.练习名称 + "','" +
@@ -687,7 +687,7 @@ namespace GALDAVEL
                 PassValue.练习计算数量 + "','" +
                 PassValue.练习分析数量 + "') ";
 
-            DataSqlLite.UpdateData(SQLstr123321, true);
+            DataSqlLite.UpdateData(sqlString, true);
             FrmLianXiUI frm_lx = new FrmLianXiUI();
             frm_lx.Show();
         }
@@ -722,7 +722,7 @@ namespace GALDAVEL
             PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
             arr_5 = new string[FrmZXLianXi.ShortAnswerCount, 3];
             SeparationSubjectType(data, arr_5, "5");
-            string SQLstr123321;
+            string sqlString;
 
             // The request must not exceed ShortAnswerCount, the length of arr_5.
             if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.ShortAnswerCount))
@@ -730,10 +730,10 @@ namespace GALDAVEL
                 RandomSort(arr_5);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_5[i, 0]) + "','" + EscapeSql(arr_5[i, 1]) + "','" + EscapeSql(arr_5[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             else
@@ -742,7 +742,7 @@ namespace GALDAVEL
                 MessageBox.Show("数量超出题库题目数量!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            SQLstr123321 = "insert into " + PassValue.用户名 + "_练习信息 " +
+            sqlString = "insert into " + PassValue.用户名 + "_练习信息 " +
                 "(练习名称,题库,练习日期,题目数量,单选数量,多选数量,判断数量,填空数量,简答数量,问答数量,论述数量,计算数量,分析数量)" +
                 "values('" +
                 PassValue.练习名称 + "','" +
@@ -759,7 +759,7 @@ namespace GALDAVEL
                 PassValue.练习计算数量 + "','" +
                 PassValue.练习分析数量 + "') ";
 
-            DataSqlLite.UpdateData(SQLstr123321, true);
+            DataSqlLite.UpdateData(sqlString, true);
             FrmLianXiUI frm_lx = new FrmLianXiUI();
             frm_lx.Show();
         }
@@ -794,7 +794,7 @@ namespace GALDAVEL
             PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
             arr_6 = new string[FrmZXLianXi.QuestionAnswerCount, 3];
             SeparationSubjectType(data, arr_6, "6");
-            string SQLstr123321;
+            string sqlString;
 
             // The request must not exceed QuestionAnswerCount, the length of arr_6.
             if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.QuestionAnswerCount))
@@ -802,10 +802,10 @@ namespace GALDAVEL
                 RandomSort(arr_6);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_6[i, 0]) + "','" + EscapeSql(arr_6[i, 1]) + "','" + EscapeSql(arr_6[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             else
@@ -814,7 +814,7 @@ namespace GALDAVEL
                 MessageBox.Show("数量超出题库题目数量!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            SQLstr123321 = "insert into " + PassValue.用户名 + "_练习信息 " +
+            sqlString = "insert into " + PassValue.用户名 + "_练习信息 " +
                 "(练习名称,题库,练习日期,题目数量,单选数量,多选数量,判断数量,填空数量,简答数量,问答数量,论述数量,计算数量,分析数量)" +
                 "values('" +
                 PassValue.练习名称 + "','" +
@@ -831,7 +831,7 @@ namespace GALDAVEL
                 PassValue.练习计算数量 + "','" +
                 PassValue.练习分析数量 + "') ";
 
-            DataSqlLite.UpdateData(SQLstr123321, true);
+            DataSqlLite.UpdateData(sqlString, true);
             FrmLianXiUI frm_lx = new FrmLianXiUI();
             frm_lx.Show();
         }
@@ -866,7 +866,7 @@ namespace GALDAVEL
             PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
             arr_7 = new string[FrmZXLianXi.DiscussionCount, 3];
             SeparationSubjectType(data, arr_7, "7");
-            string SQLstr123321;
+            string sqlString;
 
             // The request must not exceed DiscussionCount, the length of arr_7.
             if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.DiscussionCount))
@@ -874,10 +874,10 @@ namespace GALDAVEL
                 RandomSort(arr_7);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_7[i, 0]) + "','" + EscapeSql(arr_7[i, 1]) + "','" + EscapeSql(arr_7[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             else
@@ -886,7 +886,7 @@ namespace GALDAVEL
                 MessageBox.Show("数量超出题库题目数量!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            SQLstr123321 = "insert into " + PassValue.用户名 + "_练习信息 " +
+            sqlString = "insert into " + PassValue.用户名 + "_练习信息 " +
                 "(练习名称,题库,练习日期,题目数量,单选数量,多选数量,判断数量,填空数量,简答数量,问答数量,论述数量,计算数量,分析数量)" +
                 "values('" +
                 PassValue.练习名称 + "','" +
@@ -903,7 +903,7 @@ namespace GALDAVEL
                 PassValue.练习计算数量 + "','" +
                 PassValue.练习分析数量 + "') ";
 
-            DataSqlLite.UpdateData(SQLstr123321, true);
+            DataSqlLite.UpdateData(sqlString, true);
             FrmLianXiUI frm_lx = new FrmLianXiUI();
             frm_lx.Show();
         }
@@ -938,7 +938,7 @@ namespace GALDAVEL
             PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
             arr_8 = new string[FrmZXLianXi.CalculationCount, 3];
             SeparationSubjectType(data, arr_8, "8");
-            string SQLstr123321;
+            string sqlString;
 
             // The request must not exceed CalculationCount, the length of arr_8.
             if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.CalculationCount))
@@ -946,10 +946,10 @@ namespace GALDAVEL
                 RandomSort(arr_8);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_8[i, 0]) + "','" + EscapeSql(arr_8[i, 1]) + "','" + EscapeSql(arr_8[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             else
@@ -958,7 +958,7 @@ namespace GALDAVEL
                 MessageBox.Show("数量超出题库题目数量!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            SQLstr123321 = "insert into " + PassValue.用户名 + "_练习信息 " +
+            sqlString = "insert into " + PassValue.用户名 + "_练习信息 " +
                 "(练习名称,题库,练习日期,题目数量,单选数量,多选数量,判断数量,填空数量,简答数量,问答数量,论述数量,计算数量,分析数量)" +
                 "values('" +
                 PassValue.练习名称 + "','" +
@@ -975,7 +975,7 @@ namespace GALDAVEL
                 PassValue.练习计算数量 + "','" +
                 PassValue.练习分析数量 + "') ";
 
-            DataSqlLite.UpdateData(SQLstr123321, true);
+            DataSqlLite.UpdateData(sqlString, true);
             FrmLianXiUI frm_lx = new FrmLianXiUI();
             frm_lx.Show();
         }
@@ -1010,7 +1010,7 @@ namespace GALDAVEL
             PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
             arr_9 = new string[FrmZXLianXi.AnalysisCount, 3];
             SeparationSubjectType(data, arr_9, "9");
-            string SQLstr123321;
+            string sqlString;
 
             // The request must not exceed AnalysisCount, the length of arr_9.
             if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.AnalysisCount))
@@ -1018,10 +1018,10 @@ namespace GALDAVEL
                 RandomSort(arr_9);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_9[i, 0]) + "','" + EscapeSql(arr_9[i, 1]) + "','" + EscapeSql(arr_9[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             else
@@ -1030,7 +1030,7 @@ namespace GALDAVEL
                 MessageBox.Show("数量超出题库题目数量!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            SQLstr123321 = "insert into " + PassValue.用户名 + "_练习信息 " +
+            sqlString = "insert into " + PassValue.用户名 + "_练习信息 " +
                 "(练习名称,题库,练习日期,题目数量,单选数量,多选数量,判断数量,填空数量,简答数量,问答数量,论述数量,计算数量,分析数量)" +
                 "values('" +
                 PassValue.练习名称 + "','" +
@@ -1047,7 +1047,7 @@ namespace GALDAVEL
                 PassValue.练习计算数量 + "','" +
                 PassValue.练习分析数量 + "') ";
 
-            DataSqlLite.UpdateData(SQLstr123321, true);
+            DataSqlLite.UpdateData(sqlString, true);
             FrmLianXiUI frm_lx = new FrmLianXiUI();
             frm_lx.Show();
         }
@@ -1245,7 +1245,7 @@ namespace GALDAVEL
             SeparationSubjectType(data, arr_wz_8, "8");
             arr_wz_9 = new string[FrmZXLianXi.UnansweredAnalysisCount, 3];
             SeparationSubjectType(data, arr_wz_9, "9");
-            string SQLstr123321;
+            string sqlString;
             //题目随机
             if (iti_dxsl.Text != "0")
             {
@@ -1254,16 +1254,16 @@ namespace GALDAVEL
                 RandomSort(arr_wz_1);
                 for (int i = 0; i < Convert.ToInt32(this.iti_dxsl.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_1[i, 0]) + "','" + EscapeSql(arr_wz_1[i, 1]) + "','" + EscapeSql(arr_wz_1[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
                     // The update matches on 题目序号 alone, so every row in this table with that
                     // number is set to '0', whatever its 题目类型. It runs after the insert for the
                     // same question, so a question is marked attempted only once its practice row
                     // has been written.
-                    SQLstr123321 = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_1[i, 1]) + "'";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_1[i, 1]) + "'";
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             if (iti_ddxsl.Text != "0")
@@ -1273,12 +1273,12 @@ namespace GALDAVEL
                 RandomSort(arr_wz_2);
                 for (int i = 0; i < Convert.ToInt32(this.iti_ddxsl.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_2[i, 0]) + "','" + EscapeSql(arr_wz_2[i, 1]) + "','" + EscapeSql(arr_wz_2[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
-                    SQLstr123321 = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_2[i, 1]) + "'";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_2[i, 1]) + "'";
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             if (iti_pdsl.Text != "0")
@@ -1287,12 +1287,12 @@ namespace GALDAVEL
                 RandomSort(arr_wz_3);
                 for (int i = 0; i < Convert.ToInt32(this.iti_pdsl.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_3[i, 0]) + "','" + EscapeSql(arr_wz_3[i, 1]) + "','" + EscapeSql(arr_wz_3[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
-                    SQLstr123321 = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_3[i, 1]) + "'";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_3[i, 1]) + "'";
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             if (iti_tksl.Text != "0")
@@ -1301,12 +1301,12 @@ namespace GALDAVEL
                 RandomSort(arr_wz_4);
                 for (int i = 0; i < Convert.ToInt32(this.iti_tksl.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_4[i, 0]) + "','" + EscapeSql(arr_wz_4[i, 1]) + "','" + EscapeSql(arr_wz_4[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
-                    SQLstr123321 = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_4[i, 1]) + "'";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_4[i, 1]) + "'";
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             if (iti_jdsl.Text != "0")
@@ -1315,12 +1315,12 @@ namespace GALDAVEL
                 RandomSort(arr_wz_5);
                 for (int i = 0; i < Convert.ToInt32(this.iti_jdsl.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_5[i, 0]) + "','" + EscapeSql(arr_wz_5[i, 1]) + "','" + EscapeSql(arr_wz_5[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
-                    SQLstr123321 = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_5[i, 1]) + "'";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_5[i, 1]) + "'";
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             if (iti_wdsl.Text != "0")
@@ -1329,12 +1329,12 @@ namespace GALDAVEL
                 RandomSort(arr_wz_6);
                 for (int i = 0; i < Convert.ToInt32(this.iti_wdsl.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_6[i, 0]) + "','" + EscapeSql(arr_wz_6[i, 1]) + "','" + EscapeSql(arr_wz_6[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
-                    SQLstr123321 = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_6[i, 1]) + "'";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_6[i, 1]) + "'";
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             if (iti_lssl.Text != "0")
@@ -1343,12 +1343,12 @@ namespace GALDAVEL
                 RandomSort(arr_wz_7);
                 for (int i = 0; i < Convert.ToInt32(this.iti_lssl.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_7[i, 0]) + "','" + EscapeSql(arr_wz_7[i, 1]) + "','" + EscapeSql(arr_wz_7[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
-                    SQLstr123321 = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_7[i, 1]) + "'";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_7[i, 1]) + "'";
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             if (iti_jssl.Text != "0")
@@ -1357,12 +1357,12 @@ namespace GALDAVEL
                 RandomSort(arr_wz_8);
                 for (int i = 0; i < Convert.ToInt32(this.iti_jssl.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_8[i, 0]) + "','" + EscapeSql(arr_wz_8[i, 1]) + "','" + EscapeSql(arr_wz_8[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
-                    SQLstr123321 = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_8[i, 1]) + "'";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_8[i, 1]) + "'";
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             if (iti_fxsl.Text != "0")
@@ -1371,18 +1371,18 @@ namespace GALDAVEL
                 RandomSort(arr_wz_9);
                 for (int i = 0; i < Convert.ToInt32(this.iti_fxsl.Text); i++)
                 {
-                    SQLstr123321 = "insert into " + PassValue.用户名 + "_练习习题" +
+                    sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
                                               "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_9[i, 0]) + "','" + EscapeSql(arr_wz_9[i, 1]) + "','" + EscapeSql(arr_wz_9[i, 2]) + "')";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
-                    SQLstr123321 = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_9[i, 1]) + "'";
-                    DataSqlLite.UpdateData(SQLstr123321, true);
+                    DataSqlLite.UpdateData(sqlString, true);
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_9[i, 1]) + "'";
+                    DataSqlLite.UpdateData(sqlString, true);
                 }
             }
 
             // Written once, after all types. 题目数量 is the sum of the nine inputs, and the per-type
             // counts are the inputs themselves, the same counts the draw above used.
-            SQLstr123321 = "insert into " + PassValue.用户名 + "_练习信息 " +
+            sqlString = "insert into " + PassValue.用户名 + "_练习信息 " +
                 "(练习名称,题库,练习日期,题目数量,单选数量,多选数量,判断数量,填空数量,简答数量,问答数量,论述数量,计算数量,分析数量)" +
                 "values('" +
                 PassValue.练习名称 + "','" +
@@ -1399,7 +1399,7 @@ namespace GALDAVEL
                 this.iti_jssl.Text + "','" +
                 this.iti_fxsl.Text + "') ";
 
-            DataSqlLite.UpdateData(SQLstr123321, true);
+            DataSqlLite.UpdateData(sqlString, true);
             FrmLianXiUI frm_lx = new FrmLianXiUI();
             frm_lx.Show();
             // Recounts last so the labels drop by what was just taken. Example: with 40 unanswered
