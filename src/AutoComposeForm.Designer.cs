@@ -328,7 +328,7 @@ namespace GALDAVEL
             this.analysisScoreInput.ShowUpDown = true;
             this.analysisScoreInput.Size = new System.Drawing.Size(60, 26);
             this.analysisScoreInput.TabIndex = 3;
-            this.analysisScoreInput.ValueChanged += new System.EventHandler(this.iti_fxfz_ValueChanged);
+            this.analysisScoreInput.ValueChanged += new System.EventHandler(this.analysisScoreInput_ValueChanged);
             // labelX19
             this.labelX19.AutoSize = true;
             this.labelX19.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -348,7 +348,7 @@ namespace GALDAVEL
             this.analysisCountInput.ShowUpDown = true;
             this.analysisCountInput.Size = new System.Drawing.Size(60, 26);
             this.analysisCountInput.TabIndex = 1;
-            this.analysisCountInput.ValueChanged += new System.EventHandler(this.iti_fxsl_ValueChanged);
+            this.analysisCountInput.ValueChanged += new System.EventHandler(this.analysisCountInput_ValueChanged);
             // labelX20
             this.labelX20.AutoSize = true;
             this.labelX20.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -400,7 +400,7 @@ namespace GALDAVEL
             this.calculationScoreInput.ShowUpDown = true;
             this.calculationScoreInput.Size = new System.Drawing.Size(60, 26);
             this.calculationScoreInput.TabIndex = 3;
-            this.calculationScoreInput.ValueChanged += new System.EventHandler(this.iti_jsfz_ValueChanged);
+            this.calculationScoreInput.ValueChanged += new System.EventHandler(this.calculationScoreInput_ValueChanged);
             // labelX21
             this.labelX21.AutoSize = true;
             this.labelX21.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -420,7 +420,7 @@ namespace GALDAVEL
             this.calculationCountInput.ShowUpDown = true;
             this.calculationCountInput.Size = new System.Drawing.Size(60, 26);
             this.calculationCountInput.TabIndex = 1;
-            this.calculationCountInput.ValueChanged += new System.EventHandler(this.iti_jssl_ValueChanged);
+            this.calculationCountInput.ValueChanged += new System.EventHandler(this.calculationCountInput_ValueChanged);
             // labelX22
             this.labelX22.AutoSize = true;
             this.labelX22.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -472,7 +472,7 @@ namespace GALDAVEL
             this.discussionScoreInput.ShowUpDown = true;
             this.discussionScoreInput.Size = new System.Drawing.Size(60, 26);
             this.discussionScoreInput.TabIndex = 3;
-            this.discussionScoreInput.ValueChanged += new System.EventHandler(this.iti_lsfz_ValueChanged);
+            this.discussionScoreInput.ValueChanged += new System.EventHandler(this.discussionScoreInput_ValueChanged);
             // labelX23
             this.labelX23.AutoSize = true;
             this.labelX23.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -492,7 +492,7 @@ namespace GALDAVEL
             this.discussionCountInput.ShowUpDown = true;
             this.discussionCountInput.Size = new System.Drawing.Size(60, 26);
             this.discussionCountInput.TabIndex = 1;
-            this.discussionCountInput.ValueChanged += new System.EventHandler(this.iti_lssl_ValueChanged);
+            this.discussionCountInput.ValueChanged += new System.EventHandler(this.discussionCountInput_ValueChanged);
             // labelX24
             this.labelX24.AutoSize = true;
             this.labelX24.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -544,7 +544,7 @@ namespace GALDAVEL
             this.questionAnswerScoreInput.ShowUpDown = true;
             this.questionAnswerScoreInput.Size = new System.Drawing.Size(60, 26);
             this.questionAnswerScoreInput.TabIndex = 3;
-            this.questionAnswerScoreInput.ValueChanged += new System.EventHandler(this.iti_wdfz_ValueChanged);
+            this.questionAnswerScoreInput.ValueChanged += new System.EventHandler(this.questionAnswerScoreInput_ValueChanged);
             // labelX13
             this.labelX13.AutoSize = true;
             this.labelX13.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -564,7 +564,7 @@ namespace GALDAVEL
             this.questionAnswerCountInput.ShowUpDown = true;
             this.questionAnswerCountInput.Size = new System.Drawing.Size(60, 26);
             this.questionAnswerCountInput.TabIndex = 1;
-            this.questionAnswerCountInput.ValueChanged += new System.EventHandler(this.iti_wdsl_ValueChanged);
+            this.questionAnswerCountInput.ValueChanged += new System.EventHandler(this.questionAnswerCountInput_ValueChanged);
             // labelX14
             this.labelX14.AutoSize = true;
             this.labelX14.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -616,7 +616,7 @@ namespace GALDAVEL
             this.shortAnswerScoreInput.ShowUpDown = true;
             this.shortAnswerScoreInput.Size = new System.Drawing.Size(60, 26);
             this.shortAnswerScoreInput.TabIndex = 3;
-            this.shortAnswerScoreInput.ValueChanged += new System.EventHandler(this.iti_jdfz_ValueChanged);
+            this.shortAnswerScoreInput.ValueChanged += new System.EventHandler(this.shortAnswerScoreInput_ValueChanged);
             // labelX15
             this.labelX15.AutoSize = true;
             this.labelX15.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -636,7 +636,7 @@ namespace GALDAVEL
             this.shortAnswerCountInput.ShowUpDown = true;
             this.shortAnswerCountInput.Size = new System.Drawing.Size(60, 26);
             this.shortAnswerCountInput.TabIndex = 1;
-            this.shortAnswerCountInput.ValueChanged += new System.EventHandler(this.iti_jdsl_ValueChanged);
+            this.shortAnswerCountInput.ValueChanged += new System.EventHandler(this.shortAnswerCountInput_ValueChanged);
             // labelX16
             this.labelX16.AutoSize = true;
             this.labelX16.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -688,7 +688,7 @@ namespace GALDAVEL
             this.fillBlankScoreInput.ShowUpDown = true;
             this.fillBlankScoreInput.Size = new System.Drawing.Size(60, 26);
             this.fillBlankScoreInput.TabIndex = 3;
-            this.fillBlankScoreInput.ValueChanged += new System.EventHandler(this.iti_tkfz_ValueChanged);
+            this.fillBlankScoreInput.ValueChanged += new System.EventHandler(this.fillBlankScoreInput_ValueChanged);
             // labelX17
             this.labelX17.AutoSize = true;
             this.labelX17.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -708,7 +708,7 @@ namespace GALDAVEL
             this.fillBlankCountInput.ShowUpDown = true;
             this.fillBlankCountInput.Size = new System.Drawing.Size(60, 26);
             this.fillBlankCountInput.TabIndex = 1;
-            this.fillBlankCountInput.ValueChanged += new System.EventHandler(this.iti_tksl_ValueChanged);
+            this.fillBlankCountInput.ValueChanged += new System.EventHandler(this.fillBlankCountInput_ValueChanged);
             // labelX18
             this.labelX18.AutoSize = true;
             this.labelX18.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -760,7 +760,7 @@ namespace GALDAVEL
             this.trueFalseScoreInput.ShowUpDown = true;
             this.trueFalseScoreInput.Size = new System.Drawing.Size(60, 26);
             this.trueFalseScoreInput.TabIndex = 3;
-            this.trueFalseScoreInput.ValueChanged += new System.EventHandler(this.iti_pdfz_ValueChanged);
+            this.trueFalseScoreInput.ValueChanged += new System.EventHandler(this.trueFalseScoreInput_ValueChanged);
             // labelX11
             this.labelX11.AutoSize = true;
             this.labelX11.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -780,7 +780,7 @@ namespace GALDAVEL
             this.trueFalseCountInput.ShowUpDown = true;
             this.trueFalseCountInput.Size = new System.Drawing.Size(60, 26);
             this.trueFalseCountInput.TabIndex = 1;
-            this.trueFalseCountInput.ValueChanged += new System.EventHandler(this.iti_pdsl_ValueChanged);
+            this.trueFalseCountInput.ValueChanged += new System.EventHandler(this.trueFalseCountInput_ValueChanged);
             // labelX12
             this.labelX12.AutoSize = true;
             this.labelX12.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -832,7 +832,7 @@ namespace GALDAVEL
             this.multiScoreInput.ShowUpDown = true;
             this.multiScoreInput.Size = new System.Drawing.Size(60, 26);
             this.multiScoreInput.TabIndex = 3;
-            this.multiScoreInput.ValueChanged += new System.EventHandler(this.iti_ddxfz_ValueChanged);
+            this.multiScoreInput.ValueChanged += new System.EventHandler(this.multiScoreInput_ValueChanged);
             // labelX9
             this.labelX9.AutoSize = true;
             this.labelX9.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -852,7 +852,7 @@ namespace GALDAVEL
             this.multiCountInput.ShowUpDown = true;
             this.multiCountInput.Size = new System.Drawing.Size(60, 26);
             this.multiCountInput.TabIndex = 1;
-            this.multiCountInput.ValueChanged += new System.EventHandler(this.iti_ddxsl_ValueChanged);
+            this.multiCountInput.ValueChanged += new System.EventHandler(this.multiCountInput_ValueChanged);
             // labelX10
             this.labelX10.AutoSize = true;
             this.labelX10.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -1373,7 +1373,7 @@ namespace GALDAVEL
             this.singleScoreInput.ShowUpDown = true;
             this.singleScoreInput.Size = new System.Drawing.Size(60, 26);
             this.singleScoreInput.TabIndex = 3;
-            this.singleScoreInput.ValueChanged += new System.EventHandler(this.iti_dxfz_ValueChanged);
+            this.singleScoreInput.ValueChanged += new System.EventHandler(this.singleScoreInput_ValueChanged);
             // labelX2
             this.labelX2.AutoSize = true;
             this.labelX2.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
@@ -1393,7 +1393,7 @@ namespace GALDAVEL
             this.singleCountInput.ShowUpDown = true;
             this.singleCountInput.Size = new System.Drawing.Size(60, 26);
             this.singleCountInput.TabIndex = 1;
-            this.singleCountInput.ValueChanged += new System.EventHandler(this.iti_dxsl_ValueChanged);
+            this.singleCountInput.ValueChanged += new System.EventHandler(this.singleCountInput_ValueChanged);
             // labelX1
             this.labelX1.AutoSize = true;
             this.labelX1.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;

@@ -8,7 +8,7 @@ namespace GALDAVEL
     public partial class AutoComposeForm : Form
     {
         #region 增加分析题
-        private void iti_fxsl_ValueChanged(object sender, EventArgs e)
+        private void analysisCountInput_ValueChanged(object sender, EventArgs e)
         {
             // The text of analysisCountLabel is the upper bound. A larger count is reset to that
             // bound, and the early return skips the PassValue and summary update.
@@ -28,7 +28,7 @@ namespace GALDAVEL
             // updated.
             总分();
         }
-        private void iti_fxfz_ValueChanged(object sender, EventArgs e)
+        private void analysisScoreInput_ValueChanged(object sender, EventArgs e)
         {
             // The score is stored before the summary is rebuilt, so the product uses the new score
             // and the count already held in PassValue.

@@ -208,7 +208,7 @@ public partial class AutoComposeForm : Form
     /// rejected. An accepted count is stored, and then the type summary and the paper total are
     /// refreshed.
     /// </summary>
-    private void iti_dxsl_ValueChanged(object sender, EventArgs e)
+    private void singleCountInput_ValueChanged(object sender, EventArgs e)
     {
         // Both sides are parsed from display text. The label holds the bank count set in
         // AutoComposeForm_Shown.
@@ -242,7 +242,7 @@ public partial class AutoComposeForm : Form
     /// Handles a change to the single-choice score. Unlike the count, the score has no upper limit
     /// here. The subtotal uses the last accepted count from PassValue, not the count input.
     /// </summary>
-    private void iti_dxfz_ValueChanged(object sender, EventArgs e)
+    private void singleScoreInput_ValueChanged(object sender, EventArgs e)
     {
         PassValue.单选分值 = this.singleScoreInput.Text;
         LabelItem summaryLabel = this.labelItem1;
@@ -262,7 +262,7 @@ public partial class AutoComposeForm : Form
     /// Multiple-choice count, limited by multipleChoiceCountLabel and following the same rules as the
     /// single-choice count handler.
     /// </summary>
-    private void iti_ddxsl_ValueChanged(object sender, EventArgs e)
+    private void multiCountInput_ValueChanged(object sender, EventArgs e)
     {
         if (Convert.ToInt32(this.multiCountInput.Text) > Convert.ToInt32(this.multipleChoiceCountLabel.Text))
         {
@@ -287,7 +287,7 @@ public partial class AutoComposeForm : Form
     /// <summary>
     /// Multiple-choice score. It pairs with the stored PassValue.多选数量.
     /// </summary>
-    private void iti_ddxfz_ValueChanged(object sender, EventArgs e)
+    private void multiScoreInput_ValueChanged(object sender, EventArgs e)
     {
         PassValue.多选分值 = this.multiScoreInput.Text;
         LabelItem summaryLabel = this.labelItem2;
@@ -307,7 +307,7 @@ public partial class AutoComposeForm : Form
     /// True/false count, limited by trueFalseCountLabel. A count above the limit is clamped and is
     /// not stored.
     /// </summary>
-    private void iti_pdsl_ValueChanged(object sender, EventArgs e)
+    private void trueFalseCountInput_ValueChanged(object sender, EventArgs e)
     {
         if (Convert.ToInt32(this.trueFalseCountInput.Text) > Convert.ToInt32(this.trueFalseCountLabel.Text))
         {
@@ -332,7 +332,7 @@ public partial class AutoComposeForm : Form
     /// <summary>
     /// True/false score. It has no limit and pairs with the stored PassValue.判断数量.
     /// </summary>
-    private void iti_pdfz_ValueChanged(object sender, EventArgs e)
+    private void trueFalseScoreInput_ValueChanged(object sender, EventArgs e)
     {
         PassValue.判断分值 = this.trueFalseScoreInput.Text;
         LabelItem summaryLabel = this.labelItem3;
@@ -352,7 +352,7 @@ public partial class AutoComposeForm : Form
     /// Fill-in-the-blank count, limited by fillBlankCountLabel. A count above the limit is clamped
     /// and is not stored.
     /// </summary>
-    private void iti_tksl_ValueChanged(object sender, EventArgs e)
+    private void fillBlankCountInput_ValueChanged(object sender, EventArgs e)
     {
         if (Convert.ToInt32(this.fillBlankCountInput.Text) > Convert.ToInt32(this.fillBlankCountLabel.Text))
         {
@@ -377,7 +377,7 @@ public partial class AutoComposeForm : Form
     /// <summary>
     /// Fill-in-the-blank score. It has no limit and pairs with the stored PassValue.填空数量.
     /// </summary>
-    private void iti_tkfz_ValueChanged(object sender, EventArgs e)
+    private void fillBlankScoreInput_ValueChanged(object sender, EventArgs e)
     {
         PassValue.填空分值 = this.fillBlankScoreInput.Text;
         LabelItem summaryLabel = this.labelItem4;
@@ -397,7 +397,7 @@ public partial class AutoComposeForm : Form
     /// Short-answer count, limited by shortAnswerCountLabel. A count above the limit is clamped and
     /// is not stored.
     /// </summary>
-    private void iti_jdsl_ValueChanged(object sender, EventArgs e)
+    private void shortAnswerCountInput_ValueChanged(object sender, EventArgs e)
     {
         if (Convert.ToInt32(this.shortAnswerCountInput.Text) > Convert.ToInt32(this.shortAnswerCountLabel.Text))
         {
@@ -422,7 +422,7 @@ public partial class AutoComposeForm : Form
     /// <summary>
     /// Short-answer score. It has no limit and pairs with the stored PassValue.简答数量.
     /// </summary>
-    private void iti_jdfz_ValueChanged(object sender, EventArgs e)
+    private void shortAnswerScoreInput_ValueChanged(object sender, EventArgs e)
     {
         PassValue.简答分值 = this.shortAnswerScoreInput.Text;
         LabelItem summaryLabel = this.labelItem5;
@@ -442,7 +442,7 @@ public partial class AutoComposeForm : Form
     /// Question-and-answer count, limited by questionAnswerCountLabel. A count above the limit is
     /// clamped and is not stored.
     /// </summary>
-    private void iti_wdsl_ValueChanged(object sender, EventArgs e)
+    private void questionAnswerCountInput_ValueChanged(object sender, EventArgs e)
     {
         if (Convert.ToInt32(this.questionAnswerCountInput.Text) > Convert.ToInt32(this.questionAnswerCountLabel.Text))
         {
@@ -467,7 +467,7 @@ public partial class AutoComposeForm : Form
     /// <summary>
     /// Question-and-answer score. It has no limit and pairs with the stored PassValue.问答数量.
     /// </summary>
-    private void iti_wdfz_ValueChanged(object sender, EventArgs e)
+    private void questionAnswerScoreInput_ValueChanged(object sender, EventArgs e)
     {
         PassValue.问答分值 = this.questionAnswerScoreInput.Text;
         LabelItem summaryLabel = this.labelItem6;
@@ -487,7 +487,7 @@ public partial class AutoComposeForm : Form
     /// Discussion count, limited by discussionCountLabel. A count above the limit is clamped and is
     /// not stored.
     /// </summary>
-    private void iti_lssl_ValueChanged(object sender, EventArgs e)
+    private void discussionCountInput_ValueChanged(object sender, EventArgs e)
     {
         if (Convert.ToInt32(this.discussionCountInput.Text) > Convert.ToInt32(this.discussionCountLabel.Text))
         {
@@ -512,7 +512,7 @@ public partial class AutoComposeForm : Form
     /// <summary>
     /// Discussion score. It has no limit and pairs with the stored PassValue.论述数量.
     /// </summary>
-    private void iti_lsfz_ValueChanged(object sender, EventArgs e)
+    private void discussionScoreInput_ValueChanged(object sender, EventArgs e)
     {
         PassValue.论述分值 = this.discussionScoreInput.Text;
         LabelItem summaryLabel = this.labelItem7;
@@ -532,7 +532,7 @@ public partial class AutoComposeForm : Form
     /// Calculation count, limited by calculationCountLabel. A count above the limit is clamped and
     /// is not stored.
     /// </summary>
-    private void iti_jssl_ValueChanged(object sender, EventArgs e)
+    private void calculationCountInput_ValueChanged(object sender, EventArgs e)
     {
         if (Convert.ToInt32(this.calculationCountInput.Text) > Convert.ToInt32(this.calculationCountLabel.Text))
         {
@@ -557,7 +557,7 @@ public partial class AutoComposeForm : Form
     /// <summary>
     /// Calculation score. It has no limit and pairs with the stored PassValue.计算数量.
     /// </summary>
-    private void iti_jsfz_ValueChanged(object sender, EventArgs e)
+    private void calculationScoreInput_ValueChanged(object sender, EventArgs e)
     {
         PassValue.计算分值 = this.calculationScoreInput.Text;
         LabelItem summaryLabel = this.labelItem8;

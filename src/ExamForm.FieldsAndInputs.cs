@@ -320,7 +320,7 @@ namespace GALDAVEL
 			int num = System.Convert.ToInt32(this.lbl_dxzf.Text) + System.Convert.ToInt32(this.lbl_ddxzf.Text) + System.Convert.ToInt32(this.lbl_pdzf.Text) + System.Convert.ToInt32(this.lbl_tkzf.Text) + System.Convert.ToInt32(this.lbl_jdzf.Text) + System.Convert.ToInt32(this.lbl_wdzf.Text) + System.Convert.ToInt32(this.lbl_lszf.Text) + System.Convert.ToInt32(this.lbl_jszf.Text) + System.Convert.ToInt32(this.lbl_fxzf.Text);
 			this.txt_zf.Text = num.ToString();
 		}
-		private void iti_dxsl_ValueChanged(object sender, EventArgs e)
+		private void SingleChoiceCount_ValueChanged(object sender, EventArgs e)
 		{
 			// The count may not exceed the size of this type's bank, which is read back from the
 			// bank label's text. That text must therefore be numeric.
@@ -340,7 +340,7 @@ namespace GALDAVEL
 			// The count is handed on as text, not as a number.
 			PassValue.单选数量 = this.SingleChoiceCount.Text;
 		}
-		private void iti_dxfz_ValueChanged(object sender, EventArgs e)
+		private void SingleChoiceScore_ValueChanged(object sender, EventArgs e)
 		{
 			// A score change needs no bank check, since it does not change how many questions are
 			// drawn. It only recomputes the subtotal and the total.
@@ -348,7 +348,7 @@ namespace GALDAVEL
 			this.总分();
 			PassValue.单选分值 = this.SingleChoiceScore.Text;
 		}
-		private void iti_ddxsl_ValueChanged(object sender, EventArgs e)
+		private void MultipleChoiceCount_ValueChanged(object sender, EventArgs e)
 		{
 			if (System.Convert.ToInt32(this.MultipleChoiceCount.Text) > System.Convert.ToInt32(this.MultipleChoiceBankLabel.Text))
 			{
@@ -360,13 +360,13 @@ namespace GALDAVEL
 			this.总分();
 			PassValue.多选数量 = this.MultipleChoiceCount.Text;
 		}
-		private void iti_ddxfz_ValueChanged(object sender, EventArgs e)
+		private void MultipleChoiceScore_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_ddxzf.Text = (System.Convert.ToInt32(this.MultipleChoiceCount.Text) * System.Convert.ToInt32(this.MultipleChoiceScore.Text)).ToString();
 			this.总分();
 			PassValue.多选分值 = this.MultipleChoiceScore.Text;
 		}
-		private void iti_pdsl_ValueChanged(object sender, EventArgs e)
+		private void TrueFalseCount_ValueChanged(object sender, EventArgs e)
 		{
 			if (System.Convert.ToInt32(this.TrueFalseCount.Text) > System.Convert.ToInt32(this.TrueFalseBankLabel.Text))
 			{
@@ -378,13 +378,13 @@ namespace GALDAVEL
 			this.总分();
 			PassValue.判断数量 = this.TrueFalseCount.Text;
 		}
-		private void iti_pdfz_ValueChanged(object sender, EventArgs e)
+		private void TrueFalseScore_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_pdzf.Text = (System.Convert.ToInt32(this.TrueFalseCount.Text) * System.Convert.ToInt32(this.TrueFalseScore.Text)).ToString();
 			this.总分();
 			PassValue.判断分值 = this.TrueFalseScore.Text;
 		}
-		private void iti_tksl_ValueChanged(object sender, EventArgs e)
+		private void FillBlankCount_ValueChanged(object sender, EventArgs e)
 		{
 			if (System.Convert.ToInt32(this.FillBlankCount.Text) > System.Convert.ToInt32(this.FillBlankBankLabel.Text))
 			{
@@ -396,13 +396,13 @@ namespace GALDAVEL
 			this.总分();
 			PassValue.填空数量 = this.FillBlankCount.Text;
 		}
-		private void iti_tkfz_ValueChanged(object sender, EventArgs e)
+		private void FillBlankScore_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_tkzf.Text = (System.Convert.ToInt32(this.FillBlankCount.Text) * System.Convert.ToInt32(this.FillBlankScore.Text)).ToString();
 			this.总分();
 			PassValue.填空分值 = this.FillBlankScore.Text;
 		}
-		private void iti_jdsl_ValueChanged(object sender, EventArgs e)
+		private void ShortAnswerCount_ValueChanged(object sender, EventArgs e)
 		{
 			if (System.Convert.ToInt32(this.ShortAnswerCount.Text) > System.Convert.ToInt32(this.ShortAnswerBankLabel.Text))
 			{
@@ -414,13 +414,13 @@ namespace GALDAVEL
 			this.总分();
 			PassValue.简答数量 = this.ShortAnswerCount.Text;
 		}
-		private void iti_jdfz_ValueChanged(object sender, EventArgs e)
+		private void ShortAnswerScore_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_jdzf.Text = (System.Convert.ToInt32(this.ShortAnswerCount.Text) * System.Convert.ToInt32(this.ShortAnswerScore.Text)).ToString();
 			this.总分();
 			PassValue.简答分值 = this.ShortAnswerScore.Text;
 		}
-		private void iti_wdsl_ValueChanged(object sender, EventArgs e)
+		private void QuestionAnswerCount_ValueChanged(object sender, EventArgs e)
 		{
 			if (System.Convert.ToInt32(this.QuestionAnswerCount.Text) > System.Convert.ToInt32(this.QuestionAnswerBankLabel.Text))
 			{
@@ -432,13 +432,13 @@ namespace GALDAVEL
 			this.总分();
 			PassValue.问答数量 = this.QuestionAnswerCount.Text;
 		}
-		private void iti_wdfz_ValueChanged(object sender, EventArgs e)
+		private void QuestionAnswerScore_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_wdzf.Text = (System.Convert.ToInt32(this.QuestionAnswerCount.Text) * System.Convert.ToInt32(this.QuestionAnswerScore.Text)).ToString();
 			this.总分();
 			PassValue.问答分值 = this.QuestionAnswerScore.Text;
 		}
-		private void iti_lssl_ValueChanged(object sender, EventArgs e)
+		private void DiscussionCount_ValueChanged(object sender, EventArgs e)
 		{
 			if (System.Convert.ToInt32(this.DiscussionCount.Text) > System.Convert.ToInt32(this.DiscussionBankLabel.Text))
 			{
@@ -450,13 +450,13 @@ namespace GALDAVEL
 			this.总分();
 			PassValue.论述数量 = this.DiscussionCount.Text;
 		}
-		private void iti_lsfz_ValueChanged(object sender, EventArgs e)
+		private void DiscussionScore_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_lszf.Text = (System.Convert.ToInt32(this.DiscussionCount.Text) * System.Convert.ToInt32(this.DiscussionScore.Text)).ToString();
 			this.总分();
 			PassValue.论述分值 = this.DiscussionScore.Text;
 		}
-		private void iti_jssl_ValueChanged(object sender, EventArgs e)
+		private void CalculationCount_ValueChanged(object sender, EventArgs e)
 		{
 			if (System.Convert.ToInt32(this.CalculationCount.Text) > System.Convert.ToInt32(this.CalculationBankLabel.Text))
 			{
@@ -468,13 +468,13 @@ namespace GALDAVEL
 			this.总分();
 			PassValue.计算数量 = this.CalculationCount.Text;
 		}
-		private void iti_jsfz_ValueChanged(object sender, EventArgs e)
+		private void CalculationScore_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_jszf.Text = (System.Convert.ToInt32(this.CalculationCount.Text) * System.Convert.ToInt32(this.CalculationScore.Text)).ToString();
 			this.总分();
 			PassValue.计算分值 = this.CalculationScore.Text;
 		}
-		private void iti_fxsl_ValueChanged(object sender, EventArgs e)
+		private void AnalysisCount_ValueChanged(object sender, EventArgs e)
 		{
 			if (System.Convert.ToInt32(this.AnalysisCount.Text) > System.Convert.ToInt32(this.AnalysisBankLabel.Text))
 			{
@@ -486,7 +486,7 @@ namespace GALDAVEL
 			this.总分();
 			PassValue.分析数量 = this.AnalysisCount.Text;
 		}
-		private void iti_fxfz_ValueChanged(object sender, EventArgs e)
+		private void AnalysisScore_ValueChanged(object sender, EventArgs e)
 		{
 			this.lbl_fxzf.Text = (System.Convert.ToInt32(this.AnalysisCount.Text) * System.Convert.ToInt32(this.AnalysisScore.Text)).ToString();
 			this.总分();
