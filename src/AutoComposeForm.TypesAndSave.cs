@@ -583,8 +583,8 @@ namespace GALDAVEL
 
             // Stored as text, like the other PassValue fields.
             PassValue.题目数量 = sumx.ToString();
-            PassValue.时长 = txt_time.Text.ToString();
-            PassValue.总分 = txt_zf.Text.ToString();
+            PassValue.时长 = txt_time.Text;
+            PassValue.总分 = txt_zf.Text;
 
             // The summary row is written after every question row. Per-type counts and scores come
             // from the PassValue fields set by the input handlers, not from the inputs themselves.

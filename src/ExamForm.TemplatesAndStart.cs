@@ -140,7 +140,7 @@ namespace GALDAVEL
 
         private void txt_time_TextChanged(object sender, EventArgs e)
         {
-            PassValue.时长 = txt_time.Text.ToString();
+            PassValue.时长 = txt_time.Text;
         }
 
         /// <summary>

@@ -305,8 +305,8 @@ public partial class ExamForm : Form
         // the loops above have run.
         int k = Convert.ToInt32(SingleChoiceCount.Text) + Convert.ToInt32(MultipleChoiceCount.Text) + Convert.ToInt32(TrueFalseCount.Text) + Convert.ToInt32(FillBlankCount.Text) + Convert.ToInt32(ShortAnswerCount.Text) + Convert.ToInt32(QuestionAnswerCount.Text) + Convert.ToInt32(DiscussionCount.Text) + Convert.ToInt32(CalculationCount.Text) + Convert.ToInt32(AnalysisCount.Text);
         PassValue.题目数量 = k.ToString();
-        PassValue.时长 = this.txt_time.Text.ToString();
-        PassValue.总分 = this.txt_zf.Text.ToString();
+        PassValue.时长 = this.txt_time.Text;
+        PassValue.总分 = this.txt_zf.Text;
 
         // The exam name, duration, total score and the per-type counts and scores all come from
         // the boxes, the same counts the draw above used.

@@ -572,7 +572,7 @@ namespace GALDAVEL
                     // Single quotes are doubled so the keyword stays inside the LIKE literal. %
                     // and _ typed by the user still act as wildcards. An empty keyword matches
                     // every question whose 内容 is not NULL.
-                    DataTable datatable_tiku = dbtk.GetDataTable("SELECT * FROM 题目 WHERE 序号=" + datatable_lianxi.Rows[i - 1]["题目序号"] + " and 内容 like '%"+ txt_search.Text.ToString().Replace("'", "''")+ "%'");
+                    DataTable datatable_tiku = dbtk.GetDataTable("SELECT * FROM 题目 WHERE 序号=" + datatable_lianxi.Rows[i - 1]["题目序号"] + " and 内容 like '%"+ txt_search.Text.Replace("'", "''")+ "%'");
                     if (datatable_tiku.Rows.Count != 0)
                     {
                         ListViewItem item = new ListViewItem();

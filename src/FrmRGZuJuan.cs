@@ -454,8 +454,8 @@ namespace GALDAVEL
 			{
 				return;
 			}
-			int num = Convert.ToInt32(SingleChoiceCount) * Convert.ToInt32(((Control)txt_dx).Text) + Convert.ToInt32(MultipleChoiceCount) * Convert.ToInt32(((Control)txt_ddx).Text) + Convert.ToInt32(TrueFalseCount) * Convert.ToInt32(((Control)txt_pd).Text) + Convert.ToInt32(FillBlankCount) * Convert.ToInt32(((Control)txt_tk).Text) + Convert.ToInt32(ShortAnswerCount) * Convert.ToInt32(((Control)txt_jd).Text) + Convert.ToInt32(QuestionAnswerCount) * Convert.ToInt32(((Control)txt_wd).Text) + Convert.ToInt32(DiscussionCount) * Convert.ToInt32(((Control)txt_ls).Text) + Convert.ToInt32(CalculationCount) * Convert.ToInt32(((Control)txt_js).Text) + Convert.ToInt32(AnalysisCount) * Convert.ToInt32(((Control)txt_fx).Text);
-			((Control)txt_zf).Text = num.ToString();
+			int num = Convert.ToInt32(SingleChoiceCount) * Convert.ToInt32(txt_dx.Text) + Convert.ToInt32(MultipleChoiceCount) * Convert.ToInt32(txt_ddx.Text) + Convert.ToInt32(TrueFalseCount) * Convert.ToInt32(txt_pd.Text) + Convert.ToInt32(FillBlankCount) * Convert.ToInt32(txt_tk.Text) + Convert.ToInt32(ShortAnswerCount) * Convert.ToInt32(txt_jd.Text) + Convert.ToInt32(QuestionAnswerCount) * Convert.ToInt32(txt_wd.Text) + Convert.ToInt32(DiscussionCount) * Convert.ToInt32(txt_ls.Text) + Convert.ToInt32(CalculationCount) * Convert.ToInt32(txt_js.Text) + Convert.ToInt32(AnalysisCount) * Convert.ToInt32(txt_fx.Text);
+			txt_zf.Text = num.ToString();
 		}
 
 		/// <summary>
@@ -466,8 +466,8 @@ namespace GALDAVEL
 		{
 			if (PassValue.注册版 == "0")
 			{
-				((Control)btn_bc).Enabled = false;
-				((Control)btn_dc).Enabled = false;
+				btn_bc.Enabled = false;
+				btn_dc.Enabled = false;
 			}
 			((BaseItem)labelItem1).Text = "单选题：  0 题，每题 0 分，共 0 分";
 			((BaseItem)labelItem2).Text = "多选题：  0 题，每题 0 分，共 0 分";
@@ -498,7 +498,7 @@ namespace GALDAVEL
 			// The count field must be stored before 总分 runs, because 总分 reads it rather than the
 			// list.
 			总分();
-			((Control)rtb_dx).Text = "";
+			rtb_dx.Text = "";
 			// Ticked 序号 values are joined with a trailing comma. For example, ticking 3, 7 and 12
 			// gives "3,7,12,".
 			for (int i = 0; i < ((ListView)listViewEx1).CheckedItems.Count; i++)
@@ -511,7 +511,7 @@ namespace GALDAVEL
 			}
 			// With the score box empty, the count, total and ticked list above are still updated;
 			// only the summary line, which needs the score, waits for it.
-			if (((Control)txt_dx).Text == "")
+			if (txt_dx.Text == "")
 			{
 				MessageBox.Show("请填写单选分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -520,9 +520,9 @@ namespace GALDAVEL
 			// The summary line reads count, score and subtotal. For example, 5 ticked at 2 points
 			// gives "单选题：  5 题，每题 2 分，共 10 分".
 			string[] array = new string[7] { "单选题：  ", SingleChoiceCount, " 题，每题 ", null, null, null, null };
-			array[3] = ((Control)txt_dx).Text;
+			array[3] = txt_dx.Text;
 			array[4] = " 分，共 ";
-			count = Convert.ToInt32(SingleChoiceCount) * Convert.ToInt32(((Control)txt_dx).Text);
+			count = Convert.ToInt32(SingleChoiceCount) * Convert.ToInt32(txt_dx.Text);
 			array[5] = count.ToString();
 			array[6] = " 分";
 			((BaseItem)obj2).Text = string.Concat(array);
@@ -558,17 +558,17 @@ namespace GALDAVEL
 		{
 			// Clearing the box, for example by backspacing the last digit, raises this prompt. In
 			// that case labelItem1 and the total keep their last values.
-			if (((Control)txt_dx).Text == "")
+			if (txt_dx.Text == "")
 			{
 				MessageBox.Show("请填写单选分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			LabelItem obj = labelItem1;
 			string[] array = new string[7] { "单选题：  ", SingleChoiceCount, " 题，每题 ", null, null, null, null };
-			array[3] = ((Control)txt_dx).Text;
+			array[3] = txt_dx.Text;
 			array[4] = " 分，共 ";
 			// With nothing ticked the count is "0", so the subtotal shows 0.
-			int count = Convert.ToInt32(SingleChoiceCount) * Convert.ToInt32(((Control)txt_dx).Text);
+			int count = Convert.ToInt32(SingleChoiceCount) * Convert.ToInt32(txt_dx.Text);
 			array[5] = count.ToString();
 			array[6] = " 分";
 			((BaseItem)obj).Text = string.Concat(array);
@@ -585,7 +585,7 @@ namespace GALDAVEL
 			int count = ((ListView)listViewEx2).CheckedItems.Count;
 			frmRGZuJuan.MultipleChoiceCount = count.ToString();
 			总分();
-			((Control)rtb_ddx).Text = "";
+			rtb_ddx.Text = "";
 			for (int i = 0; i < ((ListView)listViewEx2).CheckedItems.Count; i++)
 			{
 				if (((ListView)listViewEx2).CheckedItems[i].Checked)
@@ -596,16 +596,16 @@ namespace GALDAVEL
 			}
 			// With the score box empty, the count, total and ticked list above are still updated;
 			// only the summary line, which needs the score, waits for it.
-			if (((Control)txt_ddx).Text == "")
+			if (txt_ddx.Text == "")
 			{
 				MessageBox.Show("请填写多选分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			LabelItem obj2 = labelItem2;
 			string[] array = new string[7] { "多选题：  ", MultipleChoiceCount, " 题，每题 ", null, null, null, null };
-			array[3] = ((Control)txt_ddx).Text;
+			array[3] = txt_ddx.Text;
 			array[4] = " 分，共 ";
-			count = Convert.ToInt32(MultipleChoiceCount) * Convert.ToInt32(((Control)txt_ddx).Text);
+			count = Convert.ToInt32(MultipleChoiceCount) * Convert.ToInt32(txt_ddx.Text);
 			array[5] = count.ToString();
 			array[6] = " 分";
 			((BaseItem)obj2).Text = string.Concat(array);
@@ -617,16 +617,16 @@ namespace GALDAVEL
 		/// </summary>
 		private void txt_ddx_TextChanged(object sender, EventArgs e)
 		{
-			if (((Control)txt_ddx).Text == "")
+			if (txt_ddx.Text == "")
 			{
 				MessageBox.Show("请填写多选分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			LabelItem obj = labelItem2;
 			string[] array = new string[7] { "多选题：  ", MultipleChoiceCount, " 题，每题 ", null, null, null, null };
-			array[3] = ((Control)txt_ddx).Text;
+			array[3] = txt_ddx.Text;
 			array[4] = " 分，共 ";
-			int count = Convert.ToInt32(MultipleChoiceCount) * Convert.ToInt32(((Control)txt_ddx).Text);
+			int count = Convert.ToInt32(MultipleChoiceCount) * Convert.ToInt32(txt_ddx.Text);
 			array[5] = count.ToString();
 			array[6] = " 分";
 			((BaseItem)obj).Text = string.Concat(array);
@@ -660,7 +660,7 @@ namespace GALDAVEL
 			int count = ((ListView)listViewEx3).CheckedItems.Count;
 			frmRGZuJuan.TrueFalseCount = count.ToString();
 			总分();
-			((Control)rtb_pd).Text = "";
+			rtb_pd.Text = "";
 			for (int i = 0; i < ((ListView)listViewEx3).CheckedItems.Count; i++)
 			{
 				if (((ListView)listViewEx3).CheckedItems[i].Checked)
@@ -671,16 +671,16 @@ namespace GALDAVEL
 			}
 			// With the score box empty, the count, total and ticked list above are still updated;
 			// only the summary line, which needs the score, waits for it.
-			if (((Control)txt_pd).Text == "")
+			if (txt_pd.Text == "")
 			{
 				MessageBox.Show("请填写判断分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			LabelItem obj2 = labelItem3;
 			string[] array = new string[7] { "判断题：  ", TrueFalseCount, " 题，每题 ", null, null, null, null };
-			array[3] = ((Control)txt_pd).Text;
+			array[3] = txt_pd.Text;
 			array[4] = " 分，共 ";
-			count = Convert.ToInt32(TrueFalseCount) * Convert.ToInt32(((Control)txt_pd).Text);
+			count = Convert.ToInt32(TrueFalseCount) * Convert.ToInt32(txt_pd.Text);
 			array[5] = count.ToString();
 			array[6] = " 分";
 			((BaseItem)obj2).Text = string.Concat(array);
@@ -692,16 +692,16 @@ namespace GALDAVEL
 		/// </summary>
 		private void txt_pd_TextChanged(object sender, EventArgs e)
 		{
-			if (((Control)txt_pd).Text == "")
+			if (txt_pd.Text == "")
 			{
 				MessageBox.Show("请填写判断分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			LabelItem obj = labelItem3;
 			string[] array = new string[7] { "判断题：  ", TrueFalseCount, " 题，每题 ", null, null, null, null };
-			array[3] = ((Control)txt_pd).Text;
+			array[3] = txt_pd.Text;
 			array[4] = " 分，共 ";
-			int count = Convert.ToInt32(TrueFalseCount) * Convert.ToInt32(((Control)txt_pd).Text);
+			int count = Convert.ToInt32(TrueFalseCount) * Convert.ToInt32(txt_pd.Text);
 			array[5] = count.ToString();
 			array[6] = " 分";
 			((BaseItem)obj).Text = string.Concat(array);
@@ -735,7 +735,7 @@ namespace GALDAVEL
 			int count = ((ListView)listViewEx4).CheckedItems.Count;
 			frmRGZuJuan.FillBlankCount = count.ToString();
 			总分();
-			((Control)rtb_tk).Text = "";
+			rtb_tk.Text = "";
 			for (int i = 0; i < ((ListView)listViewEx4).CheckedItems.Count; i++)
 			{
 				if (((ListView)listViewEx4).CheckedItems[i].Checked)
@@ -746,16 +746,16 @@ namespace GALDAVEL
 			}
 			// With the score box empty, the count, total and ticked list above are still updated;
 			// only the summary line, which needs the score, waits for it.
-			if (((Control)txt_tk).Text == "")
+			if (txt_tk.Text == "")
 			{
 				MessageBox.Show("请填写填空分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			LabelItem obj2 = labelItem4;
 			string[] array = new string[7] { "填空题：  ", FillBlankCount, " 题，每题 ", null, null, null, null };
-			array[3] = ((Control)txt_tk).Text;
+			array[3] = txt_tk.Text;
 			array[4] = " 分，共 ";
-			count = Convert.ToInt32(FillBlankCount) * Convert.ToInt32(((Control)txt_tk).Text);
+			count = Convert.ToInt32(FillBlankCount) * Convert.ToInt32(txt_tk.Text);
 			array[5] = count.ToString();
 			array[6] = " 分";
 			((BaseItem)obj2).Text = string.Concat(array);
@@ -767,16 +767,16 @@ namespace GALDAVEL
 		/// </summary>
 		private void txt_tk_TextChanged(object sender, EventArgs e)
 		{
-			if (((Control)txt_tk).Text == "")
+			if (txt_tk.Text == "")
 			{
 				MessageBox.Show("请填写填空分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			LabelItem obj = labelItem4;
 			string[] array = new string[7] { "填空题：  ", FillBlankCount, " 题，每题 ", null, null, null, null };
-			array[3] = ((Control)txt_tk).Text;
+			array[3] = txt_tk.Text;
 			array[4] = " 分，共 ";
-			int count = Convert.ToInt32(FillBlankCount) * Convert.ToInt32(((Control)txt_tk).Text);
+			int count = Convert.ToInt32(FillBlankCount) * Convert.ToInt32(txt_tk.Text);
 			array[5] = count.ToString();
 			array[6] = " 分";
 			((BaseItem)obj).Text = string.Concat(array);

@@ -410,7 +410,7 @@ namespace GALDAVEL
             PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss");
             // These PassValue fields are set before the count check below, so they keep the new
             // values even when the request is rejected.
-            PassValue.练习单选数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习单选数量 = comboBoxEx1.Text;
             PassValue.练习多选数量 = "0";
             PassValue.练习判断数量 = "0";
             PassValue.练习填空数量 = "0";
@@ -419,7 +419,7 @@ namespace GALDAVEL
             PassValue.练习论述数量 = "0";
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = "0";
-            PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习题目数量 = comboBoxEx1.Text;
             // Sized from the count taken when the form was first shown. SeparationSubjectType
             // needs at least as many rows as there are type "1" entries in data.
             arr_1 = new string[FrmZXLianXi.SingleChoiceCount, 3];
@@ -431,7 +431,7 @@ namespace GALDAVEL
             // reads rows 0 to request-1. Example: with 120 single-choice questions, a request of
             // 50 saves rows 0..49 of the shuffled array. A request of 150 shows the message and
             // writes nothing. A request of 0 passes and saves a set with no question rows.
-            if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.SingleChoiceCount))
+            if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.SingleChoiceCount)
             {
                 RandomSort(arr_1);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
@@ -456,7 +456,7 @@ namespace GALDAVEL
                 "values('" +
                 PassValue.练习名称 + "','" +
                 EscapeSql(PassValue.题库) + "','" +
-                System.DateTime.Now.ToLongDateString().ToString() + "','" +
+                System.DateTime.Now.ToLongDateString() + "','" +
                 PassValue.练习题目数量 + "','" +
                 PassValue.练习单选数量 + "','" +
                 PassValue.练习多选数量 + "','" +
@@ -494,7 +494,7 @@ namespace GALDAVEL
             }
             PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss");
             PassValue.练习单选数量 = "0";
-            PassValue.练习多选数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习多选数量 = comboBoxEx1.Text;
             PassValue.练习判断数量 = "0";
             PassValue.练习填空数量 = "0";
             PassValue.练习简答数量 = "0";
@@ -502,14 +502,14 @@ namespace GALDAVEL
             PassValue.练习论述数量 = "0";
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = "0";
-            PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习题目数量 = comboBoxEx1.Text;
             arr_2 = new string[FrmZXLianXi.MultipleChoiceCount, 3];
             SeparationSubjectType(data, arr_2, "2");
             string sqlString;
 
             // The request must not exceed MultipleChoiceCount, the length of arr_2, because the
             // loop reads rows 0 to request-1.
-            if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.MultipleChoiceCount))
+            if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.MultipleChoiceCount)
             {
                 RandomSort(arr_2);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
@@ -531,7 +531,7 @@ namespace GALDAVEL
                 "values('" +
                 PassValue.练习名称 + "','" +
                 EscapeSql(PassValue.题库) + "','" +
-                System.DateTime.Now.ToLongDateString().ToString() + "','" +
+                System.DateTime.Now.ToLongDateString() + "','" +
                 PassValue.练习题目数量 + "','" +
                 PassValue.练习单选数量 + "','" +
                 PassValue.练习多选数量 + "','" +
@@ -568,20 +568,20 @@ namespace GALDAVEL
             PassValue.练习名称 = BT + System.DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss");
             PassValue.练习单选数量 = "0";
             PassValue.练习多选数量 = "0";
-            PassValue.练习判断数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习判断数量 = comboBoxEx1.Text;
             PassValue.练习填空数量 = "0";
             PassValue.练习简答数量 = "0";
             PassValue.练习问答数量 = "0";
             PassValue.练习论述数量 = "0";
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = "0";
-            PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习题目数量 = comboBoxEx1.Text;
             arr_3 = new string[FrmZXLianXi.TrueFalseCount, 3];
             SeparationSubjectType(data, arr_3, "3");
             string sqlString;
 
             // The request must not exceed TrueFalseCount, the length of arr_3.
-            if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.TrueFalseCount))
+            if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.TrueFalseCount)
             {
                 RandomSort(arr_3);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
@@ -603,7 +603,7 @@ namespace GALDAVEL
                 "values('" +
                 PassValue.练习名称 + "','" +
                 EscapeSql(PassValue.题库) + "','" +
-                System.DateTime.Now.ToLongDateString().ToString() + "','" +
+                System.DateTime.Now.ToLongDateString() + "','" +
                 PassValue.练习题目数量 + "','" +
                 PassValue.练习单选数量 + "','" +
                 PassValue.练习多选数量 + "','" +
@@ -641,19 +641,19 @@ namespace GALDAVEL
             PassValue.练习单选数量 = "0";
             PassValue.练习多选数量 = "0";
             PassValue.练习判断数量 = "0";
-            PassValue.练习填空数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习填空数量 = comboBoxEx1.Text;
             PassValue.练习简答数量 = "0";
             PassValue.练习问答数量 = "0";
             PassValue.练习论述数量 = "0";
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = "0";
-            PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习题目数量 = comboBoxEx1.Text;
             arr_4 = new string[FrmZXLianXi.FillBlankCount, 3];
             SeparationSubjectType(data, arr_4, "4");
             string sqlString;
 
             // The request must not exceed FillBlankCount, the length of arr_4.
-            if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.FillBlankCount))
+            if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.FillBlankCount)
             {
                 RandomSort(arr_4);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
@@ -675,7 +675,7 @@ namespace GALDAVEL
                 "values('" +
                 PassValue.练习名称 + "','" +
                 EscapeSql(PassValue.题库) + "','" +
-                System.DateTime.Now.ToLongDateString().ToString() + "','" +
+                System.DateTime.Now.ToLongDateString() + "','" +
                 PassValue.练习题目数量 + "','" +
                 PassValue.练习单选数量 + "','" +
                 PassValue.练习多选数量 + "','" +
@@ -714,18 +714,18 @@ namespace GALDAVEL
             PassValue.练习多选数量 = "0";
             PassValue.练习判断数量 = "0";
             PassValue.练习填空数量 = "0";
-            PassValue.练习简答数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习简答数量 = comboBoxEx1.Text;
             PassValue.练习问答数量 = "0";
             PassValue.练习论述数量 = "0";
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = "0";
-            PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习题目数量 = comboBoxEx1.Text;
             arr_5 = new string[FrmZXLianXi.ShortAnswerCount, 3];
             SeparationSubjectType(data, arr_5, "5");
             string sqlString;
 
             // The request must not exceed ShortAnswerCount, the length of arr_5.
-            if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.ShortAnswerCount))
+            if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.ShortAnswerCount)
             {
                 RandomSort(arr_5);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
@@ -747,7 +747,7 @@ namespace GALDAVEL
                 "values('" +
                 PassValue.练习名称 + "','" +
                 EscapeSql(PassValue.题库) + "','" +
-                System.DateTime.Now.ToLongDateString().ToString() + "','" +
+                System.DateTime.Now.ToLongDateString() + "','" +
                 PassValue.练习题目数量 + "','" +
                 PassValue.练习单选数量 + "','" +
                 PassValue.练习多选数量 + "','" +
@@ -787,17 +787,17 @@ namespace GALDAVEL
             PassValue.练习判断数量 = "0";
             PassValue.练习填空数量 = "0";
             PassValue.练习简答数量 = "0";
-            PassValue.练习问答数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习问答数量 = comboBoxEx1.Text;
             PassValue.练习论述数量 = "0";
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = "0";
-            PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习题目数量 = comboBoxEx1.Text;
             arr_6 = new string[FrmZXLianXi.QuestionAnswerCount, 3];
             SeparationSubjectType(data, arr_6, "6");
             string sqlString;
 
             // The request must not exceed QuestionAnswerCount, the length of arr_6.
-            if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.QuestionAnswerCount))
+            if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.QuestionAnswerCount)
             {
                 RandomSort(arr_6);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
@@ -819,7 +819,7 @@ namespace GALDAVEL
                 "values('" +
                 PassValue.练习名称 + "','" +
                 EscapeSql(PassValue.题库) + "','" +
-                System.DateTime.Now.ToLongDateString().ToString() + "','" +
+                System.DateTime.Now.ToLongDateString() + "','" +
                 PassValue.练习题目数量 + "','" +
                 PassValue.练习单选数量 + "','" +
                 PassValue.练习多选数量 + "','" +
@@ -860,16 +860,16 @@ namespace GALDAVEL
             PassValue.练习填空数量 = "0";
             PassValue.练习简答数量 = "0";
             PassValue.练习问答数量 = "0";
-            PassValue.练习论述数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习论述数量 = comboBoxEx1.Text;
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = "0";
-            PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习题目数量 = comboBoxEx1.Text;
             arr_7 = new string[FrmZXLianXi.DiscussionCount, 3];
             SeparationSubjectType(data, arr_7, "7");
             string sqlString;
 
             // The request must not exceed DiscussionCount, the length of arr_7.
-            if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.DiscussionCount))
+            if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.DiscussionCount)
             {
                 RandomSort(arr_7);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
@@ -891,7 +891,7 @@ namespace GALDAVEL
                 "values('" +
                 PassValue.练习名称 + "','" +
                 EscapeSql(PassValue.题库) + "','" +
-                System.DateTime.Now.ToLongDateString().ToString() + "','" +
+                System.DateTime.Now.ToLongDateString() + "','" +
                 PassValue.练习题目数量 + "','" +
                 PassValue.练习单选数量 + "','" +
                 PassValue.练习多选数量 + "','" +
@@ -933,15 +933,15 @@ namespace GALDAVEL
             PassValue.练习简答数量 = "0";
             PassValue.练习问答数量 = "0";
             PassValue.练习论述数量 = "0";
-            PassValue.练习计算数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习计算数量 = comboBoxEx1.Text;
             PassValue.练习分析数量 = "0";
-            PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习题目数量 = comboBoxEx1.Text;
             arr_8 = new string[FrmZXLianXi.CalculationCount, 3];
             SeparationSubjectType(data, arr_8, "8");
             string sqlString;
 
             // The request must not exceed CalculationCount, the length of arr_8.
-            if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.CalculationCount))
+            if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.CalculationCount)
             {
                 RandomSort(arr_8);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
@@ -963,7 +963,7 @@ namespace GALDAVEL
                 "values('" +
                 PassValue.练习名称 + "','" +
                 EscapeSql(PassValue.题库) + "','" +
-                System.DateTime.Now.ToLongDateString().ToString() + "','" +
+                System.DateTime.Now.ToLongDateString() + "','" +
                 PassValue.练习题目数量 + "','" +
                 PassValue.练习单选数量 + "','" +
                 PassValue.练习多选数量 + "','" +
@@ -1006,14 +1006,14 @@ namespace GALDAVEL
             PassValue.练习问答数量 = "0";
             PassValue.练习论述数量 = "0";
             PassValue.练习计算数量 = "0";
-            PassValue.练习分析数量 = comboBoxEx1.Text.ToString();
-            PassValue.练习题目数量 = comboBoxEx1.Text.ToString();
+            PassValue.练习分析数量 = comboBoxEx1.Text;
+            PassValue.练习题目数量 = comboBoxEx1.Text;
             arr_9 = new string[FrmZXLianXi.AnalysisCount, 3];
             SeparationSubjectType(data, arr_9, "9");
             string sqlString;
 
             // The request must not exceed AnalysisCount, the length of arr_9.
-            if (Convert.ToInt32(comboBoxEx1.Text) <= Convert.ToInt32(FrmZXLianXi.AnalysisCount))
+            if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.AnalysisCount)
             {
                 RandomSort(arr_9);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
@@ -1035,7 +1035,7 @@ namespace GALDAVEL
                 "values('" +
                 PassValue.练习名称 + "','" +
                 EscapeSql(PassValue.题库) + "','" +
-                System.DateTime.Now.ToLongDateString().ToString() + "','" +
+                System.DateTime.Now.ToLongDateString() + "','" +
                 PassValue.练习题目数量 + "','" +
                 PassValue.练习单选数量 + "','" +
                 PassValue.练习多选数量 + "','" +
@@ -1387,7 +1387,7 @@ namespace GALDAVEL
                 "values('" +
                 PassValue.练习名称 + "','" +
                 EscapeSql(PassValue.题库) + "','" +
-                System.DateTime.Now.ToLongDateString().ToString() + "','" +
+                System.DateTime.Now.ToLongDateString() + "','" +
                 txt_ztl.Text + "','" +
                 this.iti_dxsl.Text + "','" +
                 this.iti_ddxsl.Text + "','" +
