@@ -416,11 +416,11 @@ namespace GALDAVEL
                 return;
             }
 
-            DataSqlLite dsa = new DataSqlLite();
+            DataSqlLite dataSqlLite = new DataSqlLite();
             // The exam name must be unique in this user's exam table. The check runs before any
             // question rows are written, so a duplicate name leaves the database untouched.
             string SqlString = "select * from " + SqlName(PassValue.用户名 + "_考试信息") + "  WHERE 考试名称='" + SqlText(txt_name.Text) + "' ";
-            DataTable dt = dsa.GetDataTable(SqlString);
+            DataTable dt = dataSqlLite.GetDataTable(SqlString);
             if (dt.Rows.Count != 0)
             {
                 MessageBox.Show("名称已被使用，请重新输入!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -440,10 +440,10 @@ namespace GALDAVEL
         {
             // The question rows below and the summary row both go under the paper's name.
             PassValue.考试名称 = txt_name.Text;
-            DataSqlLite_tiku dsa = new DataSqlLite_tiku();
+            DataSqlLite_tiku tiku = new DataSqlLite_tiku();
             // The whole question bank is loaded once. Each type is then split out in memory
             // instead of being queried separately.
-            System.Data.DataTable dt = dsa.GetDataTable("SELECT 序号,类型,答案 FROM 题目");
+            System.Data.DataTable dt = tiku.GetDataTable("SELECT 序号,类型,答案 FROM 题目");
 
             // Column 0 holds the type, column 1 the serial number and column 2 the answer. The
             // per-type arrays keep this layout, and the insert loops rely on it for 题目类型, 题目序号 and
@@ -579,10 +579,10 @@ namespace GALDAVEL
 
             // Total number of questions across all nine types. For example, 10 single, 5 multiple
             // and 5 true/false with the rest at 0 gives 20.
-            int sumx = Convert.ToInt32(singleCountInput.Text) + Convert.ToInt32(multiCountInput.Text) + Convert.ToInt32(trueFalseCountInput.Text) + Convert.ToInt32(fillBlankCountInput.Text) + Convert.ToInt32(shortAnswerCountInput.Text) + Convert.ToInt32(questionAnswerCountInput.Text) + Convert.ToInt32(discussionCountInput.Text) + Convert.ToInt32(calculationCountInput.Text) + Convert.ToInt32(analysisCountInput.Text);
+            int questionCount = Convert.ToInt32(singleCountInput.Text) + Convert.ToInt32(multiCountInput.Text) + Convert.ToInt32(trueFalseCountInput.Text) + Convert.ToInt32(fillBlankCountInput.Text) + Convert.ToInt32(shortAnswerCountInput.Text) + Convert.ToInt32(questionAnswerCountInput.Text) + Convert.ToInt32(discussionCountInput.Text) + Convert.ToInt32(calculationCountInput.Text) + Convert.ToInt32(analysisCountInput.Text);
 
             // Stored as text, like the other PassValue fields.
-            PassValue.题目数量 = sumx.ToString();
+            PassValue.题目数量 = questionCount.ToString();
             PassValue.时长 = txt_time.Text;
             PassValue.总分 = txt_zf.Text;
 

@@ -48,8 +48,8 @@ public partial class ExamForm : Form
         // Every count field must parse as an integer; empty or non-numeric text throws
         // FormatException. With 20 single-choice, 10 multiple-choice, 10 true/false and the rest
         // 0, the total is 40.
-        int k = Convert.ToInt32(PassValue.单选数量) + Convert.ToInt32(PassValue.多选数量) + Convert.ToInt32(PassValue.判断数量) + Convert.ToInt32(PassValue.填空数量) + Convert.ToInt32(PassValue.简答数量) + Convert.ToInt32(PassValue.问答数量) + Convert.ToInt32(PassValue.论述数量) + Convert.ToInt32(PassValue.计算数量) + Convert.ToInt32(PassValue.分析数量);
-        PassValue.题目数量 = k.ToString();
+        int questionCount = Convert.ToInt32(PassValue.单选数量) + Convert.ToInt32(PassValue.多选数量) + Convert.ToInt32(PassValue.判断数量) + Convert.ToInt32(PassValue.填空数量) + Convert.ToInt32(PassValue.简答数量) + Convert.ToInt32(PassValue.问答数量) + Convert.ToInt32(PassValue.论述数量) + Convert.ToInt32(PassValue.计算数量) + Convert.ToInt32(PassValue.分析数量);
+        PassValue.题目数量 = questionCount.ToString();
 
         DataSqlLite_tiku ds1 = new DataSqlLite_tiku();
         // The whole bank is read once and then split by type. The column order in dz is 类型, 序号,
@@ -303,8 +303,8 @@ public partial class ExamForm : Form
         
         // The total is summed only after all inserts, so a parse failure here cannot happen once
         // the loops above have run.
-        int k = Convert.ToInt32(SingleChoiceCount.Text) + Convert.ToInt32(MultipleChoiceCount.Text) + Convert.ToInt32(TrueFalseCount.Text) + Convert.ToInt32(FillBlankCount.Text) + Convert.ToInt32(ShortAnswerCount.Text) + Convert.ToInt32(QuestionAnswerCount.Text) + Convert.ToInt32(DiscussionCount.Text) + Convert.ToInt32(CalculationCount.Text) + Convert.ToInt32(AnalysisCount.Text);
-        PassValue.题目数量 = k.ToString();
+        int questionCount = Convert.ToInt32(SingleChoiceCount.Text) + Convert.ToInt32(MultipleChoiceCount.Text) + Convert.ToInt32(TrueFalseCount.Text) + Convert.ToInt32(FillBlankCount.Text) + Convert.ToInt32(ShortAnswerCount.Text) + Convert.ToInt32(QuestionAnswerCount.Text) + Convert.ToInt32(DiscussionCount.Text) + Convert.ToInt32(CalculationCount.Text) + Convert.ToInt32(AnalysisCount.Text);
+        PassValue.题目数量 = questionCount.ToString();
         PassValue.时长 = this.txt_time.Text;
         PassValue.总分 = this.txt_zf.Text;
 

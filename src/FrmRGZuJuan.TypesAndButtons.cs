@@ -394,12 +394,12 @@ namespace GALDAVEL
                 MessageBox.Show("请填写分析分值!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            DataSqlLite sdf = new DataSqlLite();
+            DataSqlLite dataSqlLite = new DataSqlLite();
             // The table name is built from PassValue.用户名, so each user has a separate exam table.
             // Quotes in the paper name are doubled so a name such as O'Neil stays one SQL string
             // literal. Any row with the same name stops the save.
-            string cx = "select * from " + PassValue.用户名 + "_考试信息  WHERE 考试名称='" + txt_name.Text.Replace("'", "''") + "' ";
-            DataTable dt = sdf.GetDataTable(cx);
+            string sql = "select * from " + PassValue.用户名 + "_考试信息  WHERE 考试名称='" + txt_name.Text.Replace("'", "''") + "' ";
+            DataTable dt = dataSqlLite.GetDataTable(sql);
             if (dt.Rows.Count != 0)
             {
                 MessageBox.Show("名称已被使用，请重新输入!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
