@@ -11,23 +11,23 @@ namespace GALDAVEL
 	{
 		private IContainer components;
 
-		private string[,] arr_1;
+		private string[,] SingleChoiceRows;
 
-		private string[,] arr_2;
+		private string[,] MultipleChoiceRows;
 
-		private string[,] arr_3;
+		private string[,] TrueFalseRows;
 
-		private string[,] arr_4;
+		private string[,] FillBlankRows;
 
-		private string[,] arr_5;
+		private string[,] ShortAnswerRows;
 
-		private string[,] arr_6;
+		private string[,] QuestionAnswerRows;
 
-		private string[,] arr_7;
+		private string[,] DiscussionRows;
 
-		private string[,] arr_8;
+		private string[,] CalculationRows;
 
-		private string[,] arr_9;
+		private string[,] AnalysisRows;
 
 		private PanelEx panelEx0;
 

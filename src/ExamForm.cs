@@ -64,110 +64,110 @@ public partial class ExamForm : Form
             dz[i1, 2] = dt2.Rows[i1]["答案"].ToString();
         }
 
-        // Type codes "1" to "9" pair with the nine count fields in the order used below: arr_1
-        // with 单选, arr_2 with 多选, through arr_9 with 分析.
-        arr_1 = new string[BankSingleChoiceCount, 3];
-        SeparationSubjectType(dz, arr_1, "1");
-        arr_2 = new string[BankMultipleChoiceCount, 3];
-        SeparationSubjectType(dz, arr_2, "2");
-        arr_3 = new string[BankTrueFalseCount, 3];
-        SeparationSubjectType(dz, arr_3, "3");
-        arr_4 = new string[BankFillBlankCount, 3];
-        SeparationSubjectType(dz, arr_4, "4");
-        arr_5 = new string[BankShortAnswerCount, 3];
-        SeparationSubjectType(dz, arr_5, "5");
-        arr_6 = new string[BankQuestionAnswerCount, 3];
-        SeparationSubjectType(dz, arr_6, "6");
-        arr_7 = new string[BankDiscussionCount, 3];
-        SeparationSubjectType(dz, arr_7, "7");
-        arr_8 = new string[BankCalculationCount, 3];
-        SeparationSubjectType(dz, arr_8, "8");
-        arr_9 = new string[BankAnalysisCount, 3];
-        SeparationSubjectType(dz, arr_9, "9");
+        // Type codes "1" to "9" pair with the nine count fields in the order used below: SingleChoiceRows
+        // with 单选, MultipleChoiceRows with 多选, through AnalysisRows with 分析.
+        SingleChoiceRows = new string[BankSingleChoiceCount, 3];
+        SeparationSubjectType(dz, SingleChoiceRows, "1");
+        MultipleChoiceRows = new string[BankMultipleChoiceCount, 3];
+        SeparationSubjectType(dz, MultipleChoiceRows, "2");
+        TrueFalseRows = new string[BankTrueFalseCount, 3];
+        SeparationSubjectType(dz, TrueFalseRows, "3");
+        FillBlankRows = new string[BankFillBlankCount, 3];
+        SeparationSubjectType(dz, FillBlankRows, "4");
+        ShortAnswerRows = new string[BankShortAnswerCount, 3];
+        SeparationSubjectType(dz, ShortAnswerRows, "5");
+        QuestionAnswerRows = new string[BankQuestionAnswerCount, 3];
+        SeparationSubjectType(dz, QuestionAnswerRows, "6");
+        DiscussionRows = new string[BankDiscussionCount, 3];
+        SeparationSubjectType(dz, DiscussionRows, "7");
+        CalculationRows = new string[BankCalculationCount, 3];
+        SeparationSubjectType(dz, CalculationRows, "8");
+        AnalysisRows = new string[BankAnalysisCount, 3];
+        SeparationSubjectType(dz, AnalysisRows, "9");
 
         // The array is shuffled first and then its first N rows are taken, so the draw is random
-        // without repeats within one type. N must not exceed the array's row count, or arr_1[i, …]
+        // without repeats within one type. N must not exceed the array's row count, or SingleChoiceRows[i, …]
         // throws IndexOutOfRangeException. The string test against "0" only skips the shuffle; a
         // count of 0 in another form still inserts nothing.
         if (PassValue.单选数量 != "0")
         {
-            RandomSort(arr_1);
+            RandomSort(SingleChoiceRows);
             for (int i = 0; i < Convert.ToInt32(PassValue.单选数量); i++)
             {
                 // Each question is written with its own UpdateData call as it is drawn.
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('"+ EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_1[i, 0]) + "','"+ EscapeSql(arr_1[i, 1]) + "','" + EscapeSql(arr_1[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('"+ EscapeSql(PassValue.考试名称) + "','" + EscapeSql(SingleChoiceRows[i, 0]) + "','"+ EscapeSql(SingleChoiceRows[i, 1]) + "','" + EscapeSql(SingleChoiceRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (PassValue.多选数量 != "0")
         {
-            RandomSort(arr_2);
+            RandomSort(MultipleChoiceRows);
             for (int i = 0; i < Convert.ToInt32(PassValue.多选数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_2[i, 0]) + "','" + EscapeSql(arr_2[i, 1]) + "','" + EscapeSql(arr_2[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(MultipleChoiceRows[i, 0]) + "','" + EscapeSql(MultipleChoiceRows[i, 1]) + "','" + EscapeSql(MultipleChoiceRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (PassValue.判断数量 != "0")
         {
-            RandomSort(arr_3);
+            RandomSort(TrueFalseRows);
             for (int i = 0; i < Convert.ToInt32(PassValue.判断数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_3[i, 0]) + "','" + EscapeSql(arr_3[i, 1]) + "','" + EscapeSql(arr_3[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(TrueFalseRows[i, 0]) + "','" + EscapeSql(TrueFalseRows[i, 1]) + "','" + EscapeSql(TrueFalseRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (PassValue.填空数量 != "0")
         {
-            RandomSort(arr_4);
+            RandomSort(FillBlankRows);
             for (int i = 0; i < Convert.ToInt32(PassValue.填空数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_4[i, 0]) + "','" + EscapeSql(arr_4[i, 1]) + "','" + EscapeSql(arr_4[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(FillBlankRows[i, 0]) + "','" + EscapeSql(FillBlankRows[i, 1]) + "','" + EscapeSql(FillBlankRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (PassValue.简答数量 != "0")
         {
-            RandomSort(arr_5);
+            RandomSort(ShortAnswerRows);
             for (int i = 0; i < Convert.ToInt32(PassValue.简答数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_5[i, 0]) + "','" + EscapeSql(arr_5[i, 1]) + "','" + EscapeSql(arr_5[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(ShortAnswerRows[i, 0]) + "','" + EscapeSql(ShortAnswerRows[i, 1]) + "','" + EscapeSql(ShortAnswerRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (PassValue.问答数量 != "0")
         {
-            RandomSort(arr_6);
+            RandomSort(QuestionAnswerRows);
             for (int i = 0; i < Convert.ToInt32(PassValue.问答数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_6[i, 0]) + "','" + EscapeSql(arr_6[i, 1]) + "','" + EscapeSql(arr_6[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(QuestionAnswerRows[i, 0]) + "','" + EscapeSql(QuestionAnswerRows[i, 1]) + "','" + EscapeSql(QuestionAnswerRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (PassValue.论述数量 != "0")
         {
-            RandomSort(arr_7);
+            RandomSort(DiscussionRows);
             for (int i = 0; i < Convert.ToInt32(PassValue.论述数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_7[i, 0]) + "','" + EscapeSql(arr_7[i, 1]) + "','" + EscapeSql(arr_7[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(DiscussionRows[i, 0]) + "','" + EscapeSql(DiscussionRows[i, 1]) + "','" + EscapeSql(DiscussionRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (PassValue.计算数量 != "0")
         {
-            RandomSort(arr_8);
+            RandomSort(CalculationRows);
             for (int i = 0; i < Convert.ToInt32(PassValue.计算数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_8[i, 0]) + "','" + EscapeSql(arr_8[i, 1]) + "','" + EscapeSql(arr_8[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(CalculationRows[i, 0]) + "','" + EscapeSql(CalculationRows[i, 1]) + "','" + EscapeSql(CalculationRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (PassValue.分析数量 != "0")
         {
-            RandomSort(arr_9);
+            RandomSort(AnalysisRows);
             for (int i = 0; i < Convert.ToInt32(PassValue.分析数量); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_9[i, 0]) + "','" + EscapeSql(arr_9[i, 1]) + "','" + EscapeSql(arr_9[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(AnalysisRows[i, 0]) + "','" + EscapeSql(AnalysisRows[i, 1]) + "','" + EscapeSql(AnalysisRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
@@ -198,105 +198,105 @@ public partial class ExamForm : Form
             dz[i1, 2] = dt2.Rows[i1]["答案"].ToString();
         }
 
-        arr_1 = new string[BankSingleChoiceCount, 3];
-        SeparationSubjectType(dz, arr_1, "1");
-        arr_2 = new string[BankMultipleChoiceCount, 3];
-        SeparationSubjectType(dz, arr_2, "2");
-        arr_3 = new string[BankTrueFalseCount, 3];
-        SeparationSubjectType(dz, arr_3, "3");
-        arr_4 = new string[BankFillBlankCount, 3];
-        SeparationSubjectType(dz, arr_4, "4");
-        arr_5 = new string[BankShortAnswerCount, 3];
-        SeparationSubjectType(dz, arr_5, "5");
-        arr_6 = new string[BankQuestionAnswerCount, 3];
-        SeparationSubjectType(dz, arr_6, "6");
-        arr_7 = new string[BankDiscussionCount, 3];
-        SeparationSubjectType(dz, arr_7, "7");
-        arr_8 = new string[BankCalculationCount, 3];
-        SeparationSubjectType(dz, arr_8, "8");
-        arr_9 = new string[BankAnalysisCount, 3];
-        SeparationSubjectType(dz, arr_9, "9");
+        SingleChoiceRows = new string[BankSingleChoiceCount, 3];
+        SeparationSubjectType(dz, SingleChoiceRows, "1");
+        MultipleChoiceRows = new string[BankMultipleChoiceCount, 3];
+        SeparationSubjectType(dz, MultipleChoiceRows, "2");
+        TrueFalseRows = new string[BankTrueFalseCount, 3];
+        SeparationSubjectType(dz, TrueFalseRows, "3");
+        FillBlankRows = new string[BankFillBlankCount, 3];
+        SeparationSubjectType(dz, FillBlankRows, "4");
+        ShortAnswerRows = new string[BankShortAnswerCount, 3];
+        SeparationSubjectType(dz, ShortAnswerRows, "5");
+        QuestionAnswerRows = new string[BankQuestionAnswerCount, 3];
+        SeparationSubjectType(dz, QuestionAnswerRows, "6");
+        DiscussionRows = new string[BankDiscussionCount, 3];
+        SeparationSubjectType(dz, DiscussionRows, "7");
+        CalculationRows = new string[BankCalculationCount, 3];
+        SeparationSubjectType(dz, CalculationRows, "8");
+        AnalysisRows = new string[BankAnalysisCount, 3];
+        SeparationSubjectType(dz, AnalysisRows, "9");
 
         // Same shuffle-then-take-first-N draw as the template path. Each count must not exceed the
         // rows prepared for that type.
         if (SingleChoiceCount.Text != "0")
         {
-            RandomSort(arr_1);
+            RandomSort(SingleChoiceRows);
             for (int i = 0; i < Convert.ToInt32(SingleChoiceCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_1[i, 0]) + "','" + EscapeSql(arr_1[i, 1]) + "','" + EscapeSql(arr_1[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(SingleChoiceRows[i, 0]) + "','" + EscapeSql(SingleChoiceRows[i, 1]) + "','" + EscapeSql(SingleChoiceRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (MultipleChoiceCount.Text != "0")
         {
-            RandomSort(arr_2);
+            RandomSort(MultipleChoiceRows);
             for (int i = 0; i < Convert.ToInt32(MultipleChoiceCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_2[i, 0]) + "','" + EscapeSql(arr_2[i, 1]) + "','" + EscapeSql(arr_2[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(MultipleChoiceRows[i, 0]) + "','" + EscapeSql(MultipleChoiceRows[i, 1]) + "','" + EscapeSql(MultipleChoiceRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (TrueFalseCount.Text != "0")
         {
-            RandomSort(arr_3);
+            RandomSort(TrueFalseRows);
             for (int i = 0; i < Convert.ToInt32(TrueFalseCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_3[i, 0]) + "','" + EscapeSql(arr_3[i, 1]) + "','" + EscapeSql(arr_3[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(TrueFalseRows[i, 0]) + "','" + EscapeSql(TrueFalseRows[i, 1]) + "','" + EscapeSql(TrueFalseRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (FillBlankCount.Text != "0")
         {
-            RandomSort(arr_4);
+            RandomSort(FillBlankRows);
             for (int i = 0; i < Convert.ToInt32(FillBlankCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_4[i, 0]) + "','" + EscapeSql(arr_4[i, 1]) + "','" + EscapeSql(arr_4[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(FillBlankRows[i, 0]) + "','" + EscapeSql(FillBlankRows[i, 1]) + "','" + EscapeSql(FillBlankRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (ShortAnswerCount.Text != "0")
         {
-            RandomSort(arr_5);
+            RandomSort(ShortAnswerRows);
             for (int i = 0; i < Convert.ToInt32(ShortAnswerCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_5[i, 0]) + "','" + EscapeSql(arr_5[i, 1]) + "','" + EscapeSql(arr_5[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(ShortAnswerRows[i, 0]) + "','" + EscapeSql(ShortAnswerRows[i, 1]) + "','" + EscapeSql(ShortAnswerRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (QuestionAnswerCount.Text != "0")
         {
-            RandomSort(arr_6);
+            RandomSort(QuestionAnswerRows);
             for (int i = 0; i < Convert.ToInt32(QuestionAnswerCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_6[i, 0]) + "','" + EscapeSql(arr_6[i, 1]) + "','" + EscapeSql(arr_6[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(QuestionAnswerRows[i, 0]) + "','" + EscapeSql(QuestionAnswerRows[i, 1]) + "','" + EscapeSql(QuestionAnswerRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (DiscussionCount.Text != "0")
         {
-            RandomSort(arr_7);
+            RandomSort(DiscussionRows);
             for (int i = 0; i < Convert.ToInt32(DiscussionCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_7[i, 0]) + "','" + EscapeSql(arr_7[i, 1]) + "','" + EscapeSql(arr_7[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(DiscussionRows[i, 0]) + "','" + EscapeSql(DiscussionRows[i, 1]) + "','" + EscapeSql(DiscussionRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (CalculationCount.Text != "0")
         {
-            RandomSort(arr_8);
+            RandomSort(CalculationRows);
             for (int i = 0; i < Convert.ToInt32(CalculationCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_8[i, 0]) + "','" + EscapeSql(arr_8[i, 1]) + "','" + EscapeSql(arr_8[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(CalculationRows[i, 0]) + "','" + EscapeSql(CalculationRows[i, 1]) + "','" + EscapeSql(CalculationRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }
         if (AnalysisCount.Text != "0")
         {
-            RandomSort(arr_9);
+            RandomSort(AnalysisRows);
             for (int i = 0; i < Convert.ToInt32(AnalysisCount.Text); i++)
             {
-                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(arr_9[i, 0]) + "','" + EscapeSql(arr_9[i, 1]) + "','" + EscapeSql(arr_9[i, 2]) + "')";
+                string updata = "insert into " + PassValue.用户名 + "_考试试题(考试名称,题目类型,题目序号,正确答案)values('" + EscapeSql(PassValue.考试名称) + "','" + EscapeSql(AnalysisRows[i, 0]) + "','" + EscapeSql(AnalysisRows[i, 1]) + "','" + EscapeSql(AnalysisRows[i, 2]) + "')";
                 DataSqlLite.UpdateData(updata, true);
             }
         }

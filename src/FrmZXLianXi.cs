@@ -13,92 +13,92 @@ namespace GALDAVEL
         /// <summary>
         /// 单选题数组
         /// </summary>
-        private string[,] arr_1;
+        private string[,] SingleChoiceRows;
 
         /// <summary>
         /// 多选题数组
         /// </summary>
-        private string[,] arr_2;
+        private string[,] MultipleChoiceRows;
 
         /// <summary>
         /// 判断题数组
         /// </summary>
-        private string[,] arr_3;
+        private string[,] TrueFalseRows;
 
         /// <summary>
         /// 填空题数组
         /// </summary>
-        private string[,] arr_4;
+        private string[,] FillBlankRows;
 
         /// <summary>
         /// 简答题数组
         /// </summary>
-        private string[,] arr_5;
+        private string[,] ShortAnswerRows;
 
         /// <summary>
         /// 问答题数组
         /// </summary>
-        private string[,] arr_6;
+        private string[,] QuestionAnswerRows;
 
         /// <summary>
         /// 论述题数组
         /// </summary>
-        private string[,] arr_7;
+        private string[,] DiscussionRows;
 
         /// <summary>
         /// 计算题数组
         /// </summary>
-        private string[,] arr_8;
+        private string[,] CalculationRows;
 
         /// <summary>
         /// 分析题数组
         /// </summary>
-        private string[,] arr_9;
+        private string[,] AnalysisRows;
 
         /// <summary>
         /// 未做题-单选题数组
         /// </summary>
-        private string[,] arr_wz_1;
+        private string[,] UnansweredSingleChoiceRows;
 
         /// <summary>
         /// 未做题-多选题数组
         /// </summary>
-        private string[,] arr_wz_2;
+        private string[,] UnansweredMultipleChoiceRows;
 
         /// <summary>
         /// 未做题-判断题数组
         /// </summary>
-        private string[,] arr_wz_3;
+        private string[,] UnansweredTrueFalseRows;
 
         /// <summary>
         /// 未做题-填空题数组
         /// </summary>
-        private string[,] arr_wz_4;
+        private string[,] UnansweredFillBlankRows;
 
         /// <summary>
         /// 未做题-简答题数组
         /// </summary>
-        private string[,] arr_wz_5;
+        private string[,] UnansweredShortAnswerRows;
 
         /// <summary>
         /// 未做题-问答题数组
         /// </summary>
-        private string[,] arr_wz_6;
+        private string[,] UnansweredQuestionAnswerRows;
 
         /// <summary>
         /// 未做题-论述题数组
         /// </summary>
-        private string[,] arr_wz_7;
+        private string[,] UnansweredDiscussionRows;
 
         /// <summary>
         /// 未做题-计算题数组
         /// </summary>
-        private string[,] arr_wz_8;
+        private string[,] UnansweredCalculationRows;
 
         /// <summary>
         /// 未做题-分析题数组
         /// </summary>
-        private string[,] arr_wz_9;
+        private string[,] UnansweredAnalysisRows;
 
         /// <summary>
         /// 题库单选题数量
@@ -275,7 +275,7 @@ namespace GALDAVEL
             // Counts questions whose 是否未做 is '1' in the learner's per-bank table, named from
             // PassValue.用户名 and PassValue.题库. The counts set the nine labels. Those labels bound
             // the inputs in the ValueChanged handlers and supply the 全选 values, and the counts
-            // also size the arr_wz_* arrays in btn_lx_Click.
+            // also size the Unanswered*Rows arrays in btn_lx_Click.
             DataSqlLite dataSqlLite = new DataSqlLite();
             System.Data.DataTable dataTable = dataSqlLite.GetDataTable("select * from " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关" + " where 是否未做=" + "'1'");
             int[,] data = new int[dataTable.Rows.Count, 2];
@@ -422,23 +422,23 @@ namespace GALDAVEL
             PassValue.练习题目数量 = comboBoxEx1.Text;
             // Sized from the count taken when the form was first shown. SeparationSubjectType
             // needs at least as many rows as there are type "1" entries in data.
-            arr_1 = new string[FrmZXLianXi.SingleChoiceCount, 3];
-            SeparationSubjectType(data, arr_1, "1");
+            SingleChoiceRows = new string[FrmZXLianXi.SingleChoiceCount, 3];
+            SeparationSubjectType(data, SingleChoiceRows, "1");
             string sqlString;
 
             // Convert.ToInt32 throws FormatException if comboBoxEx1.Text is not an integer. The
-            // request must not exceed SingleChoiceCount, the length of arr_1, because the loop
+            // request must not exceed SingleChoiceCount, the length of SingleChoiceRows, because the loop
             // reads rows 0 to request-1. Example: with 120 single-choice questions, a request of
             // 50 saves rows 0..49 of the shuffled array. A request of 150 shows the message and
             // writes nothing. A request of 0 passes and saves a set with no question rows.
             if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.SingleChoiceCount)
             {
-                RandomSort(arr_1);
+                RandomSort(SingleChoiceRows);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_1[i, 0]) + "','" + EscapeSql(arr_1[i, 1]) + "','" + EscapeSql(arr_1[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(SingleChoiceRows[i, 0]) + "','" + EscapeSql(SingleChoiceRows[i, 1]) + "','" + EscapeSql(SingleChoiceRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
@@ -503,20 +503,20 @@ namespace GALDAVEL
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = "0";
             PassValue.练习题目数量 = comboBoxEx1.Text;
-            arr_2 = new string[FrmZXLianXi.MultipleChoiceCount, 3];
-            SeparationSubjectType(data, arr_2, "2");
+            MultipleChoiceRows = new string[FrmZXLianXi.MultipleChoiceCount, 3];
+            SeparationSubjectType(data, MultipleChoiceRows, "2");
             string sqlString;
 
-            // The request must not exceed MultipleChoiceCount, the length of arr_2, because the
+            // The request must not exceed MultipleChoiceCount, the length of MultipleChoiceRows, because the
             // loop reads rows 0 to request-1.
             if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.MultipleChoiceCount)
             {
-                RandomSort(arr_2);
+                RandomSort(MultipleChoiceRows);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_2[i, 0]) + "','" + EscapeSql(arr_2[i, 1]) + "','" + EscapeSql(arr_2[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(MultipleChoiceRows[i, 0]) + "','" + EscapeSql(MultipleChoiceRows[i, 1]) + "','" + EscapeSql(MultipleChoiceRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
@@ -576,19 +576,19 @@ namespace GALDAVEL
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = "0";
             PassValue.练习题目数量 = comboBoxEx1.Text;
-            arr_3 = new string[FrmZXLianXi.TrueFalseCount, 3];
-            SeparationSubjectType(data, arr_3, "3");
+            TrueFalseRows = new string[FrmZXLianXi.TrueFalseCount, 3];
+            SeparationSubjectType(data, TrueFalseRows, "3");
             string sqlString;
 
-            // The request must not exceed TrueFalseCount, the length of arr_3.
+            // The request must not exceed TrueFalseCount, the length of TrueFalseRows.
             if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.TrueFalseCount)
             {
-                RandomSort(arr_3);
+                RandomSort(TrueFalseRows);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_3[i, 0]) + "','" + EscapeSql(arr_3[i, 1]) + "','" + EscapeSql(arr_3[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(TrueFalseRows[i, 0]) + "','" + EscapeSql(TrueFalseRows[i, 1]) + "','" + EscapeSql(TrueFalseRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
@@ -648,19 +648,19 @@ namespace GALDAVEL
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = "0";
             PassValue.练习题目数量 = comboBoxEx1.Text;
-            arr_4 = new string[FrmZXLianXi.FillBlankCount, 3];
-            SeparationSubjectType(data, arr_4, "4");
+            FillBlankRows = new string[FrmZXLianXi.FillBlankCount, 3];
+            SeparationSubjectType(data, FillBlankRows, "4");
             string sqlString;
 
-            // The request must not exceed FillBlankCount, the length of arr_4.
+            // The request must not exceed FillBlankCount, the length of FillBlankRows.
             if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.FillBlankCount)
             {
-                RandomSort(arr_4);
+                RandomSort(FillBlankRows);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_4[i, 0]) + "','" + EscapeSql(arr_4[i, 1]) + "','" + EscapeSql(arr_4[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(FillBlankRows[i, 0]) + "','" + EscapeSql(FillBlankRows[i, 1]) + "','" + EscapeSql(FillBlankRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
@@ -720,19 +720,19 @@ namespace GALDAVEL
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = "0";
             PassValue.练习题目数量 = comboBoxEx1.Text;
-            arr_5 = new string[FrmZXLianXi.ShortAnswerCount, 3];
-            SeparationSubjectType(data, arr_5, "5");
+            ShortAnswerRows = new string[FrmZXLianXi.ShortAnswerCount, 3];
+            SeparationSubjectType(data, ShortAnswerRows, "5");
             string sqlString;
 
-            // The request must not exceed ShortAnswerCount, the length of arr_5.
+            // The request must not exceed ShortAnswerCount, the length of ShortAnswerRows.
             if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.ShortAnswerCount)
             {
-                RandomSort(arr_5);
+                RandomSort(ShortAnswerRows);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_5[i, 0]) + "','" + EscapeSql(arr_5[i, 1]) + "','" + EscapeSql(arr_5[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(ShortAnswerRows[i, 0]) + "','" + EscapeSql(ShortAnswerRows[i, 1]) + "','" + EscapeSql(ShortAnswerRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
@@ -792,19 +792,19 @@ namespace GALDAVEL
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = "0";
             PassValue.练习题目数量 = comboBoxEx1.Text;
-            arr_6 = new string[FrmZXLianXi.QuestionAnswerCount, 3];
-            SeparationSubjectType(data, arr_6, "6");
+            QuestionAnswerRows = new string[FrmZXLianXi.QuestionAnswerCount, 3];
+            SeparationSubjectType(data, QuestionAnswerRows, "6");
             string sqlString;
 
-            // The request must not exceed QuestionAnswerCount, the length of arr_6.
+            // The request must not exceed QuestionAnswerCount, the length of QuestionAnswerRows.
             if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.QuestionAnswerCount)
             {
-                RandomSort(arr_6);
+                RandomSort(QuestionAnswerRows);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_6[i, 0]) + "','" + EscapeSql(arr_6[i, 1]) + "','" + EscapeSql(arr_6[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(QuestionAnswerRows[i, 0]) + "','" + EscapeSql(QuestionAnswerRows[i, 1]) + "','" + EscapeSql(QuestionAnswerRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
@@ -864,19 +864,19 @@ namespace GALDAVEL
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = "0";
             PassValue.练习题目数量 = comboBoxEx1.Text;
-            arr_7 = new string[FrmZXLianXi.DiscussionCount, 3];
-            SeparationSubjectType(data, arr_7, "7");
+            DiscussionRows = new string[FrmZXLianXi.DiscussionCount, 3];
+            SeparationSubjectType(data, DiscussionRows, "7");
             string sqlString;
 
-            // The request must not exceed DiscussionCount, the length of arr_7.
+            // The request must not exceed DiscussionCount, the length of DiscussionRows.
             if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.DiscussionCount)
             {
-                RandomSort(arr_7);
+                RandomSort(DiscussionRows);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_7[i, 0]) + "','" + EscapeSql(arr_7[i, 1]) + "','" + EscapeSql(arr_7[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(DiscussionRows[i, 0]) + "','" + EscapeSql(DiscussionRows[i, 1]) + "','" + EscapeSql(DiscussionRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
@@ -936,19 +936,19 @@ namespace GALDAVEL
             PassValue.练习计算数量 = comboBoxEx1.Text;
             PassValue.练习分析数量 = "0";
             PassValue.练习题目数量 = comboBoxEx1.Text;
-            arr_8 = new string[FrmZXLianXi.CalculationCount, 3];
-            SeparationSubjectType(data, arr_8, "8");
+            CalculationRows = new string[FrmZXLianXi.CalculationCount, 3];
+            SeparationSubjectType(data, CalculationRows, "8");
             string sqlString;
 
-            // The request must not exceed CalculationCount, the length of arr_8.
+            // The request must not exceed CalculationCount, the length of CalculationRows.
             if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.CalculationCount)
             {
-                RandomSort(arr_8);
+                RandomSort(CalculationRows);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_8[i, 0]) + "','" + EscapeSql(arr_8[i, 1]) + "','" + EscapeSql(arr_8[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(CalculationRows[i, 0]) + "','" + EscapeSql(CalculationRows[i, 1]) + "','" + EscapeSql(CalculationRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
@@ -1008,19 +1008,19 @@ namespace GALDAVEL
             PassValue.练习计算数量 = "0";
             PassValue.练习分析数量 = comboBoxEx1.Text;
             PassValue.练习题目数量 = comboBoxEx1.Text;
-            arr_9 = new string[FrmZXLianXi.AnalysisCount, 3];
-            SeparationSubjectType(data, arr_9, "9");
+            AnalysisRows = new string[FrmZXLianXi.AnalysisCount, 3];
+            SeparationSubjectType(data, AnalysisRows, "9");
             string sqlString;
 
-            // The request must not exceed AnalysisCount, the length of arr_9.
+            // The request must not exceed AnalysisCount, the length of AnalysisRows.
             if (Convert.ToInt32(comboBoxEx1.Text) <= FrmZXLianXi.AnalysisCount)
             {
-                RandomSort(arr_9);
+                RandomSort(AnalysisRows);
                 for (int i = 0; i < Convert.ToInt32(this.comboBoxEx1.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_9[i, 0]) + "','" + EscapeSql(arr_9[i, 1]) + "','" + EscapeSql(arr_9[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(AnalysisRows[i, 0]) + "','" + EscapeSql(AnalysisRows[i, 1]) + "','" + EscapeSql(AnalysisRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
@@ -1064,7 +1064,7 @@ namespace GALDAVEL
         private void iti_dxsl_ValueChanged(object sender, EventArgs e)
         {
             // The limit is the unanswered count in lbl_dx, not the bank count. The mixed set draws
-            // only from unanswered questions, and arr_wz_1 has exactly that many rows.
+            // only from unanswered questions, and UnansweredSingleChoiceRows has exactly that many rows.
             if (Convert.ToInt32(this.iti_dxsl.Text) > Convert.ToInt32(this.lbl_dx.Text))
             {
                 MessageBox.Show("数量超出题库题目数量!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1213,7 +1213,7 @@ namespace GALDAVEL
             PassValue.练习题目数量 = txt_ztl.Text;
             string TableName = PassValue.用户名 + "_" + PassValue.题库 + "_题目相关";
             // Re-reads the unanswered rows. The array sizes below come from the counts of the last
-            // 刷新未做题 call, so each arr_wz_* fits only while the number of rows of its type in this
+            // 刷新未做题 call, so each Unanswered*Rows array fits only while the number of rows of its type in this
             // result has not grown since then.
             DataSqlLite dataSqlLite = new DataSqlLite();
             string sql = "select * from " + TableName + " where 是否未做=" + "'1'";   
@@ -1227,42 +1227,42 @@ namespace GALDAVEL
             }
             // Every type gets its own array even when its input is 0. A type with no unanswered
             // rows gets a zero-length array.
-            arr_wz_1 = new string[FrmZXLianXi.UnansweredSingleChoiceCount, 3];
-            SeparationSubjectType(data, arr_wz_1, "1");
-            arr_wz_2 = new string[FrmZXLianXi.UnansweredMultipleChoiceCount, 3];
-            SeparationSubjectType(data, arr_wz_2, "2");
-            arr_wz_3 = new string[FrmZXLianXi.UnansweredTrueFalseCount, 3];
-            SeparationSubjectType(data, arr_wz_3, "3");
-            arr_wz_4 = new string[FrmZXLianXi.UnansweredFillBlankCount, 3];
-            SeparationSubjectType(data, arr_wz_4, "4");
-            arr_wz_5 = new string[FrmZXLianXi.UnansweredShortAnswerCount, 3];
-            SeparationSubjectType(data, arr_wz_5, "5");
-            arr_wz_6 = new string[FrmZXLianXi.UnansweredQuestionAnswerCount, 3];
-            SeparationSubjectType(data, arr_wz_6, "6");
-            arr_wz_7 = new string[FrmZXLianXi.UnansweredDiscussionCount, 3];
-            SeparationSubjectType(data, arr_wz_7, "7");
-            arr_wz_8 = new string[FrmZXLianXi.UnansweredCalculationCount, 3];
-            SeparationSubjectType(data, arr_wz_8, "8");
-            arr_wz_9 = new string[FrmZXLianXi.UnansweredAnalysisCount, 3];
-            SeparationSubjectType(data, arr_wz_9, "9");
+            UnansweredSingleChoiceRows = new string[FrmZXLianXi.UnansweredSingleChoiceCount, 3];
+            SeparationSubjectType(data, UnansweredSingleChoiceRows, "1");
+            UnansweredMultipleChoiceRows = new string[FrmZXLianXi.UnansweredMultipleChoiceCount, 3];
+            SeparationSubjectType(data, UnansweredMultipleChoiceRows, "2");
+            UnansweredTrueFalseRows = new string[FrmZXLianXi.UnansweredTrueFalseCount, 3];
+            SeparationSubjectType(data, UnansweredTrueFalseRows, "3");
+            UnansweredFillBlankRows = new string[FrmZXLianXi.UnansweredFillBlankCount, 3];
+            SeparationSubjectType(data, UnansweredFillBlankRows, "4");
+            UnansweredShortAnswerRows = new string[FrmZXLianXi.UnansweredShortAnswerCount, 3];
+            SeparationSubjectType(data, UnansweredShortAnswerRows, "5");
+            UnansweredQuestionAnswerRows = new string[FrmZXLianXi.UnansweredQuestionAnswerCount, 3];
+            SeparationSubjectType(data, UnansweredQuestionAnswerRows, "6");
+            UnansweredDiscussionRows = new string[FrmZXLianXi.UnansweredDiscussionCount, 3];
+            SeparationSubjectType(data, UnansweredDiscussionRows, "7");
+            UnansweredCalculationRows = new string[FrmZXLianXi.UnansweredCalculationCount, 3];
+            SeparationSubjectType(data, UnansweredCalculationRows, "8");
+            UnansweredAnalysisRows = new string[FrmZXLianXi.UnansweredAnalysisCount, 3];
+            SeparationSubjectType(data, UnansweredAnalysisRows, "9");
             string sqlString;
             //题目随机
             if (iti_dxsl.Text != "0")
             {
                 // Types left at "0" are skipped without shuffling. The input was checked against
-                // lbl_dx above, which equals the length of arr_wz_1, so the loop indexes stay in range.
-                RandomSort(arr_wz_1);
+                // lbl_dx above, which equals the length of UnansweredSingleChoiceRows, so the loop indexes stay in range.
+                RandomSort(UnansweredSingleChoiceRows);
                 for (int i = 0; i < Convert.ToInt32(this.iti_dxsl.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_1[i, 0]) + "','" + EscapeSql(arr_wz_1[i, 1]) + "','" + EscapeSql(arr_wz_1[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(UnansweredSingleChoiceRows[i, 0]) + "','" + EscapeSql(UnansweredSingleChoiceRows[i, 1]) + "','" + EscapeSql(UnansweredSingleChoiceRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
                     // The update matches on 题目序号 alone, so every row in this table with that
                     // number is set to '0', whatever its 题目类型. It runs after the insert for the
                     // same question, so a question is marked attempted only once its practice row
                     // has been written.
-                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_1[i, 1]) + "'";
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(UnansweredSingleChoiceRows[i, 1]) + "'";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
@@ -1270,112 +1270,112 @@ namespace GALDAVEL
             {
                 // Same insert-then-mark steps as the single-choice block, for multiple-choice
                 // questions.
-                RandomSort(arr_wz_2);
+                RandomSort(UnansweredMultipleChoiceRows);
                 for (int i = 0; i < Convert.ToInt32(this.iti_ddxsl.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_2[i, 0]) + "','" + EscapeSql(arr_wz_2[i, 1]) + "','" + EscapeSql(arr_wz_2[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(UnansweredMultipleChoiceRows[i, 0]) + "','" + EscapeSql(UnansweredMultipleChoiceRows[i, 1]) + "','" + EscapeSql(UnansweredMultipleChoiceRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
-                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_2[i, 1]) + "'";
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(UnansweredMultipleChoiceRows[i, 1]) + "'";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             if (iti_pdsl.Text != "0")
             {
                 // Same insert-then-mark steps, for judgment questions.
-                RandomSort(arr_wz_3);
+                RandomSort(UnansweredTrueFalseRows);
                 for (int i = 0; i < Convert.ToInt32(this.iti_pdsl.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_3[i, 0]) + "','" + EscapeSql(arr_wz_3[i, 1]) + "','" + EscapeSql(arr_wz_3[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(UnansweredTrueFalseRows[i, 0]) + "','" + EscapeSql(UnansweredTrueFalseRows[i, 1]) + "','" + EscapeSql(UnansweredTrueFalseRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
-                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_3[i, 1]) + "'";
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(UnansweredTrueFalseRows[i, 1]) + "'";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             if (iti_tksl.Text != "0")
             {
                 // Same insert-then-mark steps, for fill-blank questions.
-                RandomSort(arr_wz_4);
+                RandomSort(UnansweredFillBlankRows);
                 for (int i = 0; i < Convert.ToInt32(this.iti_tksl.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_4[i, 0]) + "','" + EscapeSql(arr_wz_4[i, 1]) + "','" + EscapeSql(arr_wz_4[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(UnansweredFillBlankRows[i, 0]) + "','" + EscapeSql(UnansweredFillBlankRows[i, 1]) + "','" + EscapeSql(UnansweredFillBlankRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
-                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_4[i, 1]) + "'";
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(UnansweredFillBlankRows[i, 1]) + "'";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             if (iti_jdsl.Text != "0")
             {
                 // Same insert-then-mark steps, for short-answer questions.
-                RandomSort(arr_wz_5);
+                RandomSort(UnansweredShortAnswerRows);
                 for (int i = 0; i < Convert.ToInt32(this.iti_jdsl.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_5[i, 0]) + "','" + EscapeSql(arr_wz_5[i, 1]) + "','" + EscapeSql(arr_wz_5[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(UnansweredShortAnswerRows[i, 0]) + "','" + EscapeSql(UnansweredShortAnswerRows[i, 1]) + "','" + EscapeSql(UnansweredShortAnswerRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
-                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_5[i, 1]) + "'";
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(UnansweredShortAnswerRows[i, 1]) + "'";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             if (iti_wdsl.Text != "0")
             {
                 // Same insert-then-mark steps, for essay questions.
-                RandomSort(arr_wz_6);
+                RandomSort(UnansweredQuestionAnswerRows);
                 for (int i = 0; i < Convert.ToInt32(this.iti_wdsl.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_6[i, 0]) + "','" + EscapeSql(arr_wz_6[i, 1]) + "','" + EscapeSql(arr_wz_6[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(UnansweredQuestionAnswerRows[i, 0]) + "','" + EscapeSql(UnansweredQuestionAnswerRows[i, 1]) + "','" + EscapeSql(UnansweredQuestionAnswerRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
-                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_6[i, 1]) + "'";
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(UnansweredQuestionAnswerRows[i, 1]) + "'";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             if (iti_lssl.Text != "0")
             {
                 // Same insert-then-mark steps, for discussion questions.
-                RandomSort(arr_wz_7);
+                RandomSort(UnansweredDiscussionRows);
                 for (int i = 0; i < Convert.ToInt32(this.iti_lssl.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_7[i, 0]) + "','" + EscapeSql(arr_wz_7[i, 1]) + "','" + EscapeSql(arr_wz_7[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(UnansweredDiscussionRows[i, 0]) + "','" + EscapeSql(UnansweredDiscussionRows[i, 1]) + "','" + EscapeSql(UnansweredDiscussionRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
-                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_7[i, 1]) + "'";
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(UnansweredDiscussionRows[i, 1]) + "'";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             if (iti_jssl.Text != "0")
             {
                 // Same insert-then-mark steps, for calculation questions.
-                RandomSort(arr_wz_8);
+                RandomSort(UnansweredCalculationRows);
                 for (int i = 0; i < Convert.ToInt32(this.iti_jssl.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_8[i, 0]) + "','" + EscapeSql(arr_wz_8[i, 1]) + "','" + EscapeSql(arr_wz_8[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(UnansweredCalculationRows[i, 0]) + "','" + EscapeSql(UnansweredCalculationRows[i, 1]) + "','" + EscapeSql(UnansweredCalculationRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
-                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_8[i, 1]) + "'";
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(UnansweredCalculationRows[i, 1]) + "'";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
             if (iti_fxsl.Text != "0")
             {
                 // Same insert-then-mark steps, for analysis questions.
-                RandomSort(arr_wz_9);
+                RandomSort(UnansweredAnalysisRows);
                 for (int i = 0; i < Convert.ToInt32(this.iti_fxsl.Text); i++)
                 {
                     sqlString = "insert into " + PassValue.用户名 + "_练习习题" +
                                               "(练习名称,题目类型,题目序号,正确答案)" +
-                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(arr_wz_9[i, 0]) + "','" + EscapeSql(arr_wz_9[i, 1]) + "','" + EscapeSql(arr_wz_9[i, 2]) + "')";
+                                              "values('" + PassValue.练习名称 + "','" + EscapeSql(UnansweredAnalysisRows[i, 0]) + "','" + EscapeSql(UnansweredAnalysisRows[i, 1]) + "','" + EscapeSql(UnansweredAnalysisRows[i, 2]) + "')";
                     DataSqlLite.UpdateData(sqlString, true);
-                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(arr_wz_9[i, 1]) + "'";
+                    sqlString = "update " + PassValue.用户名 + "_" + PassValue.题库 + "_题目相关 set 是否未做='0' where 题目序号='" + EscapeSql(UnansweredAnalysisRows[i, 1]) + "'";
                     DataSqlLite.UpdateData(sqlString, true);
                 }
             }
