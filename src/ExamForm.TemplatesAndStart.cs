@@ -311,7 +311,7 @@ namespace GALDAVEL
             string sql3 = "select 模板名称 from " + QuoteIdentifier(PassValue.用户名 + "_考试模板") + " ";
             DataTable templates = dataSqlLite.GetDataTable(sql3);
             // Comparing the count's text with "0" gives the same result as Rows.Count != 0.
-            if (templates.Rows.Count.ToString() != "0")
+            if (templates.Rows.Count != 0)
             {
                 this.comboBoxEx1.Text = templates.Rows[0]["模板名称"].ToString();
                 for (int i = 0; i < templates.Rows.Count; i++)
@@ -564,7 +564,7 @@ namespace GALDAVEL
             string sql = "select 模板名称 from " + QuoteIdentifier(PassValue.用户名 + "_考试模板") + " ";
             DataTable templates = dataSqlLite.GetDataTable(sql);
 
-            if (templates.Rows.Count.ToString() != "0")
+            if (templates.Rows.Count != 0)
             {
                 this.comboBoxEx1.Text = templates.Rows[0]["模板名称"].ToString();
                 for (int i = 0; i < templates.Rows.Count; i++)
@@ -596,7 +596,7 @@ namespace GALDAVEL
             DataSqlLite dataSqlLite = new DataSqlLite();
             string sql = "select 模板名称 from " + QuoteIdentifier(PassValue.用户名 + "_考试模板") + " ";
             DataTable templates = dataSqlLite.GetDataTable(sql);
-            if (templates.Rows.Count.ToString() != "0")
+            if (templates.Rows.Count != 0)
             {
                 this.comboBoxEx1.Text = templates.Rows[0]["模板名称"].ToString();
                 for (int i = 0; i < templates.Rows.Count; i++)

@@ -540,7 +540,7 @@ namespace GALDAVEL
             {
                 // The counter starts at 1 so it can be shown as the row number; rows are read at i
                 // - 1.
-                for (int i = 1; i <= Convert.ToInt32(datatable_lianxi.Rows.Count); i++)
+                for (int i = 1; i <= datatable_lianxi.Rows.Count; i++)
                 {
                     ListViewItem item = new ListViewItem();
                     item.Text = (i).ToString();
@@ -566,7 +566,7 @@ namespace GALDAVEL
             DataTable datatable_lianxi = db.GetDataTable(sql_lianxi);
             if (datatable_lianxi.Rows.Count != 0)
             {
-                for (int i = 1; i <= Convert.ToInt32(datatable_lianxi.Rows.Count); i++)
+                for (int i = 1; i <= datatable_lianxi.Rows.Count; i++)
                 {
                     DataSqlLite_tiku dbtk = new DataSqlLite_tiku();
                     // Single quotes are doubled so the keyword stays inside the LIKE literal. %

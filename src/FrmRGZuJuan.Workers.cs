@@ -138,7 +138,7 @@ namespace GALDAVEL
             string DtText = "select * from " + SqlName(PassValue.用户名 + "_考试试题") + " WHERE 考试名称='" + SqlText(txt_name.Text) + "' ";
             DataTable TabDt = Dt.GetDataTable(DtText);
             // The loop counter is 1-based, so each row is read at i - 1.
-            for (int i = 1; i <= Convert.ToInt32(TabDt.Rows.Count); i++)
+            for (int i = 1; i <= TabDt.Rows.Count; i++)
             {
                 //根据题目序号判断题目库中是哪一题
                 DataSqlLite_tiku D = new DataSqlLite_tiku();

@@ -320,7 +320,7 @@ namespace GALDAVEL
 			{
 				// The loop counter is 1-based and rows are read at counter - 1. When the table is
 				// empty, nothing is added, but the columns are still auto-sized below.
-				for (int i = 1; i <= Convert.ToInt32(dataTable.Rows.Count); i++)
+				for (int i = 1; i <= dataTable.Rows.Count; i++)
 				{
 					ListViewItem listViewItem = new ListViewItem();
 					listViewItem.Text = dataTable.Rows[i - 1]["序号"].ToString();
@@ -338,7 +338,7 @@ namespace GALDAVEL
 			dataTable = dataSqlLite_tiku.GetDataTable("SELECT * FROM 题目 where 类型='2'");
 			if (dataTable.Rows.Count != 0)
 			{
-				for (int j = 1; j <= Convert.ToInt32(dataTable.Rows.Count); j++)
+				for (int j = 1; j <= dataTable.Rows.Count; j++)
 				{
 					ListViewItem listViewItem2 = new ListViewItem();
 					listViewItem2.Text = dataTable.Rows[j - 1]["序号"].ToString();
@@ -357,7 +357,7 @@ namespace GALDAVEL
 			dataTable = dataSqlLite_tiku.GetDataTable("SELECT * FROM 题目 where 类型='3'");
 			if (dataTable.Rows.Count != 0)
 			{
-				for (int k = 1; k <= Convert.ToInt32(dataTable.Rows.Count); k++)
+				for (int k = 1; k <= dataTable.Rows.Count; k++)
 				{
 					ListViewItem listViewItem3 = new ListViewItem();
 					listViewItem3.Text = dataTable.Rows[k - 1]["序号"].ToString();
@@ -369,7 +369,7 @@ namespace GALDAVEL
 			dataTable = dataSqlLite_tiku.GetDataTable("SELECT * FROM 题目 where 类型='4'");
 			if (dataTable.Rows.Count != 0)
 			{
-				for (int l = 1; l <= Convert.ToInt32(dataTable.Rows.Count); l++)
+				for (int l = 1; l <= dataTable.Rows.Count; l++)
 				{
 					ListViewItem listViewItem4 = new ListViewItem();
 					listViewItem4.Text = dataTable.Rows[l - 1]["序号"].ToString();
@@ -381,7 +381,7 @@ namespace GALDAVEL
 			dataTable = dataSqlLite_tiku.GetDataTable("SELECT * FROM 题目 where 类型='5'");
 			if (dataTable.Rows.Count != 0)
 			{
-				for (int m = 1; m <= Convert.ToInt32(dataTable.Rows.Count); m++)
+				for (int m = 1; m <= dataTable.Rows.Count; m++)
 				{
 					ListViewItem listViewItem5 = new ListViewItem();
 					listViewItem5.Text = dataTable.Rows[m - 1]["序号"].ToString();
@@ -393,7 +393,7 @@ namespace GALDAVEL
 			dataTable = dataSqlLite_tiku.GetDataTable("SELECT * FROM 题目 where 类型='6'");
 			if (dataTable.Rows.Count != 0)
 			{
-				for (int n = 1; n <= Convert.ToInt32(dataTable.Rows.Count); n++)
+				for (int n = 1; n <= dataTable.Rows.Count; n++)
 				{
 					ListViewItem listViewItem6 = new ListViewItem();
 					listViewItem6.Text = dataTable.Rows[n - 1]["序号"].ToString();
@@ -405,7 +405,7 @@ namespace GALDAVEL
 			dataTable = dataSqlLite_tiku.GetDataTable("SELECT * FROM 题目 where 类型='7'");
 			if (dataTable.Rows.Count != 0)
 			{
-				for (int num = 1; num <= Convert.ToInt32(dataTable.Rows.Count); num++)
+				for (int num = 1; num <= dataTable.Rows.Count; num++)
 				{
 					ListViewItem listViewItem7 = new ListViewItem();
 					listViewItem7.Text = dataTable.Rows[num - 1]["序号"].ToString();
@@ -417,7 +417,7 @@ namespace GALDAVEL
 			dataTable = dataSqlLite_tiku.GetDataTable("SELECT * FROM 题目 where 类型='8'");
 			if (dataTable.Rows.Count != 0)
 			{
-				for (int num2 = 1; num2 <= Convert.ToInt32(dataTable.Rows.Count); num2++)
+				for (int num2 = 1; num2 <= dataTable.Rows.Count; num2++)
 				{
 					ListViewItem listViewItem8 = new ListViewItem();
 					listViewItem8.Text = dataTable.Rows[num2 - 1]["序号"].ToString();
@@ -429,7 +429,7 @@ namespace GALDAVEL
 			dataTable = dataSqlLite_tiku.GetDataTable("SELECT * FROM 题目 where 类型='9'");
 			if (dataTable.Rows.Count != 0)
 			{
-				for (int num3 = 1; num3 <= Convert.ToInt32(dataTable.Rows.Count); num3++)
+				for (int num3 = 1; num3 <= dataTable.Rows.Count; num3++)
 				{
 					ListViewItem listViewItem9 = new ListViewItem();
 					listViewItem9.Text = dataTable.Rows[num3 - 1]["序号"].ToString();

@@ -72,7 +72,7 @@ namespace GALDAVEL
             if (dt1.Rows.Count != 0)
             {
                 // Displayed numbers start at 1, so the row index is i - 1.
-                for (int i = 1; i <= Convert.ToInt32(dt1.Rows.Count); i++)
+                for (int i = 1; i <= dt1.Rows.Count; i++)
                 {
                     ListViewItem lvi = new ListViewItem();
                     lvi.Text = i.ToString();
@@ -1079,7 +1079,7 @@ namespace GALDAVEL
                     strWri.WriteLine(txt_time.Text);
                     strWri.WriteLine(txt_zf.Text);
                     strWri.WriteLine(dt_ks.Rows[0]["单选数量"].ToString() + "，" + dt_ks.Rows[0]["单选分值"].ToString() + "，" + dt_ks.Rows[0]["多选数量"].ToString() + "，" + dt_ks.Rows[0]["多选分值"].ToString() + "，" + dt_ks.Rows[0]["判断数量"].ToString() + "，" + dt_ks.Rows[0]["判断分值"].ToString() + "，" + dt_ks.Rows[0]["填空数量"].ToString() + "，" + dt_ks.Rows[0]["填空分值"].ToString() + "，" + dt_ks.Rows[0]["简答数量"].ToString() + "，" + dt_ks.Rows[0]["简答分值"].ToString() + "，" + dt_ks.Rows[0]["问答数量"].ToString() + "，" + dt_ks.Rows[0]["问答分值"].ToString() + "，" + dt_ks.Rows[0]["论述数量"].ToString() + "，" + dt_ks.Rows[0]["论述分值"].ToString() + "，" + dt_ks.Rows[0]["计算数量"].ToString() + "，" + dt_ks.Rows[0]["计算分值"].ToString() + "，" + dt_ks.Rows[0]["分析数量"].ToString() + "，" + dt_ks.Rows[0]["分析分值"].ToString());
-                    for (int i = 1; i <= Convert.ToInt32(dt.Rows.Count); i++)
+                    for (int i = 1; i <= dt.Rows.Count; i++)
                     {
                         strWri.WriteLine(dt.Rows[i - 1]["题目类型"].ToString() + "," + dt.Rows[i - 1]["题目序号"].ToString() + "," + dt.Rows[i - 1]["正确答案"].ToString());
                     }
