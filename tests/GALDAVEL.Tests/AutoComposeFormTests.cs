@@ -132,7 +132,7 @@ namespace GALDAVEL.Tests
             打开("1");
             填写试卷("导出卷");
             测试环境.字段<ComboBoxEx>(form, "comboBoxEx1").Text = layout;
-            string path = Path.Combine(Path.GetTempPath(), "auto_export.doc");
+            string path = Path.Combine(测试环境.临时目录, "auto_export.doc");
             File.Delete(path);
             form.CreateWordFile(path);
             string[] lines = File.ReadAllLines(path);
@@ -165,7 +165,7 @@ namespace GALDAVEL.Tests
             PanelEx loading = 测试环境.字段<PanelEx>(form, "pl_loading");
             bool 界面线程 = false;
             loading.VisibleChanged += (s, e) => 界面线程 = !loading.Visible && !loading.InvokeRequired;
-            string path = Path.Combine(Path.GetTempPath(), "auto_bad.doc");
+            string path = Path.Combine(测试环境.临时目录, "auto_bad.doc");
             var texts = 测试环境.消息(() =>
             {
                 测试环境.点击(form, "btn_dc_Click");

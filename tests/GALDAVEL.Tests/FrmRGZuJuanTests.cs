@@ -140,7 +140,7 @@ namespace GALDAVEL.Tests
         {
             组卷("人工导出卷");
             控件<ComboBoxEx>("comboBoxEx1").Text = "不包含答案";
-            string path = Path.Combine(Path.GetTempPath(), "manual_chosen.doc");
+            string path = Path.Combine(测试环境.临时目录, "manual_chosen.doc");
             File.WriteAllText(path, "");
             File.Delete(path + ".doc");
             PanelEx loading = 控件<PanelEx>("pl_loading");
@@ -165,7 +165,7 @@ namespace GALDAVEL.Tests
         {
             组卷("人工导出卷");
             控件<ComboBoxEx>("comboBoxEx1").Text = layout;
-            string path = Path.Combine(Path.GetTempPath(), "manual_export.doc");
+            string path = Path.Combine(测试环境.临时目录, "manual_export.doc");
             File.Delete(path);
             form.CreateWordFile(path);
             string text = File.ReadAllText(path);

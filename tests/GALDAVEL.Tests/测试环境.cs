@@ -134,6 +134,13 @@ namespace GALDAVEL.Tests
             }
         }
 
+        /// <summary>
+        /// The folder of the files the tests write and choose. It holds no picture: Mono's file
+        /// dialog, opened on a folder with pictures, makes their thumbnails on a thread that
+        /// deadlocks with the dialog's closing.
+        /// </summary>
+        public static string 临时目录 = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "GALDAVEL.Tests")).FullName;
+
         /// <summary>The repository's root, from the test output folder.</summary>
         public static string 仓库目录 = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
 
