@@ -34,6 +34,8 @@ namespace GALDAVEL.Tests
             }
             File.Delete(DataSqlLite.数据库文件);
             DataSqlLite.准备用户数据();
+            // Mono's file dialogs open on the folder last chosen, kept in ~/.mono/mwf_config.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue", 成员).Invoke(null, new object[] { "FileDialog", "LastFolder", 临时目录 });
         }
 
         public static int 行数(string sql, params object[] 参数)
